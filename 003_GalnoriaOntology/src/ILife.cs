@@ -1,0 +1,10 @@
+namespace Galnoria.Ontology
+{
+    /// <summary>
+    /// Reports whether the implementing concept is currently alive.
+    /// </summary>
+    public interface ILife
+    {
+        bool BeAlive { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Galnoria.Ontology
+{
+    /// <summary>
+    /// Supplies untyped argument values for the implementing concept.
+    /// </summary>
+    public interface IParameter
+    {
+        object[] Parameters { get; }
+    }
+}

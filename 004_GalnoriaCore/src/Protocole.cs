@@ -1,0 +1,7 @@
+namespace Galnoria.Core
+{
+    /// <summary>
+    /// A protocol object with no state.
+    /// </summary>
+    public class Protocole { public Protocole() { } }
+}

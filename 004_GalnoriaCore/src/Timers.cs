@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Threading;
+
+namespace Galnoria.Core
+{
+    public class Dispatcher : Concept<DispatcherTimer, Boolean>
+    {
+        DispatcherTimer Timer { get { return Value; } }
+        public Boolean Be_Operating { get { return First_Part; } }
+        public Dispatcher() { Set(0); }
+        public Dispatcher(EventHandler gate) { Set(gate); Set(0); }
+        public Dispatcher(EventHandler gate, TimeSpan interval)
+        {
+            Set(gate);
+            Set(interval);
+        }
+        public Dispatcher(EventHandler gate, int milliseconds)
+        {
+            Set(gate);
+            Set(milliseconds);
+        }
+        void Set(int milliseconds)
+        {
+            // A zero interval is lifted to one millisecond, so a timer set with 0 ticks as fast as
+            // allowed instead of at zero.
+            Set(new TimeSpan(0, 0, 0, 0, milliseconds == 0 ? 1 : milliseconds));
+        }
+        /// <summary>
+        /// Handlers accumulate with +=; calling this twice makes the gate run twice per tick.
+        /// </summary>
+        public void Set(EventHandler gate) { Timer.Tick += gate; }
+        void Set(TimeSpan span) { Timer.Interval = span; }
+        public void Start() { Timer.Start(); }
+        public void Stop() { Timer.Stop(); }
+    }
+    public class Timer : Dispatcher
+    {
+        public bool Be_UpToDate { get { return Time.Be_UpToDate; } }
+        /// <summary>
+        /// A fresh Ellapse is made on every read, so its start time is never kept between calls.
+        /// </summary>
+        Ellapse Time { get { return new Ellapse(new TimeSpan(0, 0, 0, 0, 1)); } }
+        public Timer() { }
+        public Timer(EventHandler handler) : base(handler) { }
+        protected override void Prepare()
+        {
+            base.Prepare();
+            // The interval comes from a one millisecond span, so a prepared Timer ticks every
+            // millisecond.
+            Value.Interval = Time.Interval;
+        }
+        public void Start() { Value.Start(); }
+        public void Stop() { Value.Stop(); }
+        /// <summary>
+        /// Pause and Resume are the same as Stop and Start; a DispatcherTimer keeps no partial
+        /// interval.
+        /// </summary>
+        public void Pause() { Value.Stop(); }
+        public void Resume() { Value.Start(); }
+    }
+    public class Long : Dispatcher
+    {
+        /// <summary>
+        /// Ticks every 500 milliseconds.
+        /// </summary>
+        public Long(EventHandler gate) : base(gate, 500) { }
+    }
+}

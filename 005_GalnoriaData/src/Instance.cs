@@ -1,0 +1,17 @@
+using Galnoria.Controls;
+using Galnoria.Ontology.View;
+using Galnoria.View;
+using System.Windows;
+using System.Windows.Data;
+
+namespace Galnoria.Data
+{
+    /// <summary>
+    /// Declared as converting Instance to Name, but it implements no conversion methods.
+    /// </summary>
+    [ValueConversion(typeof(Instance), typeof(Name))]
+    public class Instance : IValueConverter
+    {
+
+    }
+}

@@ -1,0 +1,59 @@
+using Galnoria.Gedcom;
+using Galnoria.Object;
+using Galnoria.Server;
+using Galnoria.Space;
+using Galnoria.System;
+using Galnoria.Time;
+using System.Collections.Generic;
+
+
+namespace Galnoria.Family
+{
+    public class Family: Galnoria.Gedcom.Family
+    {
+        public bool Have_Parents => _Exist.Exist(this, Parents);
+        private Being.Person Father => Parents.Father;
+        private Being.Person Mother => Parents.Mother;
+        /// <summary>
+        /// Falls back to Mother whenever Father does not exist, without checking Mother.
+        /// </summary>
+        public Being.Person Primary => _Exist.Exist(this, Father) ? Father : Mother;
+        public IEnumerable<Being.Parents> PossibleParentSets => null;
+        private Being.Marriage Marriage => Parents.Marriage;
+        public IEnumerable<Being.Partner> Partners => Parents.Partners;
+
+        public Family() { }
+        public Family(_Element element) : base(element) { }
+        public Family(Parents parents, Children children) : base(parents, children) { }
+
+        /// <summary>
+        /// A target that is not a Person throws InvalidCastException at the cast.
+        /// </summary>
+        public override void Relate(IConcept target)
+        {
+            Being.Person person = (Being.Person)target;
+            Relate_Parents(person);
+            Relate_Children(person);
+        }
+
+        private void Relate_Parents(Being.Person target)
+        {
+            // Each parent is coupled to the other; a target matching neither parent gets no
+            // Couple.
+            if (Father.Be(target)) target.Relate(new Couple(Mother));
+            if (Mother.Be(target)) target.Relate(new Couple(Father));
+        }
+
+        private void Relate_Children(Being.Person target)
+        {
+            // Runs for every target, parent or not, adding one relation per child.
+            foreach (Being.Person person in Children) target.Relate(new Relation_Child(person));
+        }
+
+        public void Start(Date date) { Set(new Marriage(date)); }
+        public void End(Date date) { Set(new Divorce(date)); }
+
+        private void Set(Being.Marriage marriage) { Parents.Set(marriage); }
+        private void Set(Being.Divorce divorce) { Marriage.Set(divorce); }
+    }
+}

@@ -1,0 +1,198 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Documents;
+
+using Galnoria.Gedcom;
+using Galnoria.Being;
+using Galnoria.Concept;
+using Galnoria.Server;
+using Galnoria.Time;
+using Galnoria.Space;
+using Galnoria.Tools;
+
+namespace Galnoria.Family
+{
+#pragma warning disable
+
+	/// <summary>
+	/// Person with places, age views, photos and a stored life story.
+	/// </summary>
+	public class Person2 : Gedcom.Person2
+	{
+		/// <summary>
+		/// Completeness and error both depend only on the parents: no parents counts as an error.
+		/// </summary>
+		public override bool Be_Complete
+		{get{return Parents.Be_Complete;}}
+
+		public override bool Be_Error
+		{get{return Parents.Be_Empty;}}
+
+		public bool Be_Current(Person partner)
+		{return false;}
+
+		private bool Have_Story
+		{
+			get {return _Exist.Exist(this,Story);}
+		}
+		public string Birth_Date_Place
+		{get {return Birth.ToString()+Statics.Space+Birth_Place;}}
+
+		/// <summary>
+		/// FirstOrDefault then ToString, so a person with no place relation fails here rather than
+		/// returning an empty place.
+		/// </summary>
+		public string Birth_Place
+		{get {return Relations<Gedcom.Place>(Being.relation.Location).FirstOrDefault().ToString();}}
+
+		public string Death_Place
+		{get {return Relations<Gedcom.Place>(Being.relation.Death_Place).FirstOrDefault().ToString();}}
+		public Age_Group Age_Group
+		{
+			get
+			{
+				return new Age_Group(Age());
+			}
+		}
+		public Relative_Age Relative_Age
+		{
+			get
+			{
+				return new Relative_Age(Birth,Death);
+			}
+		}
+		public IEnumerable<Photo> Photos
+		{get {return Parts.Instances.Cast<Photo>();}}
+		/// <summary>
+		/// First throws when the person has no identity photo.
+		/// </summary>
+		protected Photo Identity
+		{get {return Relations<Photo>(relation.Identity).First();}}
+
+		/// <summary>
+		/// A new story is built on every access, keyed by the person's name, so renaming changes
+		/// which story is read or written.
+		/// </summary>
+		public Story Story
+		{get{return new Story(Name);}}
+
+		/// <summary>
+		/// Covers the whole document, so loading or saving replaces all of its content.
+		/// </summary>
+		private TextRange Text(FlowDocument doc)
+		{
+			return new TextRange(doc.ContentStart,doc.ContentEnd) ;
+		}
+
+		public IEnumerable<Person> _Children
+			{get {return Relations<Person>(relation.Child);}}
+		public IEnumerable<Person> Partners
+			{get{return Relations<Person>(relation.Partner);}}
+		public Parents Parent(Person partner)
+		{
+			return new Parents(this,partner);
+		}
+		public IEnumerable<Person> _Parents
+			{get{return Relations<Person>(relation.Parent);}}
+
+		/// <summary>
+		/// Children of both parents except this person. A child shared by both parents can appear
+		/// twice unless Static.Children removes duplicates.
+		/// </summary>
+		public IEnumerable<Person> _Siblings
+			{get {return Static.Children(_Parents).Except(this).Cast<Person>();}}
+
+		public IEnumerable<Person> _Half_Siblings
+		{get {return Static.Children(new Person[]{Father,Mother}).Except(this).Cast<Person>();}}
+		//**********************************************************************
+
+		public Person2()
+		{}
+
+		public Person2(Person person)
+		:base(person.Element)
+		{}
+
+		public Person2(string first,string last
+		, Time.Date birth,gender gender)
+		: this(new Person(new Name(first,last),birth,gender))
+		{}
+
+//**********************************************************************
+
+		public override void Relate(Filter.IConcept family)
+		{
+			((Family)family).Relate(this);
+		}
+		public void Set_Spouse(Person spouse)
+		{
+			Relate(new Couple(spouse));
+		}
+		/// <summary>
+		/// Only the photo at position 0 becomes the avatar; photos at any other position are
+		/// ignored.
+		/// </summary>
+		public override void Relate(Filter.IName photo,int pos)
+		{
+
+			if (pos==0)
+			{
+				Photo pho = (Photo)photo;
+				pho.Be_Avatar = true;
+				Relate(pho);
+			}
+		}
+//**********************************************************************
+
+		public void Born(Time.Date birth_Date)
+		{
+			Life.Start(birth_Date);
+		}
+		public void Born(Space.Place place)
+		{
+			Live(Being.relation.Location,place);
+		}
+		public void Set(Photo photo)
+		{
+		 Relate(photo);
+
+		}
+		public void Set(gender gender)
+		{
+			Gender.Set(gender);
+
+		}
+		private void Relate(Photo photo)
+		{
+		}
+
+//****** Story *********************************
+
+		public void Load()
+		{
+		}
+		public void Load(FlowDocument doc)
+		{
+			Story.Load(Text(doc));
+		}
+		public void Save(FlowDocument doc)
+		{
+			Story.Write(Text(doc));
+		}
+
+		/// <summary>
+		/// Deletes only when a story exists, so deleting a person without a story does nothing.
+		/// </summary>
+		private void Delete()
+		{
+			if (Have_Story)
+			    Story.Delete();
+		}
+
+		private bool Test_Forgetable()
+		{
+			return false;
+		}
+
+	}
+}

@@ -1,0 +1,12 @@
+namespace Galnoria.Family {
+    public enum relation {
+        Identity,
+        Couple,
+        Partner,
+        Child,
+        Parent,
+        Member,
+        Sibling,
+        Half_Sibling,
+    }
+}

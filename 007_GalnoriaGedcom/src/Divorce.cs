@@ -1,0 +1,28 @@
+using Galnoria.Ontology;
+using Xml=System.Xml;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// Level-1 DIV event; its name is "Y" at that level.
+    /// </summary>
+    [Xml::Serialization.XmlRootAttribute("DIV"), XLevel(1)]
+    public class Divorce : Galnoria.Being.Divorce
+    {
+        public override Galnoria.Name Name
+        {
+            get
+            {
+                return new Name("Y", base.Name);
+            }
+        }
+
+        public Divorce(Galnoria.Time.Date date) : base(date)
+        {
+        }
+
+        public Divorce(_Element node) : base(node)
+        {
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+
+using Person=Galnoria.Being.Person;
+using Object=Galnoria.Object;
+using Galnoria.Being;
+using Galnoria.Ontology;
+using XAlias = System.Xml.Serialization.XmlRootAttribute;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// A FAM record (level 0): parents with their marriage, plus children.
+    /// </summary>
+    [XAlias("FAM"), XLevel(0)]
+    public class Family : Galnoria.Being.Family
+    {
+        private Galnoria.Being.Parents Parents
+        {
+            get
+            {
+                return Value;
+            }
+        }
+
+        private Enumeration<Galnoria.Being.Person> Children
+        {
+            get
+            {
+                return Parts;
+            }
+        }
+
+        private Header Header
+        {
+            get
+            {
+                return Identifier.Header(Name);
+            }
+        }
+
+        public Identifier Identifier
+        {
+            get
+            {
+                return new Identifier(Element);
+            }
+        }
+        
+        public Family()
+        {
+        }
+
+        /// <summary>
+        /// Parents and children are both read from the same FAM element.
+        /// </summary>
+        public Family(_Element node) : this(new Parents(node), new Children(node))
+        {
+        }
+
+        public Family(Parents parents, Children children) : base(parents, children.Instances)
+        {
+        }
+
+        /// <summary>
+        /// Hides the base Parent; the person is added to the parents couple.
+        /// </summary>
+        new public void Parent(Galnoria.Being.Person parent)
+        {
+            Parents.Add(parent);
+        }
+
+        /// <summary>
+        /// Hides the base Child; the person is appended to the children list.
+        /// </summary>
+        new public void Child(Galnoria.Being.Person child)
+        {
+            Children.Add(child);
+        }
+
+        /// <summary>
+        /// A sibling is stored as one more child of this family.
+        /// </summary>
+        public void Sibling(Galnoria.Being.Person sibling)
+        {
+            Child(sibling);
+        }
+
+        /// <summary>
+        /// A spouse is stored as one more parent of this family.
+        /// </summary>
+        public void Spouse(Galnoria.Being.Person spouse)
+        {
+            Parent(spouse);
+        }
+
+    }
+}

@@ -1,0 +1,6 @@
+using Galnoria.Ontology;
+using XAlias=System.Xml.Serialization.XmlElementAttribute;
+
+namespace Galnoria.Gedcom
+{
+}

@@ -1,0 +1,18 @@
+using XAlias=System.Xml.Serialization.XmlElementAttribute;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// Numeric level parsed from the "level" group of a line match.
+    /// </summary>
+    public class Level : Integer
+    {
+        public Level(int source) : base(source)
+        {
+        }
+
+        public Level(_Match match) : base(match.Value("level"))
+        {
+        }
+    }
+}

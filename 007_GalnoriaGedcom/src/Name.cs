@@ -1,0 +1,273 @@
+using Galnoria.System;
+using Galnoria.Ontology;
+using XAlias=System.Xml.Serialization.XmlRootAttribute;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// A personal name at level 1, whose surname sits between slashes.
+    /// </summary>
+    [XAlias("NAME"), XLevel(1)]
+    public class Name : Galnoria.Name
+    {
+        public string First_Name
+        {
+            get
+            {
+                return First;
+            }
+        }
+
+        public string Middle_Name
+        {
+            get
+            {
+                return Second;
+            }
+        }
+
+        public string Last_Name
+        {
+            get
+            {
+                return Third;
+            }
+        }
+
+        public Name Married_Name
+        {
+            get
+            {
+                return new Married_Name(Element);
+            }
+        }
+
+        public Name Nick_Name
+        {
+            get
+            {
+                return new Nick_Name(Element);
+            }
+        }
+
+        public Name Suffix_Name
+        {
+            get
+            {
+                return new Suffix(Element);
+            }
+        }
+
+        /// <summary>
+        /// Names are rendered as first name, a space, middle name, then last name between slashes.
+        /// </summary>
+        public override Template Template
+        {
+            get 
+            {
+                return new Prettier();
+            }
+        }
+
+        public Name()
+        {
+        }
+
+        public Name(_Element node) : base(node)
+        {
+        }
+
+        /// <summary>
+        /// Only the level is passed on; the name argument is not used.
+        /// </summary>
+        public Name(Integer level, Galnoria.Name name) : base(level.ToString())
+        {
+        }
+
+        /// <summary>
+        /// Only the parameter is passed on; the name argument is not used.
+        /// </summary>
+        public Name(string parameter, Galnoria.Name name) : base(parameter)
+        {
+        }
+
+        public Name(Galnoria.Name name) : base(name.Instances)
+        {
+        }
+
+        public Name(string parameter) : base(parameter)
+        {
+        }
+        
+        /// <summary>
+        /// Splitting on the slash turns "John /Smith/" into its given and surname parts.
+        /// </summary>
+        protected override void Prepare()
+        {
+            base.Prepare();
+            Split(Statics.Slash);
+        }
+    }
+
+    /// <summary>
+    /// One raw tagged line of the file, cleaned of line breaks and non-printable characters, with
+    /// its level, tag and data split out.
+    /// </summary>
+    public class Line : Name
+    {
+        private const char Char_n = '\n';
+        private const string r = "\r";
+        private const string rn = "\r\n";
+
+        private static string n = Char_n.ToString();
+        private const string data = "data";
+
+        private bool Be_Pointer
+        {
+            get
+            {
+                return Tag.Be_Pointer;
+            }
+        }
+
+        /// <summary>
+        /// Clean means the text holds neither a line feed nor a carriage return.
+        /// </summary>
+        private bool Be_Clean
+        {
+            get
+            {
+                return Be_Without_N && Be_Without_R;
+            }
+        }
+        private bool Be_Without_N
+        {
+            get
+            {
+                return !Contains(n);
+            }
+        }
+
+        private bool Be_Without_R
+        {
+            get
+            {
+                return !Contains(r);
+            }
+        }
+
+        private Tag Tag
+        {
+            get 
+            {
+                return new Tag(this);
+            }
+        }
+
+        /// <summary>
+        /// CRLF is replaced before a lone CR so that "a\r\nb" gives one line feed rather than two.
+        /// </summary>
+        private Name Cleaner
+        {
+            get
+            {
+                return new Name
+                (
+                    ToString().Replace(rn, n).Replace(r, n)
+                );
+            }
+        }
+
+
+        /// <summary>
+        /// Splits the cleaned text on line feeds, so each physical line becomes one part.
+        /// </summary>
+        private Name Splitter
+        {
+            get
+            {
+                return new Name(new Galnoria.Name(ToString().Split(Char_n)));
+            }
+        }
+
+        public Line()
+        {
+        }
+
+        public Line(string content)
+            : base(content)
+        {
+        }
+
+        public Line(Level level, string content) : base(level, content)
+        {
+        }
+
+        protected override void Prepare()
+        {
+            base.Prepare();
+            De_Point();
+        }
+
+        /// <summary>
+        /// Any failure while cleaning or matching leaves the line reset rather than half set.
+        /// </summary>
+        private void De_Point()
+        {
+            try
+            {
+                Re_Set();
+                // Cleaning and tag matching run only when the reset left no error.
+                if (!Be_Error)
+                {
+                    Clean();
+                    // Only a tag starting with '@' is matched against the line pattern.
+                    if (Be_Pointer) Reach();
+                }
+            }
+            catch
+            {
+                Re_Set();
+            }
+        }
+
+        private void Reach()
+        {
+            Tag.Reach(this);
+        }
+
+        /// <summary>
+        /// Non-printable characters are removed first, then line endings normalised, then the text
+        /// split into lines; this order matters because the cleaning pattern also removes CR and
+        /// LF.
+        /// </summary>
+        private void Clean()
+        {
+            Name.Clean(new Clean());
+            Set((string)Cleaner);
+            Set((string)Splitter);
+        }
+
+        public override void Re_Set()
+        {
+            base.Re_Set();
+            Tag.Re_Set();
+        }
+
+        private void Set(_Match match)
+        {
+            Set(new Tag(match));
+        }
+    }
+
+    /// <summary>
+    /// Level-2 FILE record holding a photo's file path.
+    /// </summary>
+    [XAlias("FILE"), XLevel(2)]
+    public class File_Name : Line
+    {
+        public File_Name(File file) : base(file.ToString())
+        {
+        }
+    }
+}

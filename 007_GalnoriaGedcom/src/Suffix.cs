@@ -1,0 +1,16 @@
+using Galnoria.Ontology;
+using XAlias = System.Xml.Serialization.XmlRootAttribute;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// Level-2 name part under NAME, with tag NPFX.
+    /// </summary>
+    [XAlias("NPFX"), XLevel(2)]
+    public class Suffix : Name
+    {
+        public Suffix(_Element node) : base(node)
+        {
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Galnoria.System;
+
+namespace Galnoria.Gedcom
+{
+    /// <summary>
+    /// A line's tag; one that starts with '@' is treated as a pointer.
+    /// </summary>
+    public class Tag : Galnoria.Object.Tag
+    {
+        public bool Be_Pointer
+        {
+            get
+            {
+                return Starts_With(Statics.Arobas);
+            }
+        }
+
+        private _Match Match(Name name)
+        {
+            return new Split(name).Instances.Ruben();
+        }
+
+        public Tag(Name source) : base(source)
+        {
+        }
+
+        public Tag(_Match match) : base(match)
+        {
+        }
+
+        /// <summary>
+        /// Sets level, tag and data from the line's match against the Split pattern.
+        /// </summary>
+        public void Reach(Name name)
+        {
+            Set(Match(name));
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace Galnoria.Kernel
+
+{
+    /// <summary>
+    /// Three axes; values 0 to 2 match the cube index order.
+    /// </summary>
+    public enum axis
+
+    {
+
+        #region Constant
+
+        X,
+
+
+
+        Y,
+
+
+
+        Z
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,23 @@
+namespace Galnoria.Kernel
+
+{
+    /// <summary>
+    /// Kinds of relation between concepts.
+    /// </summary>
+    public enum family
+
+    {
+
+        #region Constant
+
+        Son,
+
+
+
+        Brother
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Data;
+using System.Collections.Generic;
+using Galnoria;
+
+namespace Galnoria.Object
+{
+    /// <summary>
+    /// Wraps a System.Data.DataSet, with one Table part per DataTable; Table is the first.
+    /// </summary>
+    public class DataSet : Concept<System.Data.DataSet, Table>
+    {
+        public Table Table { get { return First_Part; } }
+
+        public DataSet(DataTable t1, DataTable t2, DataTable t3) : base(new List<Table> { new Table(t1), new Table(t2), new Table(t3) }) { }
+
+        public DataSet(DataTable t1, DataTable t2) : base(new List<Table> { new Table(t1), new Table(t2) }) { }
+
+        public DataSet(DataTable t1) : base(new Table(t1)) { }
+
+        public DataSet(System.Data.DataSet set) : base(set) { }
+
+        public DataSet(IEnumerable<DataTable> tables) : base(tables.Select(table => new Table(table))) { }
+
+        public DataSet(string name) : base(name) { }
+
+        /// <summary>
+        /// Relations are linked after the base preparation has loaded the table parts.
+        /// </summary>
+        protected override void Prepare() { base.Prepare(); Link(); }
+
+        void Link()
+        {
+            // Visits every column against every table, the same table included: T tables of C
+            // columns give T*T*C checks.
+            foreach (Table table in Parts.Instances)
+                foreach (Column column in table.Columns)
+                    foreach (Table other in Parts.Instances)
+                    {
+                        string name = (string)column.Name;
+                        Column parent = table.Name;
+                        Column child = other.Name;
+                        // A child table named after the column gets a "Foreign" relation, keyed on
+                        // that column and child name plus "ID".
+                        if (other.Be(name)) Add(new DataRelation("Foreign", parent.ToString(), child.ToString(), new string[] { name }, new string[] { child + "ID" }, false));
+                    }
+        }
+
+        void Add(DataRelation relation) { }
+    }
+}

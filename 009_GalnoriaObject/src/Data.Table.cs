@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Data;
+using System.Data.Common;
+using System.Collections.Generic;
+using Galnoria;
+
+namespace Galnoria.Object
+{
+    public class Columns : Collection<DataColumnCollection, DataColumn, Column>
+    {
+        public Columns(DataTable table) : base(table.Columns) { }
+
+        public Columns(DataRow row) : this(row.Table) { }
+    }
+
+    public class Row : Concept<DataRow>
+    {
+        public Row(DataRow row) : base(row) { }
+    }
+
+    public class Rows : Collection<DataRowCollection, DataRow, Row>
+    {
+        public Rows(DataTable table) : base(table.Rows) { }
+    }
+
+    /// <summary>
+    /// Wraps a DataTable with rows, columns, keys and lookup by column name.
+    /// </summary>
+    public class Table : Concept<DataTable, IName>
+    {
+        public virtual bool Be_Our() { return false; }
+
+        public IEnumerable<Row> Rows { get { return new Rows(DataTable); } }
+
+        public IEnumerable<Column> Columns { get { return new Columns(DataTable); } }
+
+        public DataColumn[] Keys { get { return DataTable.PrimaryKey; } }
+
+        public DataTable DataTable { get { return Value; } }
+
+        /// <summary>
+        /// Rows yields Row wrappers, not DataRow; the Cast throws when enumerated.
+        /// </summary>
+        public IEnumerable<reference> Instances<reference>() where reference : IConcept { return Rows.Cast<DataRow>().Select(row => new Row<reference>(row).Reference); }
+
+        public DataRow New { get { return Value.NewRow(); } }
+
+        /// <summary>
+        /// First column whose name matches, or null when none does.
+        /// </summary>
+        protected Column Column(string name) { return Columns.Where(col => col.Be(name)).FirstOrDefault(); }
+
+        public Column Name { get { return Column(String); } }
+
+        public Table() { }
+
+        public Table(DataTable table) : base(table) { }
+
+        /// <summary>
+        /// GetSchema returns the metadata collections table, not user data, and needs the
+        /// connection open.
+        /// </summary>
+        public Table(DbConnection connection) : this(connection.GetSchema()) { }
+
+        public void Add(DataColumn column) { Add((IName)new Column(column)); }
+
+        /// <summary>
+        /// Each column is wrapped as a Column and added as a part.
+        /// </summary>
+        public void Add(IEnumerable<DataColumn> columns) { foreach (DataColumn a in columns) Add(a); }
+    }
+}

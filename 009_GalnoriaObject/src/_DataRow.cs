@@ -1,0 +1,19 @@
+using System;
+using Galnoria;
+
+namespace Galnoria.Object
+{
+	/// <summary>
+	/// Row wrapper that builds a reference instance from its own Name and Identifier.
+	/// </summary>
+	public class _DataRow<reference> : Galnoria.Object.Columns
+		where reference : IConcept
+	{
+		public reference Reference { get {
+			// A new instance is activated on every read; the arguments are passed in the order
+			// Name, then Identifier.
+			return Galnoria.Object.Activate.Activator<reference>( Parameters ); } }
+		private object[] Parameters { get { return new object[]{ Name, Identifier }; } }
+		private Identifier Identifier { get { return new Identifier( Parts ); } }
+		public _DataRow(System.Data.DataRow row) : base(row) { } }
+}

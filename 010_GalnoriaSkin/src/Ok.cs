@@ -1,0 +1,10 @@
+namespace Galnoria.Skin
+{
+	/// <summary>
+	/// Same as Button, including the "Reset" name and bottom docking.
+	/// </summary>
+	public class Ok : Button
+	{
+		public Ok() {}
+	}
+}

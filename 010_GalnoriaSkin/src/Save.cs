@@ -1,0 +1,18 @@
+namespace Galnoria.Skin
+{
+	using System.Windows;
+using Size = Space.Size;
+
+	public class Save : Item
+	{
+		/// <summary>
+		/// Wider than the default item: 157 by 22 instead of 50 by 20.
+		/// </summary>
+		public override Size Size
+		{
+			get { return new Size( 157, 22 ); }
+		}
+
+		public Save() {}
+	}
+}

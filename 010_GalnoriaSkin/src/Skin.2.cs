@@ -1,0 +1,16 @@
+namespace Galnoria.Skin
+{
+	using System;
+
+	/// <summary>
+	/// Pairs a URI with a command. The file overload passes on the file's Uri.
+	/// </summary>
+	public class Skin : Concept<Uri, Command>
+	{
+		protected Uri Uri { get { return Value; } }
+
+		public Skin( Galnoria.File file, Command command ) : this( file.Uri, command ) {}
+
+		public Skin( Uri uri, Command command ) : base( uri, command ) {}
+	}
+}

@@ -1,0 +1,44 @@
+using Galnoria.System;
+using Galnoria.System.Windows;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace Galnoria.Space
+{
+    public class Adorner : Concept<System.Windows.Documents.Adorner>
+    {
+        /// <summary>
+        /// Builds a new collection around the adorned element on every access.
+        /// </summary>
+        private VisualCollection Collection { get { return new VisualCollection(Element); } }
+        protected Visual GetVisualChild(int index) { return Collection[index]; }
+
+        private System.Windows.UIElement Element { get { return Value.AdornedElement; } }
+
+        public Control Control { get { return new Control(Value.DataContext as ContentControl); } }
+
+        public Adorner(Control item) { }
+
+        protected override void Re_Value()
+        {
+            base.Re_Value();
+
+            // Snapping to device pixels keeps the adorner's edges crisp.
+            Value.SnapsToDevicePixels = true;
+        }
+        /// <summary>
+        /// Arranges the adorner over a rectangle at 0,0 of the given size and reports that size as
+        /// used.
+        /// </summary>
+        protected System.Windows.Size Arrange(System.Windows.Size arrangeBounds)
+        {
+            Value.Arrange(new Rectangle(arrangeBounds).Value);
+            return arrangeBounds;
+        }
+        public void Set(Visibility vis)
+        {
+            Value.Visibility = vis;
+        }
+    }
+}

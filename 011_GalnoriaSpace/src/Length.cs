@@ -1,0 +1,18 @@
+using System;
+
+namespace Galnoria.Space
+{
+    public class Length : Double
+    {
+        public Length() : base() { }
+        public Length(byte size) : base(size) { }
+        public Length(int size) : base((double)size) { }
+        public Length(Integer size) : base((double)size.Value) { }
+        public Length(float size) : base((double)size) { }
+        public Length(long size) : base((double)size) { }
+        /// <summary>
+        /// Rounded through float first, so only single-precision digits of the value are kept.
+        /// </summary>
+        public Length(double size) : base((double)(float)size) { }
+    }
+}

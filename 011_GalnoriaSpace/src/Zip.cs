@@ -1,0 +1,11 @@
+namespace Galnoria.Space
+{
+    /// <summary>
+    /// Adds no members; all behaviour comes from Spaces.
+    /// </summary>
+    public class Zip : Spaces
+    {
+
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace Galnoria
+{
+    public class And : CBoolean
+    {
+        public override Template Template
+        {
+            // Joins two formatted operands with an ampersand, e.g. "a & b".
+            get { return new Template("{0} & {1}"); }
+        }
+        public And(string name, verb verb, IConcept concept)
+            : base(name, Statics.And, verb, concept)
+        {
+        }
+    }
+}

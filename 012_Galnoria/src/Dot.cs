@@ -1,0 +1,10 @@
+namespace Galnoria
+{
+   public class Dot:Separator
+   {
+     /// <summary>
+     /// Separator made from Statics.Dot.
+     /// </summary>
+     public Dot():base(Statics.Dot){}
+   }
+}

@@ -1,0 +1,16 @@
+namespace Galnoria
+{
+   public class Error:Sentence
+   {
+      #region Constructors
+
+      /// <summary>
+      /// The sentence text is error.ToString().
+      /// </summary>
+      public Error(Interfaces.IName subject,method where,error error):base(subject,where,error.ToString())
+      {
+      }
+      
+      #endregion
+   }
+}

@@ -1,0 +1,10 @@
+namespace Galnoria
+{
+    public static partial class Handlers
+    {
+        /// <summary>
+        /// Parameterless callback for an order.
+        /// </summary>
+        public delegate void Order();
+   }
+}

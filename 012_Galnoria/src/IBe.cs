@@ -1,0 +1,13 @@
+namespace Galnoria
+{
+    /// <summary>
+    /// Root that can report an error state and be stamped.
+    /// </summary>
+    public interface IBe :  IRoot
+    {
+        bool Be_Error { get; }
+
+        void Stamp();
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Galnoria
+{
+    /// <summary>
+    /// Removes held content on request.
+    /// </summary>
+    public interface IClean
+    {
+        /// <summary>
+        /// Clean
+        /// </summary>
+        void Clean();
+    }
+}

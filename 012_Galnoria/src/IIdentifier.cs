@@ -1,0 +1,10 @@
+namespace Galnoria
+{
+    /// <summary>
+    /// Exposes an identifier.
+    /// </summary>
+    public interface IIdentifier
+    {
+        Identifier Identifier { get; }
+    }
+}

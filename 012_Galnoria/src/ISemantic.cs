@@ -1,0 +1,11 @@
+namespace Galnoria
+{
+    /// <summary>
+    /// Exposes the subject of a sentence.
+    /// </summary>
+    public interface ISemantic
+    {
+        Subject Subject { get; }
+        
+    }
+}

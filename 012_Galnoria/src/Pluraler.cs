@@ -1,0 +1,72 @@
+#region
+
+using System;
+
+#endregion
+
+namespace Galnoria
+{
+    public class Pluraler : OneN<Name, _Type>
+    {
+        #region Constructors
+
+        public Pluraler(Name name) : base(name)
+        {
+        }
+
+        public Pluraler(_Type type) : base(type)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        private const string irregular_Singular = "y";
+
+        private const string irregular_Plural = "ies";
+
+        private bool Be_Regular_Singular => !Value.Ends_With("y");
+
+        private bool Be_Regular_Plural => !Value.Ends_With(irregular_Plural);
+
+        private string Result => String;
+
+        #endregion
+        #region Accessors
+
+        /// <summary>
+        /// A trailing "y" becomes "ies", e.g. "category" to "categories"; otherwise "s" is
+        /// appended.
+        /// </summary>
+        public string Plural => Be_Regular_Singular ?
+            Regular_Plural :
+            Irregular_Plural;
+
+        public string Singular => Be_Regular_Plural ?
+            Regular_Singular :
+            Irregular_Singular;
+
+
+        private string Regular_Plural => string.Format(Statics.Plural, Value);
+
+        /// <summary>
+        /// Replace changes every "y", not only the last, so "yearly" becomes "iesearlies".
+        /// </summary>
+        private string Irregular_Plural => Value.ToString()
+            .Replace("y", irregular_Plural);
+
+        /// <summary>
+        /// TrimEnd strips all trailing "s" characters, so "class" becomes "cla".
+        /// </summary>
+        private string Regular_Singular => Value.ToString()
+            .TrimEnd(Statics.Plural_Mark.ToCharArray());
+
+        private string Irregular_Singular => Value.ToString()
+            .Replace(irregular_Plural, "y");
+
+        public override _Element Element => new _Element(Plural);
+
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+using System.Configuration;
+
+namespace Galnoria
+{
+    public class Settings<settings> : Collection<settings, SettingsPropertyCollection, SettingsProperty> where
+        settings : ApplicationSettingsBase
+    {
+        protected override SettingsPropertyCollection Candidates
+        {
+            // The properties declared by the settings class.
+            get { var current = Value; return current.Properties; }
+        }
+
+        protected override target Instance<target>(string name)
+        {
+            // Converts the property's default value, not the currently stored setting.
+            return Instance<target>(Instance(name).DefaultValue);
+        }
+        public Settings(settings source)
+            : base(source)
+        {
+        }
+    }
+}

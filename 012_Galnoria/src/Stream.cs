@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.IO;
+
+namespace Galnoria
+{
+    public class Reader : Skill<StreamReader, File>
+    {
+        /// <summary>
+        /// ReadToEnd consumes the reader, so a second read returns only what remains, normally an
+        /// empty string.
+        /// </summary>
+        public string Content { get { return Value.ReadToEnd(); } }
+
+        private string Liner { get { return Value.ReadLine(); } }
+
+        /// <summary>
+        /// Built from Content, so only the first read gets the full text.
+        /// </summary>
+        public Document Document { get { return new Document(Content); } }
+
+        /// <summary>
+        /// Each read creates a new _Writer on Full_Name.
+        /// </summary>
+        public _Writer Writer { get { return new _Writer(Full_Name); } }
+
+        public Reader(Stream stream) : base(new StreamReader(stream))
+        { }
+
+        public Reader(string fullname) : base(new File(fullname))
+        { }
+
+        public Name Line()
+        {
+            return new Name(Liner);
+        }
+    }
+
+    public class Accesser : Reader
+    {
+        /// <summary>
+        /// Wraps the underlying stream, whose position has already moved past anything read.
+        /// </summary>
+        public _Stream Stream { get { return new _Stream(Value.BaseStream); } }
+
+        public System.Xml.Linq.XDocument XDocument { get { return Document.Value; } }
+
+        public IEnumerable<_Element> Elements()
+        {
+            return Document.Elements();
+        }
+
+        public IEnumerable<_Element> Elements<type>()
+        {
+            return Document.Elements<type>();
+        }
+        public Accesser(string fullname) : base(fullname)
+        { }
+
+        internal void Write(_Element element)
+        {
+            // Each Write and Close call gets its own writer from the Writer property.
+            Writer.Write(element);
+        }
+
+        internal void Write(Name line)
+        {
+            Writer.Write(line);            
+        }
+
+        internal void Close()
+        {
+            Writer.Close();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Galnoria
+{
+   public class Warning:Sentence
+   {
+      /// <summary>
+      /// The sentence text is warning.ToString().
+      /// </summary>
+      public Warning(Interfaces.IName subject,method where,warning warning)
+         :base (subject,where,warning.ToString())
+      {
+      }
+   }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Galnoria
+{
+    public class XFile : File
+    {
+        public Document Document
+        {
+            get { return this.Reader.Document; }
+        }
+
+        public XFile(string fullname)
+            : base(fullname)
+        {
+        }
+        /// <summary>
+        /// Each concept contributes its Element.
+        /// </summary>
+        public XFile(string fullname, IEnumerable<IName> concepts)
+            : this(fullname,concepts.Select(concept=>concept.Element))
+        { }
+
+        public XFile(string fullname, IEnumerable<_Element> concepts)
+            : base(fullname, concepts)
+        { }
+
+        protected void Convert()
+        {
+            Name name;
+            // Copies line by line until Line returns a name that fails Be(), and closes the file
+            // after the loop.
+            while ((name = Reader.Line()).Be())
+                Write(name);
+            Close();
+        }
+    }
+}

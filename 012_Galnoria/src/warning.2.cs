@@ -1,0 +1,10 @@
+namespace Galnoria
+{
+    /// <summary>
+    /// Warning kinds, whose names become Mode names.
+    /// </summary>
+    public enum warning
+    {
+        Already_Known
+    }
+}

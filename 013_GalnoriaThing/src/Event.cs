@@ -1,0 +1,17 @@
+namespace Galnoria.Thing
+{
+	using Galnoria.Time;
+
+	public class Event : Concept<Date, IName>
+	{
+		public bool Be_Passed(Date compare)
+		{
+			// True only when this event's date falls after the compared date.
+			return Value.Be_After(compare);
+		}
+		public Event() { }
+		public Event(_Element element) : base(element) { }
+		public Event(Date occurs) : base(occurs) { }
+
+	}
+}

@@ -1,0 +1,123 @@
+using System;
+using Galnoria.Ontology;
+using Galnoria.Ontology.Concept;
+
+namespace Galnoria.Time
+{
+	/*
+	 * Time couples period datum
+	 * 
+	 * * start to end
+	 * * origin duration
+	 * * when what : event to event .. including such time ranges
+	 */
+	public class Period:Interval<Date>
+  {
+    /// <summary>
+    /// Both comparisons are strict, so a date equal to either bound is not in, and an incomplete
+    /// period contains nothing.
+    /// </summary>
+    public override bool Be_In(Date compare)
+    {
+      return this.Be_Complete && compare.Be_After(this.Start) && compare.Be_Before(this.End);
+    }
+    
+    protected Integer Year(Date compare)
+    {
+      // Gives zero when the first test fails, the full span when the second passes, and otherwise
+      // the years from Start to compare.
+      return compare.Be_After(this.Start)? (compare.Be_After(this.End)? this.Years : new Period(this.Start, compare).Years) : new Integer(0);
+    }
+    
+    public Integer Years
+    {
+      get
+      {
+        return this.Yearlise(this.Days);
+      }
+    }
+    
+    public Integer Days
+    {
+      get
+      {
+        // Date's subtraction takes the second operand minus the first.
+        return this.End - this.Start;
+      }
+    }
+
+    protected Date Now
+    {
+      get
+      {
+        // A fresh Date is made on each read, so the value moves with the clock.
+        return new Date();
+      }
+    }
+
+    public override Integer Length
+    {
+      get
+      {
+        return this.Days;
+      }
+    }
+
+    protected override Template Template
+    {
+      get
+      {
+        return new Template(
+          new Template("from"),
+          new Template("to")
+        );
+      }
+    }
+
+    public complement Nature
+    {
+      get
+      {
+        return complement.Domain;
+      }
+    }
+
+    public Period(Date start, Date end):base(start, end)
+    {
+    }
+    
+    public Period(Date unique):base(unique)
+    {
+    }
+    
+    public Period(TimeSpan span):this(span.ToString())
+    {
+    }
+    
+    public Period(string filter):base(filter)
+    {
+    }
+    
+		#region operational
+
+    protected override void Prepare()
+    {
+      // The base preparation runs first so Start and End are set before they are compared and
+      // swapped.
+      base.Prepare();
+
+      if (this.Start.Be_After(this.End))
+        this.Switch(this.Start, this.End);
+    }
+
+    /// <summary>
+    /// No leap-year allowance: 730 days gives 2.
+    /// </summary>
+    private Integer Yearlise(Integer days)
+    {
+      return new Integer(days.Value / 365);
+    }
+		
+		#endregion
+  }
+}

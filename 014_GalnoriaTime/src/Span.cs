@@ -1,0 +1,16 @@
+using System;
+using Galnoria.Core;
+using Galnoria.System;
+
+namespace Galnoria.Time
+{
+  /// <summary>
+  /// Unlike Period, the two dates are stored as given and never reordered.
+  /// </summary>
+  public class Span:Pair<Time>
+  { 
+    public Span(Date start, Date end):base(start, end)
+    {
+    }
+  }
+}
