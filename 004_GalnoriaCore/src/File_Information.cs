@@ -1,7 +1,6 @@
 namespace Galnoria.Core
 {
   using IO = System.IO;
-  using Xml;
 
 
  public class File_Information : Name

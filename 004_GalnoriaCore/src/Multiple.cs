@@ -2,7 +2,6 @@ namespace Galnoria.Core
 {
   using System.Collections.Generic;
   using System.Linq;
-  using Xml;
 
   public class Multiple<One, Many> : Objects<One, Many>, IObjects<Many>
     where Many : IConcept

@@ -2,7 +2,6 @@ namespace Galnoria.Core
 {
   using System.Collections.Generic;
   using System.Linq;
-  using Xml;
 
   public abstract class Objects<One, Many> : Systems<One, Many>
     where Many : IConcept

@@ -5,7 +5,7 @@ namespace Galnoria.Core
 {
     public class Systems<entity> : Enumeration<entity> where entity : IName
     {
-        protected delegate void Actioner_with_Parameter(entity p0, Object parameter);
+        protected delegate void Actioner_with_Parameter(entity p0, object parameter);
         protected delegate void Actioner(entity p0);
         private Actioner_with_Parameter Eacher_with_Parameter { get { return new Actioner_with_Parameter(Each); } }
         private Actioner Eacher { get { return new Actioner(Each); } }
@@ -40,14 +40,14 @@ namespace Galnoria.Core
         /// <summary>
         /// The value has to be a List of entity; any other type fails the cast with an exception.
         /// </summary>
-        public void Set(Object value) { Add((List<entity>)value); }
+        public void Set(object value) { Add((List<entity>)value); }
         /// <summary>
         /// Each entity is handed to the overridable Each, so subclasses define the per-item action
         /// without rewriting the loop.
         /// </summary>
-        protected void Browse(Object parameter) { foreach (entity ent in Instances)Eacher_with_Parameter(ent, parameter); }
+        protected void Browse(object parameter) { foreach (entity ent in Instances)Eacher_with_Parameter(ent, parameter); }
         protected void Browse() { foreach (entity ent in Instances)Eacher(ent); }
-        protected virtual void Each(entity a, Object parameter) { }
+        protected virtual void Each(entity a, object parameter) { }
         protected virtual void Each(entity a) { }
         protected virtual void Initial() { }
         protected virtual void Ultimate() { }

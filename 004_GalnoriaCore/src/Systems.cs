@@ -3,7 +3,6 @@ namespace Galnoria.Core
   using System;
   using System.Collections.Generic;
   using System.Linq;
-  using Xml;
 
   public abstract class Systems<One, Many> : Concept<One, Many>
     where Many : IConcept

@@ -9,7 +9,7 @@ namespace Galnoria.Core
     /// <summary>
     /// Signature fits EventHandler, so it can be attached to a timer Tick.
     /// </summary>
-    public interface IRegular { void Update(Object sender, EventArgs args); }
+    public interface IRegular { void Update(object sender, EventArgs args); }
     public interface ISerialize
     {
         /// <summary>

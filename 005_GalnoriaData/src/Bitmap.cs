@@ -1,5 +1,4 @@
 using Galnoria;
-using Galnoria.Ontology.Pool;
 using System;
 using System.Windows.Media.Imaging;
 

@@ -1,5 +1,4 @@
 using Galnoria;
-using Galnoria.Ontology.Pool;
 
 namespace Galnoria.Data
 {

@@ -1,4 +1,3 @@
-using Galnoria.Ontology.Pool;
 using System.Drawing;
 
 namespace Galnoria.Data

@@ -1,5 +1,4 @@
 using System.IO;
-using Galnoria.Pattern;
 
 namespace Galnoria.Data
 {

@@ -1,4 +1,3 @@
-using Galnoria.Ontology.View;
 using System.Windows;
 using System.Windows.Controls;
 

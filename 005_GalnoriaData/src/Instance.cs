@@ -1,6 +1,3 @@
-using Galnoria.Controls;
-using Galnoria.Ontology.View;
-using Galnoria.View;
 using System.Windows;
 using System.Windows.Data;
 

@@ -1,5 +1,4 @@
 using Galnoria;
-using Galnoria.Pool;
 
 namespace Galnoria.Data
 {

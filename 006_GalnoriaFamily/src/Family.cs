@@ -1,8 +1,6 @@
 using Galnoria.Gedcom;
 using Galnoria.Object;
-using Galnoria.Server;
 using Galnoria.Space;
-using Galnoria.System;
 using Galnoria.Time;
 using System.Collections.Generic;
 

@@ -5,10 +5,8 @@ using System.Windows.Documents;
 using Galnoria.Gedcom;
 using Galnoria.Being;
 using Galnoria.Concept;
-using Galnoria.Server;
 using Galnoria.Time;
 using Galnoria.Space;
-using Galnoria.Tools;
 
 namespace Galnoria.Family
 {
@@ -120,7 +118,7 @@ namespace Galnoria.Family
 
 //**********************************************************************
 
-		public override void Relate(Filter.IConcept family)
+		public override void Relate(IConcept family)
 		{
 			((Family)family).Relate(this);
 		}
@@ -132,7 +130,7 @@ namespace Galnoria.Family
 		/// Only the photo at position 0 becomes the avatar; photos at any other position are
 		/// ignored.
 		/// </summary>
-		public override void Relate(Filter.IName photo,int pos)
+		public override void Relate(IName photo,int pos)
 		{
 
 			if (pos==0)

@@ -1,5 +1,4 @@
 using Galnoria.Being;
-using Galnoria.Family.Handlers;
 using System.Collections.Generic;
 
 namespace Galnoria.Family

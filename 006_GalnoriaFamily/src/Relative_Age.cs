@@ -1,5 +1,3 @@
-using Tools = Galnoria.Tools;
-using Galnoria.Filter;
 using Galnoria.Gedcom;
 using Galnoria.Time;
 using Galnoria.Object;

@@ -3,12 +3,9 @@ using System;
 using Galnoria.Gedcom;
 using Galnoria.Being;
 
-using Galnoria.Filter;
 using Galnoria.Time;
-using Galnoria.Global;
 using Galnoria.Object;
 
-using Galnoria.Server;
 
 namespace Galnoria.Family
 {

@@ -1,7 +1,7 @@
 using System;
 using Galnoria.Object;
 
-using static Galnoria.Object.Helpers;
+using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
 namespace Galnoria.Gedcom
 {

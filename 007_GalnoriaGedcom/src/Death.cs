@@ -1,4 +1,3 @@
-using Galnoria.System;
 using Galnoria.Object;
 using XAlias = System.Xml.Serialization.XmlRootAttribute;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
-using Statics=Galnoria.System.Statics;
 using Galnoria.Object;
 using Galnoria.Ontology;
 

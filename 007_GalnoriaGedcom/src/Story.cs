@@ -5,7 +5,7 @@ namespace Galnoria.Gedcom
     /// <summary>
     /// Story text held in RTF form.
     /// </summary>
-    public class Story : Galnoria.Server.Rtf
+    public class Story : Galnoria.Rtf
     {
         public Story()
         {

@@ -1,4 +1,3 @@
-using Galnoria.System;
 
 namespace Galnoria.Gedcom
 {

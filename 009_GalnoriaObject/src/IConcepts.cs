@@ -23,14 +23,14 @@ namespace Galnoria.Object
 	public interface IRegular { void Update( object sender, EventArgs args ); }
 	public interface IRelative { bool BeFirst { get; } bool BeLast { get; } }
 	public interface ISelectable { void Select(); void Un_Select(); bool Be_Selected { get; set; } }
-	public interface ISerialize { void Serialize(DirectoryInfo directory, Galnoria.Object.File file); }
+	public interface ISerialize { void Serialize(DirectoryInfo directory, Galnoria.File file); }
 	public interface ISet { void Set(); }
 	/// <summary>
 	/// IShape and ISynchronisable share the same base list and differ only in their own member.
 	/// </summary>
-	public interface IShape : IConcept, IBase, IName, IBe, IRoot, IExtend, IClean, Galnoria.Object.IFile, IRelate, IDisposable { void Show( IName shape ); }
+	public interface IShape : IConcept, IBase, IName, IBe, IRoot, IExtend, IClean, Galnoria.IFile, IRelate, IDisposable { void Show( IName shape ); }
 	public interface ISkill { void Execute( IConcept target ); }
-	public interface ISynchronisable : IConcept, IBase, IName, IBe, IRoot, IExtend, IClean, Galnoria.Object.IFile, IRelate, IDisposable { void Set_Visibility(); }
+	public interface ISynchronisable : IConcept, IBase, IName, IBe, IRoot, IExtend, IClean, Galnoria.IFile, IRelate, IDisposable { void Set_Visibility(); }
 	public interface ITrio<first, second, third> : IPair<first, second> { third Third { get; } }
 	public interface ITuple<entity> : IName, IBe, IRoot, IDisposable { bool Adjective( string name ); event Handlers.Handler Changed_Event; void Execute( string name ); }
 	public interface ITuples { void Browse( method method ); }

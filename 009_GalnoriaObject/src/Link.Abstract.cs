@@ -1,6 +1,5 @@
 using System;
 
-using Galnoria.System;
 using Galnoria.Kernel;
 
 namespace Galnoria.Object
@@ -8,7 +7,7 @@ namespace Galnoria.Object
 	/// <summary>
 	/// Subclasses report their kind through Nature; the pair holds source and target.
 	/// </summary>
-	public abstract class Link : Pair<Property>, IRelation<Property>
+	public abstract class Link : Pair<Property>, IRelation
 	{
 		#region P r o p e r t i e s
 		public abstract nature Nature { get; }

@@ -1,3 +1,4 @@
+using Galnoria.Core;
 using Galnoria.Object;
 using Galnoria;
 using System.Collections;

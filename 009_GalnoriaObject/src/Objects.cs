@@ -1,9 +1,7 @@
 using System.IO;
 using Galnoria;
 using Galnoria.Data.Matrix;
-using Galnoria.Object.Structures;
 using Galnoria.Object;
-using Galnoria.Object.Relation;
 using System.Linq;
 using System;
 using System.Collections.Generic;
@@ -60,7 +58,7 @@ namespace Galnoria.Object
         
         public Objects(int capacity) : base(new List<entity>(capacity)) { }
 
-        public Objects(Arch._Element element) : base(element) { }
+        public Objects(_Element element) : base(element) { }
         
         /// <summary>
         /// Neither operand changes; the result holds the first set's elements followed by the

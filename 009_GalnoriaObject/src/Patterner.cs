@@ -5,7 +5,7 @@ namespace Galnoria.Object
     /// <summary>
     /// Template for the left side of an equation: natural name followed by the equals sign.
     /// </summary>
-    public class Equation_Prefix : Pattern.Template
+    public class Equation_Prefix : Template
     {
         public Equation_Prefix() : base(Statics.Natural_Name + Statics.Equal) {}
     }
@@ -13,24 +13,24 @@ namespace Galnoria.Object
     /// <summary>
     /// Same left side, with extra text after the equals sign.
     /// </summary>
-    public class Equation_Prefix2 : Pattern.Template
+    public class Equation_Prefix2 : Template
     {
         public Equation_Prefix2(string addition) : base(Statics.Natural_Name + Statics.Equal + addition) { }
     }
 
-    public class Equation_Suffix : Pattern.Template
+    public class Equation_Suffix : Template
     {
         public Equation_Suffix() : base(Statics.Name) {}
     }
 
-    public class Equation_Suffix2 : Pattern.Template
+    public class Equation_Suffix2 : Template
     {
         public Equation_Suffix2(string addition) : base(addition) { }
     }
     
-    public class Father_Pattern : Pattern.Template
+    public class Father_Pattern : Template
     {
-        public Father_Pattern() : base(new Pattern.Template(Statics.Father_Name + Statics.Space + Statics.Name)) {}
+        public Father_Pattern() : base(new Template(Statics.Father_Name + Statics.Space + Statics.Name)) {}
     }
     
     public class Files_Pattern : Pattern<Name>
@@ -40,7 +40,7 @@ namespace Galnoria.Object
     
     public sealed class Full_Equation : Equation
     {
-        public Full_Equation() : base(new Pattern.Template(Statics.Full_Name)) {}
+        public Full_Equation() : base(new Template(Statics.Full_Name)) {}
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ namespace Galnoria.Object
         
         public Instances(Name source) : base(source, new Semi_Column()) {}
         
-        public Instances(Name source, Pattern.Separator sep) : base(source, sep) { }
+        public Instances(Name source, Separator sep) : base(source, sep) { }
 
         protected override void Prepare()
         {
@@ -101,50 +101,50 @@ namespace Galnoria.Object
         /// Uses the static templates, so every Pretty_Pattern shares the same prefix and template
         /// objects.
         /// </summary>
-        public Pretty_Pattern(Name source) : base(source, new Pattern.Template(prefix, template)) { }
+        public Pretty_Pattern(Name source) : base(source, new Template(prefix, template)) { }
 
-        static Pattern.Template prefix = new Pattern.Template(Statics.Type);
-        static Pattern.Template template = new Pattern.Template();
+        static Template prefix = new Template(Statics.Type);
+        static Template template = new Template();
     }
 
-    public class SBracket : Pattern.Template
+    public class SBracket : Template
     {
         /// <summary>
         /// Wraps content in square brackets and adds a trailing space after the closing bracket.
         /// </summary>
-        public SBracket() : base(new Pattern.Template("["), new Pattern.Template(Statics.Dollar_Sign + "+] ")) { }
+        public SBracket() : base(new Template("["), new Template(Statics.Dollar_Sign + "+] ")) { }
     }
 
-    public class Comma : Pattern.Separator
+    public class Comma : Separator
     {
         public Comma() : base(Statics.Comma) { }
     }
 
-    public class Semi_Column : Pattern.Separator
+    public class Semi_Column : Separator
     {
         public Semi_Column() : base(Statics.Semi_Column) { }
     }
 
-    public class Empty : Pattern.Template
+    public class Empty : Template
     {
         public Empty() : base(string.Empty) {}
     }
 
-    public class Triple_Template : Pattern.Template
+    public class Triple_Template : Template
     {
         public Triple_Template() : base(Statics.Position0 + Statics.Space + Statics.Position1 + Statics.Space + Statics.Position2) { }
         
         /// <summary>
         /// The separator goes between the three positions in place of the space.
         /// </summary>
-        public Triple_Template(Pattern.Separator sep) : base(Statics.Position0 + sep + Statics.Position1 + sep + Statics.Position2) { }
+        public Triple_Template(Separator sep) : base(Statics.Position0 + sep + Statics.Position1 + sep + Statics.Position2) { }
     }
     
-    public class Value_Pattern : Pattern.Template
+    public class Value_Pattern : Template
     {
         /// <summary>
         /// Builds the SQL "VALUES (" ... ") " wrapper for an insert.
         /// </summary>
-        public Value_Pattern() : base(new Pattern.Template("VALUES ("), new Pattern.Template(") ")) { }
+        public Value_Pattern() : base(new Template("VALUES ("), new Template(") ")) { }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Galnoria.Kernel;
-using Galnoria.Types;
 using Galnoria.Core;
 using Galnoria.Object;
 

@@ -1,3 +1,4 @@
+using Galnoria.Core;
 using System.Linq;
 using System.Data.Common;
 using System.Data.OleDb;

@@ -2,7 +2,6 @@ using System.Data.Common;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using Galnoria;
-using Galnoria.Object.Relation;
 
 namespace Galnoria.Object
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Galnoria.System;
 using Galnoria.Kernel;
 
 namespace Galnoria.Object

@@ -5,8 +5,8 @@ namespace Galnoria.Object {
 	public abstract class Source : Concept<System.Data.DataRow, Column> {
 		protected virtual Galnoria.Identifier Identity { get { return Identifier.Value; } }
 		public override Name Name { get { return Namer.Value; } }
-		Identifier Identifier { get { return new Identifier(Parts); } }
-		Namer Namer { get { return new Namer(Parts); } }
+		Galnoria.Data.Matrix.Identifier Identifier { get { return new Galnoria.Data.Matrix.Identifier(Parts); } }
+		Galnoria.Data.Matrix.Namer Namer { get { return new Galnoria.Data.Matrix.Namer(Parts); } }
 		Table Table { get { return new Table(Value.Table); } }
 		DataColumnCollection Columns { get { return Table.Columns; } }
 		public Source(System.Data.DataRow source) : base(source) {}

@@ -9,7 +9,7 @@ namespace Galnoria.Object
     /// Typed collection base: adds emptiness and cardinality tests, sorted views and per-element
     /// visiting hooks to Arch.Enumeration.
     /// </summary>
-    public class Systems<entity> : Arch.Enumeration<entity>
+    public class Systems<entity> : Enumeration<entity>
         where entity : IName
     {
         protected delegate void Actioner(entity entity);
@@ -63,7 +63,7 @@ namespace Galnoria.Object
 
         public Systems(int capacity) : base(new List<entity>(capacity)) { }
 
-        public Systems(Arch._Element element) : base(element) { }
+        public Systems(_Element element) : base(element) { }
         
         /// <summary>
         /// The value must be a List of entity; any other type throws InvalidCastException at the
@@ -87,7 +87,7 @@ namespace Galnoria.Object
         /// Casting to the base type sends each item to the base Add and not back into this
         /// IEnumerable overload.
         /// </summary>
-        public void Add(IEnumerable<entity> items) { foreach (entity a in items) ((Arch.Enumeration<entity>)this).Add(a); }
+        public void Add(IEnumerable<entity> items) { foreach (entity a in items) ((Enumeration<entity>)this).Add(a); }
         
         protected virtual void Change(int search) { }
         

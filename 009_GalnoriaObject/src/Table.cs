@@ -1,3 +1,4 @@
+using Galnoria.Core;
 using System;
 using System.Linq;
 using System.Data;

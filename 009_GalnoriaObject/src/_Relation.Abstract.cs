@@ -1,5 +1,4 @@
 using System;
-using Galnoria.System;
 using Galnoria.Kernel;
 
 namespace Galnoria.Object

@@ -1,4 +1,3 @@
-using Galnoria.Window;
 using System.Windows.Forms;
 
 namespace Galnoria.Skin

@@ -1,4 +1,3 @@
-using Galnoria.Reflection;
 
 namespace Galnoria.Skin
 {

@@ -1,6 +1,4 @@
 using Galnoria.Kernel;
-using Galnoria.Reflection;
-using Galnoria.Window;
 using System.Drawing;
 using System.Windows.Forms;
 

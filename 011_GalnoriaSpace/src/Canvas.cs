@@ -1,4 +1,3 @@
-using Galnoria.System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 

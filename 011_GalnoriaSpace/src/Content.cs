@@ -1,5 +1,3 @@
-using Galnoria.System;
-using Galnoria.System.Windows;
 using System;
 using System.Windows;
 using System.Windows.Controls;

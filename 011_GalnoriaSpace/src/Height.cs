@@ -1,5 +1,4 @@
 using Galnoria;
-using Galnoria.System;
 using System;
 
 namespace Galnoria.Space

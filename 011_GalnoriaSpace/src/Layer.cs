@@ -1,4 +1,3 @@
-using Galnoria.System;
 using System.Windows.Documents;
 
 namespace Galnoria.Space

@@ -1,4 +1,3 @@
-using Galnoria.System;
 using System;
 
 namespace Galnoria.Space

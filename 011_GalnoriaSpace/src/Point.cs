@@ -1,4 +1,3 @@
-using Galnoria.System;
 using System;
 using System.Windows;
 using Point = System.Windows.Point;

@@ -1,7 +1,5 @@
 using Galnoria.Core;
 using Galnoria.Kernel;
-using Galnoria.Seeds;
-using Galnoria.Objects;
 
 namespace Galnoria.Space
 {

@@ -1,5 +1,4 @@
 using Galnoria;
-using Galnoria.System;
 using System;
 using SizeDrawing = System.Drawing.Size;
 

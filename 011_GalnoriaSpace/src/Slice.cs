@@ -3,7 +3,7 @@ using Galnoria.Core;
 
 namespace Galnoria.Space
 {
-    public sealed class Slice : Galnoria.Core.Integer
+    public sealed class Slice : Galnoria.Integer
     {
         public new int Value { get; private set; }
 

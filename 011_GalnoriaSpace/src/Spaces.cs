@@ -1,7 +1,6 @@
 using Galnoria.Ontology;
 using System;
 using Galnoria;
-using Galnoria.System;
 
 namespace Galnoria.Space
 {

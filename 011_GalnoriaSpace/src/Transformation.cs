@@ -1,4 +1,3 @@
-using Galnoria.System;
 using Vector3D = System.Windows.Media.Media3D.Vector3D;
 
 namespace Galnoria.Space

@@ -48,7 +48,7 @@ namespace Galnoria
             }
         }
 
-        public static IEnumerable<entity> Activator<entity>(this IEnumerable<Object> sources) where entity : IName
+        public static IEnumerable<entity> Activator<entity>(this IEnumerable<object> sources) where entity : IName
             => System.Linq.Enumerable.Select(sources, source => Activator<entity>(source));
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Handlers;
+using static Galnoria.Handlers;
 
 
 namespace Galnoria

@@ -10,7 +10,7 @@ namespace Galnoria
    /// Base holds an _Element as its value and parts of type part. Every constructor hands an
    /// element, a capacity or parameters on to OneN.
    /// </summary>
-   public class Base<part> : OneN<_Element, part>, Interfaces.IBase where part : Interfaces.IName
+   public class Base<part> : OneN<_Element, part>, IBase where part : IName
    {
       #region Common
 
@@ -53,7 +53,7 @@ namespace Galnoria
          } 
       }
 
-      public bool Be(Interfaces.IName other)
+      public bool Be(IName other)
       {
          return Name.Be(other);
       }

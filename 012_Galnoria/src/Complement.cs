@@ -1,6 +1,6 @@
 namespace Galnoria
 {
-   public class Complement:Concept<complement,Interfaces.IName>,IComplement
+   public class Complement:Concept<complement,IName>,IComplement
    {
       #region Getters
 

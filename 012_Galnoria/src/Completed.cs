@@ -1,4 +1,3 @@
-using Galnoria.Interfaces;
 
 namespace Galnoria
 {

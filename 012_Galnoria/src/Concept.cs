@@ -4,7 +4,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
-using Handlers;
+using static Galnoria.Handlers;
 
 
 namespace Galnoria
@@ -14,7 +14,7 @@ namespace Galnoria
     /// comparison.
     /// </summary>
     [CLSCompliant(true)]
-    public class Concept<value, part> : _Object<value, part, IRelation>, IConcept<value> where part : IName
+    public class Concept<value, part> : _Object<value, part, IRelation>, IConcept where part : IName
     {
 
         #region Fields

@@ -5,11 +5,11 @@ using System.Reflection;
 using System.Resources;
 using System.Windows;
 using System.Windows.Forms;
-using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.Skillable>;
+using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.ISkill>;
 
 namespace Galnoria
 {
-   public class Constructor:Concept<ConstructorInfo,Interfaces.IName>
+   public class Constructor:Concept<ConstructorInfo,IName>
    {
       public bool Be_ParameterLess
       {

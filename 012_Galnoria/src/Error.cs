@@ -7,7 +7,7 @@ namespace Galnoria
       /// <summary>
       /// The sentence text is error.ToString().
       /// </summary>
-      public Error(Interfaces.IName subject,method where,error error):base(subject,where,error.ToString())
+      public Error(IName subject,method where,error error):base(subject,where,error.ToString())
       {
       }
       

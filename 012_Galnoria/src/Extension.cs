@@ -22,7 +22,7 @@ namespace Galnoria
         /// <summary>
         /// Uses ToString of the object, so a null argument throws before the base constructor runs.
         /// </summary>
-        public Extension(Object extension) : base(extension.ToString()
+        public Extension(object extension) : base(extension.ToString()
             .ToLower())
         {
         }

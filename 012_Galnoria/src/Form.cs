@@ -50,11 +50,11 @@ namespace Galnoria
       /// <summary>
       /// The subject is built from subject.String and the verb from verb.ToString().
       /// </summary>
-      public Form(Interfaces.IName subject,method verb):base(new Subject(subject.String),new Verb(verb.ToString()))
+      public Form(IName subject,method verb):base(new Subject(subject.String),new Verb(verb.ToString()))
       {
       }
 
-      public Form(Interfaces.IName subject, verb verb) : base(new Subject(subject.String), new Verb(verb.ToString()))
+      public Form(IName subject, verb verb) : base(new Subject(subject.String), new Verb(verb.ToString()))
       {
       }
 

@@ -7,7 +7,6 @@ namespace Galnoria
     using System.Xml.Linq;
 
     using Galnoria;
-    using Extension;
 
     /// <summary>
     /// Parts live in the inherited list, and First_Name, Middle_Name and Last_Name read the first

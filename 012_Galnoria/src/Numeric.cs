@@ -5,7 +5,7 @@ using System.Linq;
 using System.Resources;
 using System.Windows;
 using System.Windows.Forms;
-using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.Skillable>;
+using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.ISkill>;
 
 namespace Galnoria
 {

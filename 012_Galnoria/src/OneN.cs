@@ -7,7 +7,7 @@ using System.Windows;
 using System.Diagnostics;
 using System.Xml.Linq;
 using Galnoria;
-using Handlers;
+using static Galnoria.Handlers;
 
 
 namespace Galnoria 
@@ -673,7 +673,7 @@ namespace Galnoria
         /// Moves the part cursor to each position in turn; the cursor stays on the last part
         /// afterwards.
         /// </summary>
-        protected void Browse(Order order)
+        protected void Browse(Handlers.Order order)
         {
             // Count is read on every pass, so parts added or removed by the callback change the
             // number of iterations.

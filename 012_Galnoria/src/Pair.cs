@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Resources;
 using System.Windows;
 using System.Windows.Forms;
-using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.Skillable>;
+using Map=System.Collections.Generic.Dictionary<Galnoria.Name,Galnoria.ISkill>;
 
 namespace Galnoria
 {
@@ -12,7 +12,7 @@ namespace Galnoria
    /// The debugger shows the pair as Type-&gt;Name.
    /// </summary>
    [DebuggerDisplay("{Type}->{Name}")]
-   public class Pair<entity>:Enumeration<entity> where entity:Interfaces.IName
+   public class Pair<entity>:Enumeration<entity> where entity:IName
    {
       #region Getters
 

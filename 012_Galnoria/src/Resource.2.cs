@@ -3,7 +3,7 @@ namespace Galnoria
    /// <summary>
    /// A named concept whose value is the resource content.
    /// </summary>
-   public class Resource<value>:Concept<value,Interfaces.IName>
+   public class Resource<value>:Concept<value,IName>
    {
       public Resource(string name,value a):base(name,a){}
 

@@ -98,6 +98,8 @@ namespace Galnoria
         public static String Plural = Position0 + Plural_Mark;
         public static Int32 Not_Found = -1;
         public static Int32 Dimension = 3;
+        public static Int32 Zero = 0;
+        public static Int32 One = 1;
 
         public static string Not_Available = "N/A";
 

@@ -1,6 +1,6 @@
 namespace Galnoria
 {
-   public class Target<source>:_Object<source,Complement,IRelation> where source:Interfaces.IName
+   public class Target<source>:_Object<source,Complement,IRelation> where source:IName
    {
       #region Constructors
 

@@ -5,7 +5,7 @@ namespace Galnoria
       /// <summary>
       /// The sentence text is warning.ToString().
       /// </summary>
-      public Warning(Interfaces.IName subject,method where,warning warning)
+      public Warning(IName subject,method where,warning warning)
          :base (subject,where,warning.ToString())
       {
       }

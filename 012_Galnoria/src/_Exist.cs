@@ -13,7 +13,7 @@ namespace Galnoria
         /// <summary>
         /// Both overloads ignore the receiver and test only the argument.
         /// </summary>
-        public static bool Exist(this object type, Object Object) => new Be_Test(Object).Item1;
+        public static bool Exist(this object type, object Object) => new Be_Test(Object).Item1;
 
         public static bool Exist(this object type, string Object) => new Be_Test(Object).Item1;
 

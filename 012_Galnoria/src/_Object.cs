@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
-using Handlers;
+using static Galnoria.Handlers;
 
 
 namespace Galnoria

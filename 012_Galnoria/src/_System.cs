@@ -11,7 +11,7 @@ namespace Galnoria
    /// Pairs a Base&lt;part&gt; with a list of skills held in ns, and keeps a typed Value next to
    /// them.
    /// </summary>
-   public class _System<value,part>:OneN<Base<part>,ISkill> where part:Interfaces.IName
+   public class _System<value,part>:OneN<Base<part>,ISkill> where part:IName
    {
       #region Attributes
 

@@ -11,7 +11,7 @@ namespace Galnoria.Time
    * 
    * => year oriented
    */
-  public class Years:Concept.Enumeration<Year>
+  public class Years:Enumeration<Year>
   {
     #region Get
     public Year Minimum

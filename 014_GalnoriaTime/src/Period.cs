@@ -1,6 +1,5 @@
 using System;
 using Galnoria.Ontology;
-using Galnoria.Ontology.Concept;
 
 namespace Galnoria.Time
 {

@@ -1,6 +1,5 @@
 using System;
 using Galnoria.Core;
-using Galnoria.System;
 
 namespace Galnoria.Time
 {

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Text.RegularExpressions;
 
-namespace Galnoria
+namespace Galnoria.Object
 {
     /// <summary>
     /// A tag read from a regex match: its name is trimmed if it has a space, then stripped to word

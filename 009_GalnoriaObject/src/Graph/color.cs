@@ -62,7 +62,7 @@ namespace Galnoria.Object.Graph
 
         public _Color(byte a, byte r, byte g, byte b) : base(Color.FromArgb(a, r, g, b)) { }
 
-        public _Color(Arch._Element element) : base(element) { }
+        public _Color(_Element element) : base(element) { }
         
         /// <summary>
         /// Keeps R, G and B; only alpha changes, e.g. (128,10,20,30) becomes (255,10,20,30).

@@ -1,3 +1,4 @@
+using Galnoria.Core;
 using Galnoria;
 using Galnoria.Object;
 
