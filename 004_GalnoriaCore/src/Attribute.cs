@@ -176,7 +176,7 @@ namespace Galnoria.Core
     /// <summary>
     /// A folder under the local application-data directory, created when it is not found.
     /// </summary>
-    public class Data : Directory
+    public class Data : Galnoria.Directory
     {
         /// <summary>
         /// Resolved once per process, when the type is first used.

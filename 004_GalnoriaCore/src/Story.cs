@@ -7,13 +7,13 @@ namespace Galnoria.Core
     /// <summary>
     /// A storyboard with a flag that is true while it runs and false once stopped or completed.
     /// </summary>
-    public class Story : Concept<Storyboard, Boolean>
+    public class Story : Concept<Storyboard, Galnoria.Boolean>
     {
         public event EventHandler Started;
         static string Story_Board = "Storyboard";
         public bool Be_Started => Statute.Be_True;
         public bool Be_Completed => Statute.Be_False;
-        Boolean Statute => Instances.Simon();
+        Galnoria.Boolean Statute => Instances.Simon();
 
         public Story()
         {

@@ -48,8 +48,8 @@ namespace Galnoria.Family
             foreach (Being.Person person in Children) target.Relate(new Relation_Child(person));
         }
 
-        public void Start(Date date) { Set(new Marriage(date)); }
-        public void End(Date date) { Set(new Divorce(date)); }
+        public void Start(Galnoria.Time.Date date) { Set(new Marriage(date)); }
+        public void End(Galnoria.Time.Date date) { Set(new Divorce(date)); }
 
         private void Set(Being.Marriage marriage) { Parents.Set(marriage); }
         private void Set(Being.Divorce divorce) { Marriage.Set(divorce); }

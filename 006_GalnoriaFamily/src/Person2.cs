@@ -86,7 +86,7 @@ namespace Galnoria.Family
 			{get {return Relations<Person>(relation.Child);}}
 		public IEnumerable<Person> Partners
 			{get{return Relations<Person>(relation.Partner);}}
-		public Parents Parent(Person partner)
+		public Being.Parents Parent(Person partner)
 		{
 			return new Parents(this,partner);
 		}

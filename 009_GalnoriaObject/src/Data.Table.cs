@@ -6,8 +6,10 @@ using Galnoria;
 
 namespace Galnoria.Object
 {
-    public class Columns : Collection<DataColumnCollection, DataColumn, Column>
+    public class Columns : Collection<DataColumnCollection, IEnumerable<Column>, Column>
     {
+        protected override IEnumerable<Column> Candidates { get { return Value.Cast<DataColumn>().Select(column => new Column(column)); } }
+
         public Columns(DataTable table) : base(table.Columns) { }
 
         public Columns(DataRow row) : this(row.Table) { }
@@ -18,8 +20,10 @@ namespace Galnoria.Object
         public Row(DataRow row) : base(row) { }
     }
 
-    public class Rows : Collection<DataRowCollection, DataRow, Row>
+    public class Rows : Collection<DataRowCollection, IEnumerable<Row>, Row>
     {
+        protected override IEnumerable<Row> Candidates { get { return Value.Cast<DataRow>().Select(row => new Row(row)); } }
+
         public Rows(DataTable table) : base(table.Rows) { }
     }
 
@@ -30,9 +34,9 @@ namespace Galnoria.Object
     {
         public virtual bool Be_Our() { return false; }
 
-        public IEnumerable<Row> Rows { get { return new Rows(DataTable); } }
+        public IEnumerable<Row> Rows { get { return new Rows(DataTable).Parts; } }
 
-        public IEnumerable<Column> Columns { get { return new Columns(DataTable); } }
+        public IEnumerable<Column> Columns { get { return new Columns(DataTable).Parts; } }
 
         public DataColumn[] Keys { get { return DataTable.PrimaryKey; } }
 

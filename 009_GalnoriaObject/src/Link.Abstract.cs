@@ -7,7 +7,7 @@ namespace Galnoria.Object
 	/// <summary>
 	/// Subclasses report their kind through Nature; the pair holds source and target.
 	/// </summary>
-	public abstract class Link : Pair<Property>, IRelation
+	public abstract class Link : Pair<Property>
 	{
 		#region P r o p e r t i e s
 		public abstract nature Nature { get; }

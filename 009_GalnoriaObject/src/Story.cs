@@ -107,10 +107,10 @@ namespace Galnoria.Object
 		public virtual void Completed() { Doing.Completed(); }
 	}
 
-	[XVerb(method.close)]
+	[XVerb(method.Close)]
 	public class Close : Ternary { public Close(System.Windows.ResourceDictionary resources) : base(resources) { } public override void Completed() { base.Completed(); } }
 
-	[XVerb(method.open)]
+	[XVerb(method.Open)]
 	public class Open : Ternary
 	{
 		public Open(System.Windows.ResourceDictionary resources) : base(resources) { }

@@ -1,51 +1,65 @@
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// Modal-style dialog: a fixed border, no minimise or maximise, hidden from the taskbar and
-    /// centred on its parent.
-    /// </summary>
-    internal class About_Form : _Control<Form>
-    {
-        /// <summary>
-        /// Each read builds a new Ok instance.
-        /// </summary>
-        private Button Button => new Ok();
+	using System.Drawing;
+	using System.Windows.Forms;
 
-        protected override int Index => 0;
+	using Color = System.Drawing.Color;
+	using Size = Space.Size;
 
-        public override Size Size => new Size(6F, 13F);
+	/// <summary>
+	/// Dialog-style form with no maximise or minimise box, no icon and no taskbar entry, centred on
+	/// its parent.
+	/// </summary>
+	class About_Form : _Control<Form>
+	{
+		
+		private Button Button
+		{
+			get { return new Ok(); }
+		}
 
-        public About_Form(): base()
-        {}
+		protected override int Index
+		{
+			get { return 0; }
+		}
 
-        protected override void Prepare()
-        {
-            base.Prepare();
+		public override Size Size
+		{
+			get { return new Size( 6, 13 ); }
+		}
 
-            Value.AutoScaleMode = AutoScaleMode.Font;
-            Value.FormBorderStyle = FormBorderStyle.FixedDialog;
-            Value.MaximizeBox = false;
-            Value.MinimizeBox = false;
-            Value.Padding = new Padding(9);
-            Value.ShowIcon = false;
-            Value.ShowInTaskbar = false;
-            Value.StartPosition = FormStartPosition.CenterParent;
-        }
+		// Constructors :
 
-        protected override void Shape()
-        {
-            base.Shape();
+		public About_Form() {}
 
-            // The 6 × 13 Size also serves as the font scaling base under AutoScaleMode.Font. The
-            // base Shape has already used it for the form size.
-            Value.AutoScaleDimensions = Size.Drawing;
-            Value.AcceptButton = Button.Value;
-        }
+		// Methods :
 
-        private void InitializeComponent()
-        {}
-    }
+	protected override
+			void Prepare()
+		{
+			base.Prepare();
+			Value.AutoScaleMode = AutoScaleMode.Font;
+			Value.FormBorderStyle = FormBorderStyle.FixedDialog;
+			Value.MaximizeBox = false;
+			Value.MinimizeBox = false;
+			Value.Padding = new Padding( 9 );
+			Value.ShowIcon = false;
+			Value.ShowInTaskbar = false;
+			Value.StartPosition = FormStartPosition.CenterParent;
+		}
+
+		protected override void Shape()
+		{
+			base.Shape();
+			// With AutoScaleMode.Font, this 6 by 13 size is used as the design-time font
+			// dimensions.
+			Value.AutoScaleDimensions = Size.Drawing;
+			Value.AcceptButton = Button.Value;
+		}
+
+		private void InitializeComponent()
+		{
+			
+		}
+	}
 }

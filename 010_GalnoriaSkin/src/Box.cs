@@ -1,49 +1,44 @@
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// Input control - A Galnoria ``TextBox``
-    /// </summary>
-    public class Box : _Control<TextBox>
-    {
-        protected override int Index => 0;
-        public override Size Size => new Size( 90, 20 );
+	using TextBox = System.Windows.Forms.TextBox;
+	using System.Drawing;
+	using System;
 
-        /// <summary>
-        /// Built from a new Question label's control.
-        /// </summary>
-        public Box() : base( new Question().Value )
-        {}
+	using Size = Space.Size;
 
-        #region Tasks
+	/// <summary>
+	/// Text box, 90 by 20, at tab index 0.
+	/// </summary>
+	public class Box : _Control<TextBox>
+	{
+		protected override int Index
+		{
+			get { return 0; }
+		}
 
-        /// <summary>
-        /// Text is cleared after the base sets it to ToString(), so the box starts empty while
-        /// keeping its Name.
-        /// </summary>
-        protected override void Re_Name()
-        {
-            base.Re_Name();
-            Value.Name = ToString();
-            Clear();
-        }
+		public override Size Size
+		{
+			get { return new Size( 90, 20 ); }
+		}
 
-        protected override void Live()
-        {
-            base.Live();
-        }
+		public Box() : base( new Question().Value ) {}
 
-        private void Clear()
-        {
-            Texter( string.Empty );
-        }
+		protected override void Re_Name()
+		{
+			base.Re_Name();
+			Value.Name = ToString();
+			// Runs after base has set Text from ToString, so the box starts empty.
+			Clear();
+		}
 
-        private void Texter( string chaine )
-        {
-            Value.Text = chaine;
-        }
-        #endregion
-    }
+		protected override void Live()
+		{
+			base.Live();
+		}
+
+		void Clear() { Texter( string.Empty ); }
+
+		void Texter( string chaine ) { Value.Text = chaine; }
+
+	}
 }

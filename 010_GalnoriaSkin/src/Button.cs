@@ -1,45 +1,42 @@
-using Galnoria.Space;
-using System;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Button : _Control<System.Windows.Forms.Button>
-    {
-        #region Attribute
-        /// <summary>
-        /// Docked to the bottom. Name is fixed, so Ok and every other subclass also report "Reset".
-        /// </summary>
-        protected override DockStyle DockStyle => DockStyle.Bottom;
-        public override Name Name { get => "Reset"; }
+	using System;
+	using System.Windows.Forms;
 
-        protected override int Index => 0;
-        public override Size Size => new Size( 50, 35 );
+	using Color = System.Drawing.Color;
+	using EventArgs = System.EventArgs;
 
-        #endregion
-        #region Constructor
-        public Button() : base()
-        { }
-        #endregion
+	using _Size = Space.Size;
 
-        protected override void Live()
-        {
-            base.Live();
-            // This event also fires for keyboard activation. A left mouse click raises both this
-            // handler and the inherited MouseClick routing.
-            Value.Click += Click;
-        }
+	/// <summary>
+	/// Button docked at the bottom, 50 by 35, always named "Reset".
+	/// </summary>
+	public class Button : _Control<System.Windows.Forms.Button>
+	{
+		protected override DockStyle DockStyle { get { return DockStyle.Bottom; } }
 
-        private void Click( object sender, EventArgs e )
-        {
-            // No shown code restores the colour once it has been set.
-            Value.BackColor = System.Drawing.Color.LawnGreen;
-            Control parent = Value.Parent;
-        }
-    }
+		public override Name Name { get { return new Name( "Reset" ); } }
 
-    public class Ok : Button
-    {
-        public Ok() : base() { }
-    }
+		protected override int Index { get { return 0; } }
+
+		public override _Size Size
+		{
+			get { return new _Size( 50, 35 ); }
+		}
+
+		public Button() {}
+
+		protected override void Live()
+		{
+			base.Live();
+			// Click is attached in addition to the MouseClick handler from base.Live.
+			Value.Click += Click;
+		}
+			
+		void Click( object sender, EventArgs e )
+		{
+			Value.BackColor = Color.LawnGreen;
+			var form = Value.Parent;
+		}
+	}
 }

@@ -1,21 +1,35 @@
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Context : _Control<ContextMenuStrip>
-    {
-        protected override int Index => 0;
+	using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
+	using System.Drawing;
 
-        public override Galnoria.Space.Size Size => new Galnoria.Space.Size( 10 , 10 );
+	using Size = Space.Size;
 
-        public Context() : base()
-        {}
+	/// <summary>
+	/// Context menu strip, 10 by 10, docked at the top by default.
+	/// </summary>
+	public class Context : _Control<ContextMenuStrip>
+	{
+		protected override int Index
+		{
+			get { return 0; }
+		}
+		
+		public override Size Size
+		{
+			get { return new Size( 10, 10 ); }
+		}
 
-        protected override void Shape()
-        {
-            base.Shape();
-            // AddRange with an empty array adds no items.
-            Value.Items.AddRange( new ToolStripItem[] { } );
-        }
-    }
+		public Context() {}
+
+		protected override void Shape()
+		{
+			base.Shape();
+			// The item array is empty, so the strip starts with no items.
+			Value.Items.AddRange
+				( new System.Windows.Forms.ToolStripItem[]{}
+				);
+		}
+	}
+
 }

@@ -1,34 +1,36 @@
-using System;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// Wraps a ContextMenu whose parts are Item objects. The target parameter is only constrained
-    /// to IName.
-    /// </summary>
-    public class Contexter<target> : Concept<ContextMenu, Item> where target : IName
-    {
-        public Contexter( ) : base( new ContextMenu() )
-        {}
+	using System.Linq;
 
-        /// <summary>
-        /// One MenuItem is made per string, in array order.
-        /// </summary>
-        public Contexter( String[] items ) : base( new ContextMenu( items.Select( name => new MenuItem( name ) ).ToArray() ) )
-        {}
+	using Object;
 
-        /// <summary>
-        /// A part named "-" marks a separator position.
-        /// </summary>
-        protected void Separate()
-        { Add( new Item( "-" ) ); }
 
-        protected virtual void Add( String name, Boolean active )
-        { Add( new Export( name, active ).Value ); }
+	/// <summary>
+	/// Old-style context menu whose parts are Item. The string constructor builds one MenuItem per
+	/// name, in array order.
+	/// </summary>
+	public class Contexter< target >
+		: Concept< System.Windows.Forms.ContextMenu, Item > where target : IName
+	{
+		public Contexter() : base( new System.Windows.Forms.ContextMenu() ) {}
 
-        protected void Add( ToolStripMenuItem item )
-        { Add( new Item( item ) ); }
-    }
+		public Contexter( string[] items )
+			:
+			base
+			( new System.Windows.Forms.ContextMenu( ( from name in items select new System.Windows.Forms.MenuItem( name ) ).ToArray() ) )
+		{}
+
+		protected void Separate()
+		{
+			// An item named "-" is used as the separator entry.
+			Add( new Item( "-" ) );
+		}
+
+		protected virtual void Add( string name, bool active )
+		{
+			Add( new Export( name, active ).Value );
+		}
+
+		protected void Add( System.Windows.Forms.ToolStripMenuItem item ) { base.Add( new Item( item ) ); }
+	}
 }

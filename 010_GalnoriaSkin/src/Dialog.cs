@@ -1,45 +1,42 @@
-using System.IO;
-using System.Windows;
-
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Dialog : Concept<_Stream, Filter>
-    {
-        /// <summary>
-        /// A fresh dialog is built on each read from the current Name and filter parts. Filters
-        /// added later apply to the next Load or Save.
-        /// </summary>
-        private OpenF Opener => new OpenF( Name, Parts );
-        private SaveF Saver => new SaveF( Name, Parts );
+	using System.Windows.Forms;
+	using System.Windows;
 
-        public Dialog() : base()
-        {}
+	public class Dialog : Concept<_Stream, Filter>
+	{
+		OpenF Opener
+		{
+			// Each read builds a new dialog from the current name and parts.
+			get { return new OpenF( this.Name, this.Parts ); }
+		}
 
-        public Dialog( Name filter ) : base(filter)
-        {}
+		SaveF Saver
+		{
+			get { return new SaveF( this.Name, this.Parts ); }
+		}
 
-        public void Load()
-        {
-            // The stream returned by the dialog becomes this object's Value.
-            Set( Opener.Execute() );
-        }
+		public Dialog() {}
 
-        public void Save()
-        {
-            Set( Saver.Execute() );
-        }
+		public Dialog( Name filter ) : base( filter ) {}
 
-        public void Add ( Filter filter )
-        {
-            base.Add( filter );
-        }
-    }
+		// Methods :
 
-    public class Xml : Dialog
-    {
-        public Xml() : base()
-        {}
-    }
-} // Galnoria/Skin/File
+		public void Load()
+		{
+			// A cancelled dialog yields null, and that null is what gets stored.
+			Set( Opener.Execute() );
+		}
+
+		public void Save()
+		{
+			Set( Saver.Execute() );
+		}
+
+		public void Add( Filter filter )
+		{
+			base.Add( filter );
+		}
+
+	}
+}

@@ -1,27 +1,31 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Image : _Location<PictureBox>
-    {
-        #region Attributs
-        
-        protected override int Index => 0;
-        /// <summary>
-        /// A PictureBox of 90 × 100 at (200, 300). Under the default SizeMode, a larger picture is
-        /// clipped.
-        /// </summary>
-        public override Size Size => new Size( 90, 100 );
-        public override Position Position => new Position( 200, 300);
-        #endregion
+	using PictureBox = System.Windows.Forms.PictureBox;
 
-        #region Constructeurs
-        public Image(System.Drawing.Image image)
-        {
-            Value.Image = image;
-        }
-    }
-        #endregion
+	using Size = Space.Size;
+	using Position = Object.Position;
+	using System.Drawing;
+
+	/// <summary>
+	/// Picture box at 200,300, 90 by 100.
+	/// </summary>
+	public class Image : _Location<PictureBox>
+	{
+		protected override int Index { get { return 0; } }
+
+		public override Size Size
+		{
+			get { return new Size( 90, 100 ); }
+		}
+
+		public override Position Position
+		{
+			get { return new Position( 200, 300 ); }
+		}
+
+		public Image( System.Drawing.Image image ) {
+			// The image is set after the base constructor has run.
+			Value.Image = image;
+		}
+	}
 }

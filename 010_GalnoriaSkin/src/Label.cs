@@ -1,71 +1,55 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Label : _Location<System.Windows.Forms.Label>
-    {
-        #region Attributes
+	using MenuItem = System.Windows.Forms.MenuItem;
+	using ColumnStyle = System.Windows.Forms.ColumnStyle;
+	using DockStyle = System.Windows.Forms.DockStyle;
+	using Padding = System.Windows.Forms.Padding;
+	using Point = System.Drawing.Point;
+	using Size = System.Drawing.Size;
+	using ContentAlignment = System.Drawing.ContentAlignment;
 
-        /// <summary>
-        /// A width of 0 leaves the width unlimited, while the height is capped at 17 pixels.
-        /// </summary>
-        private System.Drawing.Size MaximumSize => new System.Drawing.Size( 0, 17 );
+	using _Size = Space.Size;
+	using Position = Object.Position;
 
-        protected override int Index => 0;
-        public override Size Size => new Size( 50, 20 );
-        public override Position Position => new Position( 143, 107 );
+	/// <summary>
+	/// Label at 143,107, 50 by 20, with text centred vertically on the left.
+	/// </summary>
+	public class Label : _Location<System.Windows.Forms.Label>
+	{
+		/// <summary>
+		/// A width of 0 leaves the width unbounded. Height is capped at 17.
+		/// </summary>
+		System.Drawing.Size MaximumSize { get { return new System.Drawing.Size( 0, 17 ); } }
 
-        #endregion
+		protected override int Index
+		{
+			get { return 0; }
+		}
+		
+		public override _Size Size
+		{
+			get { return new _Size( 50, 20 ); }
+		}
 
-        public Label() : base()
-        {}
+		public override Position Position
+		{
+			get { return new Position( 143, 107 ); }
+		}
+		
+		public Label() {}
 
-        public Label( string name ) : base( name )
-        {}
+		public Label( string name ) : base( name ) {}
 
-        public Label( Name name ) : base( name )
-        {}
+		public Label( Name name ) : base( name ) {}
 
-        protected override void Shape()
-        {
-            base.Shape();
-            // The margin is 6 pixels on the left, 3 on the right, and none above or below.
-            Value.Margin = new Padding( 6, 0, 3, 0 );
-            Value.MaximumSize = MaximumSize;
-            Value.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        }
-    }
 
-    /// <summary>
-    /// Prompt label with fixed text. At (143, 78) it sits 29 pixels above a plain Label at (143,
-    /// 107).
-    /// </summary>
-    public class Question : Label
-    {
-        #region Attributes
-
-        /// <summary>
-        /// Gives this label's row 50% of the table height instead of the default 10%.
-        /// </summary>
-        protected override float PerCent => 50;
-        protected override int Index => 0;
-        public override Name Name => "Posez votre question ici sous forme d'une phrase, terminée par un '?' :";
-        public override Position Position => new Position( 143, 78 );
-
-        #endregion 
-
-        public Question() : base()
-        {
-        }
-
-        #region Tasks
-
-        private void Display( object sender, Question args )
-        {
-        }
-
-        #endregion 
-    }
+		protected override void Shape()
+		{
+			base.Shape();
+			// Left margin 6, right 3, none above or below.
+			Value.Margin = new Padding( 6, 0, 3, 0 );
+			Value.MaximumSize = MaximumSize;
+			Value.TextAlign = ContentAlignment.MiddleLeft;
+		}
+	}
 }

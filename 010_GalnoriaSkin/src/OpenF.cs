@@ -12,7 +12,7 @@ namespace Galnoria.Skin
 		public OpenF
 			( Name name, Enumeration< Filter > filters )
 			:
-			base( name )
+			base( name, filters )
 		{}
 	}
 }

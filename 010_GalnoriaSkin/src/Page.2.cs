@@ -14,37 +14,13 @@ namespace Galnoria.Skin
 	/// <summary>
 	/// Tab page, 263 by 480, named by the selection text.
 	/// </summary>
-	public class Page : _Control<TabPage>
+	public partial class Page : _Control<TabPage>
 	{
-		protected override int Index
-		{
-			get { return 0; }
-		}
-
-		public override Name Name
-		{
-			// Name is read back from the tab text, which Re_Name set from ToString.
-			get { return new Name( Value.Text ); }
-		}
-
-		public override Size Size
-		{
-			get { return new Size( 263, 480 ); }
-		}
-
 		// Constructors :
 
-		public Page( string selection, IEnumerable<Axis> table ) : base( selection ) { Grid( table ); }
+		public Page( string selection, Object.Table table ) : base( selection ) { Grid( table ); }
 
-		public Page( string selection, Table table ) : base( selection ) { Grid( table ); }
-
-		
-		void Grid( IEnumerable<Axis> table )
-		{
-			
-		}
-
-		void Grid( Table table )
+		void Grid( Object.Table table )
 		{
 			
 		}

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace Galnoria.Skin
 {
-    public class Page : _Control<System.Windows.Forms.TabPage>
+    public partial class Page : _Control<System.Windows.Forms.TabPage>
     {
         protected override int Index => 0;
         /// <summary>

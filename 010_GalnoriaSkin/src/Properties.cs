@@ -1,25 +1,39 @@
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Properties : _Control<PropertyGrid>
-    {
+	using System.Windows.Forms;
 
-        protected override int Index => 0;
-        public override Size Size => new Size( 537, 100 );
+	using Size = Space.Size;
 
-        public Properties()
-        {
-            // Stays hidden until Display supplies an object.
-            Value.Visible = false;
-        }
+	/// <summary>
+	/// Property grid, 537 by 100, hidden until Display selects an object.
+	/// </summary>
+	public class Properties : _Control<PropertyGrid>
+	{
+		protected override int Index
+		{
+			get { return 0; }
+		}
 
-        public void Display( IName node)
-        {
-            // The grid lists the node's public properties, then becomes visible.
-            Value.SelectedObject = node;
-            base.Show();
-        }
-    }
+		public override Size Size
+		{
+			get { return new Size( 537, 100 ); }
+		}
+		
+		// Constructors :
+
+		public Properties()
+		{
+			Value.Visible = false;
+		}
+
+		// Methods :
+
+		public void Display( IName node )
+		{
+			// The object is selected before the grid is shown.
+			Value.SelectedObject = node;
+			Show();
+		}
+
+	}
 }

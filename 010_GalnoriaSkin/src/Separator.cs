@@ -1,24 +1,34 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    public class Separator : _Component<ToolStripSeparator>
-    {
-        public override Size Size => new Size( 154, 6 );
+	using System.Windows.Forms;
+	using System.Drawing;
+	using System;
 
-        public Separator() : base()
-        {}
+	using Size = Space.Size;
 
-        /// <summary>
-        /// Visibility comes from Be_Visible, which is always true for components.
-        /// </summary>
-        protected override void Prepare()
-        {
-            base.Prepare();
-            First.Size = Drawing;
-            First.Visible = Be_Visible;
-        }
-    }
+	/// <summary>
+	/// Menu separator, 154 by 6, sized and shown during Prepare.
+	/// </summary>
+	public class Separator : Galnoria.Object._Component<ToolStripSeparator>
+	{
+		public override Size Size
+		{
+			get { return new Size( 154, 6 ); }
+		}
+
+		// Constructors :
+
+		public Separator() {}
+
+		// Conditions :
+
+		protected override void Prepare()
+		{
+			base.Prepare();
+			First.Size = Drawing;
+			// Be_Visible is always true in _Component, so the separator always shows.
+			First.Visible = Be_Visible;
+		}
+		
+	}
 }

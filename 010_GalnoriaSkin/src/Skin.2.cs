@@ -9,7 +9,7 @@ namespace Galnoria.Skin
 	{
 		protected Uri Uri { get { return Value; } }
 
-		public Skin( Galnoria.File file, Command command ) : this( file.Uri, command ) {}
+		public Skin( Galnoria.File file, Command command ) : this( new Uri( file.Full_Name ), command ) {}
 
 		public Skin( Uri uri, Command command ) : base( uri, command ) {}
 	}

@@ -1,4 +1,5 @@
 using Galnoria.Kernel;
+using Galnoria.Window;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,7 +11,7 @@ namespace Galnoria.Skin
 	/// </summary>
 	public abstract class Skin<concept> : Form<concept>
 	{ 
-		protected abstract Image Image { get; }
+		protected abstract override Image Image { get; }
 		public override Name Name => "Galnoria";
 	}
 }

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace Galnoria.Skin
 {
-    public class Taber : _Control<System.Windows.Forms.TabControl>
+    public partial class Taber : _Control<System.Windows.Forms.TabControl>
     {
         #region Attribute
 

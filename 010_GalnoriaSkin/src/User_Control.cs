@@ -1,32 +1,41 @@
-using System;
-using System.Windows;
-using System.Windows.Forms;
-using System.Windows.Forms.Integration;
-
 namespace Galnoria.Skin
 {
-    public class User_Control
-    {
-        private Control Control;
+	using System.Windows.Forms.Integration;
+	using System.Windows.Forms;
+	using System.Windows;
+	using System;
 
-        /// <summary>
-        /// Static, so all instances share one host. Each Load replaces its Child with that
-        /// instance's control.
-        /// </summary>
-        private static WindowsFormsHost host = new WindowsFormsHost();
+	using Windows = System.Windows;
 
-        public WindowsFormsHost Host => host;
-        internal User_Control ( Type type )
-        {
-            Control = Activate.Activator<Control>( type );
-        }
+	public class User_Control
+	{
+		// Data :
 
-        /// <summary>
-        /// The signature fits a WPF RoutedEventHandler such as Loaded.
-        /// </summary>
-        public void Load(object sender, RoutedEventArgs e )
-        {
-            host.Child = Control;
-        }
-    } // Galnoria/Skin/User_Control
-} //Galnoria/Skin
+		Control Control;
+
+		/// <summary>
+		/// Static, so every instance shares one host. Each Load replaces the host's child with this
+		/// instance's control.
+		/// </summary>
+		static WindowsFormsHost host = new WindowsFormsHost();
+
+		// Properties :
+
+		public WindowsFormsHost Host { get { return host; } }
+
+		// Constructors :
+
+		internal User_Control( Type type )
+		{
+			Control = Activate.Activator<Control>( type );
+		}
+
+		public void Load
+			( object sender,
+			RoutedEventArgs e
+			)
+		{
+			host.Child = this.Control;
+		}
+	}
+}

@@ -1,92 +1,68 @@
-using Galnoria.Space;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// SplitContainer with two panels. Single additions go to Panel1, and a second control goes to
-    /// Panel2.
-    /// </summary>
-    public abstract class _Container : _Control<SplitContainer>, IDouble
-    {
-        #region Attributes
+	using System.Windows.Forms;
+	using System.Drawing;
+	using System;
 
-        protected override int Index => 0;
-        private Control.ControlCollection Controls1 => Value.Panel1.Controls;
-        private Control.ControlCollection Controls2 => Value.Panel2.Controls;
-        /// <summary>
-        /// The cast throws InvalidCastException if the part returned is not a Taber.
-        /// </summary>
-        protected Taber Taber => (Taber) Parts.Ruben();
+using Size = Space.Size;
 
-        public abstract int Distance { get; }
-        public abstract int Y { get; }
+	/// <summary>
+	/// Split container. Add places controls in panel 1 and AddSecond in panel 2.
+	/// </summary>
+	public abstract class _Container : _Control<SplitContainer>, IDouble
+	{
+		// Data :
 
-        public override Size Size => new Size( 50, 20 );
+		public abstract int Distance { get; }
 
-        #endregion
+		public abstract int Y { get; }
 
-        public _Container() : base()
-        { }
+		protected override int Index { get { return 0; } }
 
-        /// <summary>
-        /// The Taber is added after the base creates the value. Re_Value runs before Shape in
-        /// Prepare.
-        /// </summary>
-        protected override void Re_Value()
-        {
-            base.Re_Value();
-            Add( new Taber() );
-        }
+		Control.ControlCollection Controls1 { get { return Value.Panel1.Controls; } }
 
-        protected void Add( IControl instance )
-        {
-            Controls1.Add( instance.Control );
-        }
+		Control.ControlCollection Controls2 { get { return Value.Panel2.Controls; } }
 
-        private void Add( IControl first, IControl second )
-        {
-            Add(first);
-            AddSecond( second.Control );
-        }
+		protected Taber Taber { get { return (Taber) Parts.Ruben(); } }
 
-        private void AddSecond( Control control )
-        {
-            Controls2.Add( control );
-        }
+		public override Size Size
+		{
+			get { return new Size( 50, 20 ); }
+		}
 
-        protected override void Shape()
-        {
-            base.Shape();
-            // SplitterDistance must fall within the panels' allowed range, and SplitterWidth must
-            // be at least 1. Body uses 200 and 1.
-            Value.SplitterDistance = Distance;
-            Value.SplitterWidth = Y;
-        }
-    }
+		public _Container() {}
 
-    public class Body : _Container
-    {
-        #region Attribute
+		protected override void Re_Value()
+		{
+			base.Re_Value();
+			// Prepare calls Re_Value before Shape, so the Taber is in panel 1 before the splitter
+			// is set.
+			Add( new Taber() );
+		}
 
-        /// <summary>
-        /// The first panel is 200 pixels wide within an 800 × 610 body.
-        /// </summary>
-        public override int Distance => 200;
-        public override int Y => 1;
+		protected void Add( IControl instance )
+		{
+			Controls1.Add( instance.Control );
+		}
 
-        protected override int Index => 1;
+		void Add( IControl first, IControl second )
+		{
+			Add( first );
+			AddSecond( second.Control );
+		}
 
-        public override Size Size => new Size( 800, 610 );
+		void AddSecond( Control control )
+		{
+			Controls2.Add( control );
+		}
 
-        #endregion
-
-        public Body() : base()
-        { }
-
-        public void Link( System.Type type )
-        {
-            Taber.Link( type );
-        }
-    } // Body
-} // Galnoria/Skin/Control/Container/_Container.cs
+		protected override void Shape()
+		{
+			base.Shape();
+			// Runs after base.Shape has set the size, so the distance is checked against the new
+			// width. Windows Forms throws if it falls outside the panels.
+			Value.SplitterDistance = Distance;
+			Value.SplitterWidth = Y;
+		}
+	}
+}

@@ -1,217 +1,255 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// Base wrapper for a Windows Forms control. Prepare builds it in a fixed order, and subclasses
-    /// tune the result by overriding the small virtual properties below.
-    /// </summary>
-    public abstract class _Control<control> : Concept<control, IControl>, IControl where control : Control
-    {
-        #region Fields
+	using System.Drawing;
+	using System.Windows.Forms;
 
-        protected MouseEventHandler Mouse => new MouseEventHandler( Click );
-        protected Assembly Assembly => new Assembly();
+	using Size = Space.Size;
+	using Height = Space.Height;
+	using Length = Space.Length;
+	using Object;
+	
 
-        #endregion
+	
+	/// <summary>
+	/// Base for skinned window controls. Wraps a Control of type control and builds it in Prepare,
+	/// running each step in a fixed order.
+	/// </summary>
+	public abstract class _Control<control> : Concept<control, IControl>, IControl where control : Control
+	{
+		public abstract Size Size { get; }
 
-        #region Attributes
+		// Conditions :
 
-        public abstract Size Size { get; }
-        protected virtual Boolean To_Label => false;
-        protected virtual Boolean Be_Visible => true;
-        protected virtual Int32 Index => 0;
-        protected virtual DockStyle DockStyle => DockStyle.Top;
-        protected virtual Image Image => null;
-        /// <summary>
-        /// With PerCent at its default of 10, this row takes 10% of a table layout's height.
-        /// Question raises it to 50%.
-        /// </summary>
-        public RowStyle Style => new RowStyle( SizeType.Percent, PerCent );
-        protected virtual Single PerCent => 10F;
+		protected MouseEventHandler Mouse
+		{
+			// Each read makes a new delegate bound to Click. Removing one later still works,
+			// because delegates compare by target and method.
+			get { return new MouseEventHandler( Click ); }
+		}
 
-        private Control.ControlCollection Collection {
-            get {
-                Control Control = Value;
-                return Control.Controls;
-            }
-        }
+		protected Assembly Assembly
+		{
+			get { return new Assembly(); }
+		}
 
-        public Control Control => Value;
-        public Height Height => Size.Height;
-        public Length Length => Size.Length;
-        public System.Drawing.Icon Icon => null;
+		protected virtual bool To_Label { get { return false; } }
 
-        #endregion
+		// Property :
 
-        public _Control()
-        { }
+		protected virtual bool Be_Visible
+		{
+			get { return true; }
+		}
 
-        public _Control( String name ) : base( name )
-        {}
+		protected virtual int Index
+		{
+			get { return 0; }
+		}
 
-        public _Control( Name name ) : base( name )
-        {}
+		protected virtual DockStyle DockStyle
+		{
+			get { return DockStyle.Top; }
+		}
 
-        public _Control( Control d ) : base(d)
-        {}
+		protected virtual Image Image
+		{
+			get { return null; }
+		}
 
-        public _Control(System.Collections.Generic.IEnumerable<IControl> parts) : base(parts)
-        {}
+		public RowStyle Style
+		{
+			// Row height is a percentage taken from PerCent. With the default of 10 the row takes
+			// 10 percent, and Question raises it to 50.
+			get { return new RowStyle( SizeType.Percent, PerCent ); }
+		}
 
-        /// <summary>
-        /// Re_Name and Re_Value run before Shape, Order and Controler, because the label added by
-        /// Controler takes its text from Name. Appear and Display are hooks that run last.
-        /// </summary>
-        protected override void Prepare()
-        {
-            base.Prepare();
+		protected virtual float PerCent
+		{
+			get { return 10; }
+		}
 
-            Re_Name();
-            Re_Value();
+		Control.ControlCollection Collection
+		{
+			get
+			{
+				var d = Value;
 
-            Shape();
-            Order();
-            Controler();
-            Imagise();
+				return d.Controls;
+			}
+		}
+		
+		public Control Control
+		{
+			get { return Value; }
+		}
 
-            Appear();
-            Display();
-        }
+		// Size :
 
-        #region Tasks
+		public Height Height
+		{
+			get { return Size.Height; }
+		}
+		
+		public Length Length
+		{
+			get { return Size.Length; }
+		}
 
-        public virtual void Re_Name( Name name )
-        {}
+		public Icon Icon
+		{
+			get { return null; }
+		}
 
-        protected virtual void Add_Instance( IConcept sender, Arguments args )
-        {}
+		// Constructors :
+	
+		public _Control() {}
 
-        protected virtual void Appear()
-        {}
+		public _Control( string name ) : base( name ) {}
 
-        protected virtual void Display()
-        {}
+		public _Control( Name name ) : base( name ) {}
 
-        private void Controler()
-        {
-            // The label is added inside this control's own Controls collection, not beside it.
-            if (To_Label) { Add(new Label(Name).Value); }
-        }
+		public _Control( Control d ) : base( d ) {}
 
-        /// <summary>
-        /// A subclass supplies the picture by overriding Image. Its control becomes a child of this
-        /// control.
-        /// </summary>
-        protected virtual void Imagise()
-        {
-            Add(Image.Value);
-        }
+		public _Control( System.Collections.Generic.IEnumerable<IControl> parts ) : base( parts ) {}
 
-        protected void Add( Control d ) => Collection.Add( d );
+		// Conditions :
 
-        /// <summary>
-        /// Name and Text both take ToString(). Box blanks Text again afterwards.
-        /// </summary>
-        protected override void Re_Name()
-        {
-            base.Re_Name();
-            Control d = Value;
-            d.Name = ToString();
-            d = Value;
-            d.Text = ToString();
-        }
 
-        protected override void Live()
-        {
-            base.Live();
+		protected override void Prepare()
+		{
+			// Steps run in this order, so each override sees the results of earlier ones. For
+			// example, Shape runs after the name is set, and Display runs last.
+			base.Prepare();
+			Re_Name();
+			Re_Value();
+			Shape();
+			Order();
+			Controler();
+			Imagise();
+			Appear();
+			Display();
+		}
 
-            Value.MouseClick += Mouse;
-        }
+		
+		public virtual void Re_Name( Name name ) {}
 
-        protected virtual void Shape()
-        {
-            Control d = Value;
-            d.Dock = DockStyle;
-            d = Value;
-            d.Size = Size.Drawing;
-        }
+		protected virtual void Add_Instance( IConcept sender, Arguments args ) {}
 
-        /// <summary>
-        /// Start and Finish must stay paired, so that layout suspended here is always resumed.
-        /// </summary>
-        protected override void Start()
-        {
-            base.Start();
+		// Methods :
 
-            Control d = Value;
-            d.SuspendLayout();
-        }
+		protected virtual void Appear() {}
 
-        private void Order()
-        {
-            Control d = Value;
-            d.TabIndex = Index;
-        }
+		protected virtual void Display() {}
 
-        protected override void Finish()
-        {
-            base.Finish();
+		private void Controler()
+		{
+			if( To_Label )
+				Add( new Label( Name ).Value );
+		}
 
-            Control d = Value;
-            // ResumeLayout(false) skips the pending pass, and PerformLayout then forces exactly
-            // one.
-            d.ResumeLayout( false );
+		protected virtual void Imagise()
+		{
+			Add( Image.Value );
+		}
 
-            d = Value;
-            d.PerformLayout();
-        }
+		protected void Add( Control d )
+		{
+			Collection.Add( d );
+		}
+		
+		/// <summary>
+		/// Name and Text both come from ToString, so the caption always matches the control name.
+		/// </summary>
+		protected override void Re_Name()
+		{
+			base.Re_Name();
+			var d = Value;
+			d.Name = ToString();
+			d = Value;
+			d.Text = ToString();
+		}
 
-        /// <summary>
-        /// The match is by substring, so every child whose Text contains the name is removed. A
-        /// name of "Tab" also removes "Tab 2".
-        /// </summary>
-        protected void Remove( Name name )
-        {
-            foreach ( Control d in Collection)
-            {
-                if ( d.Text.Contains( name.ToString() ) ) Collection.Remove( d );
-            }
-        }
+		protected override void Live()
+		{
+			base.Live();
+			Value.MouseClick += Mouse;
+		}
+		
+		protected virtual void Shape()
+		{
+			var d = Value;
+			d.Dock = DockStyle;
+			d = Value;
+			d.Size = Size.Drawing;
+		}
+		
+		/// <summary>
+		/// Layout stays suspended from Start until Finish, so the property changes made in Prepare
+		/// lay out once.
+		/// </summary>
+		protected override void Start()
+		{
+			base.Start();
+			var d = Value;
+			d.SuspendLayout();
+		}
+		
+		private void Order()
+		{
+			var d = Value;
+			d.TabIndex = Index;
+		}
+		
+		protected override void Finish()
+		{
+			base.Finish();
+			var d = Value;
+			// ResumeLayout(false) skips the pending layout, and the PerformLayout call that
+			// follows then runs it once.
+			d.ResumeLayout( false );
+			d = Value;
+			d.PerformLayout();
+		}
+		
+		/// <summary>
+		/// Matches by substring of Text, so a name also removes any control whose text contains it.
+		/// </summary>
+		protected void Remove( Name name )
+		{
+			foreach( Control d in Collection )
+				if( d.Text.Contains( name.ToString() ) ) Collection.Remove( d );
+		}
+		
+		protected virtual void Hide()
+		{
+			var d = Value;
+			d.Visible = false;
+		}
+		
+		protected virtual void Empty()
+		{
+			if( _Exist.Exist( this, Value ) )
+				Collection.Remove( Value );
+		}
+		
+		public virtual void Show()
+		{
+			var d = Value;
+			d.Visible = true;
+		}
 
-        protected virtual void Hide()
-        {
-            Control d = Value;
-            d.Visible = false;
-        }
+		/// <summary>
+		/// Only the left and right buttons dispatch. Middle and extra buttons are ignored.
+		/// </summary>
+		protected virtual void Click( object Object, MouseEventArgs args )
+		{
+			if( args.Button == MouseButtons.Left ) Click_Left( args );
+			if( args.Button == MouseButtons.Right ) Click_Right( args );
+		}
+		
+		protected virtual void Click_Left( MouseEventArgs args ) {}
 
-        protected virtual void Empty()
-        {
-            if ( _Exist.Exist( this, Value ) ) Collection.Remove( Value );
-        }
-
-        public virtual void Show()
-        {
-            Control d = Value;
-            d.Visible = true;
-        }
-
-        #endregion 
-
-        /// <summary>
-        /// Only the left and right buttons are routed. Middle and extra buttons are ignored.
-        /// </summary>
-        protected virtual void Click( object Object, MouseEventArgs args )
-        {
-            if(args.Button == MouseButtons.Left) Click_Left( args );
-            if ( args.Button == MouseButtons.Right ) Click_Right(args);
-        }
-
-        protected virtual void Click_Left( MouseEventArgs args ) { }
-
-        protected virtual void Click_Right( MouseEventArgs args ) { }
-    }
+		protected virtual void Click_Right( MouseEventArgs args ) {}
+		
+	}
 }

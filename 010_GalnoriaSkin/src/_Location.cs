@@ -1,44 +1,45 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Galnoria.Skin
 {
-    /// <summary>
-    /// Adds a fixed position to the control. The position is applied after the base has set Dock
-    /// and Size.
-    /// </summary>
-    public abstract class _Location<control> : _Control<control>, ILocation where control : Control
-    {
-        #region Attribute
+	using Control = System.Windows.Forms.Control;
+	using ControlCollection = System.Windows.Forms.Control.ControlCollection;
 
-        public abstract Position Position { get; }
-        public Point2D Point => new Point2D( Position );
-        public Point Location => Point.Location;
+	using Point = System.Drawing.Point;
+	using Size = Space.Size;
+	using Point2D = Space.Point2D;
+	using Position = Object.Position;
 
-        #endregion
+	/// <summary>
+	/// Control placed at an absolute Position supplied by the subclass.
+	/// </summary>
+	public abstract class _Location<control> : _Control<control>, ILocation where control : Control
+	{
+		public abstract Position Position { get; }
+		
+		public Point2D Point
+		{
+			get { return new Point2D( this.Position ); }
+		}
 
-        public _Location() : base()
-        {}
+		public Point Location
+		{
+			get { return Point.Location; }
+		}
 
-        public _Location( string name ) : base( name )
-        {}
+		public _Location() {}
 
-        public _Location( Name name ) : base( name )
-        {}
+		public _Location( string name ) : base( name ) {}
 
-        #region Tasks
+		
 
-        protected override void Shape()
-        {
-            base.Shape();
+		public _Location( Name name ) : base( name ) {}
 
-            Control d = Value;
-            // Windows Forms honours Location only while Dock is None. Docked controls are placed
-            // by their dock.
-            d.Location = Point.Location;
-        }
-        #endregion
-    }
+		protected override void Shape()
+		{
+			base.Shape();
+			var d = Value;
+			// Runs after base.Shape, so the location is set once docking and size are in place.
+			d.Location = Point.Location;
+		}
+
+	}
 }

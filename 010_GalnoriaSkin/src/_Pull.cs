@@ -1,33 +1,32 @@
-using Galnoria.Object;
-using System;
-using System.Collections.Generic;
-
-using Node =System.Windows.Forms.TreeNode;
-
 namespace Galnoria.Skin
 {
-    public class _Pull : Concept<Node>
-    {
-		public override IEnumerable<IName> Instances => Pull();
+	using System.Collections.Generic;
+	
+	using TreeNode = System.Windows.Forms.TreeNode;
 
-        public _Pull(Node selected) : base(selected)
-		{}
+	/// <summary>
+	/// Walks from a tree node toward the root, collecting each node's Tag.
+	/// </summary>
+	public class _Pull : Concept< TreeNode >
+	{
+		public override IEnumerable< IName > Instances { get { return Pull(); } }
 
-		/// <summary>
-		/// Climbs from the selected node to the root, inserting each Tag at the front so the result
-		/// reads root first. A node at Level 2 yields three entries. Every Tag must be an IName, or
-		/// the cast throws.
-		/// </summary>
-		private IEnumerable<IName> Pull()
+		public _Pull( TreeNode selected ) : base( selected ) {}
+
+		IEnumerable< IName > Pull()
 		{
-			List<IName> Result = new List<IName>();
+			var node = new List<IName>();
 
-			for ( Int32 Rank = Value.Level + 1; Rank > 0; Rank-- )
+			// Level is 0 at a root, so Level + 1 nodes are read. Inserting at 0 puts the root
+			// first: a node at level 2 yields root, parent, node.
+			for( int nr = Value.Level + 1; nr > 0; nr-- )
 			{
-				Result.Insert( 0, (IName) Value.Tag );
-				Set( Value.Parent );
+				node.Insert( 0, (IName) Value.Tag );
+
+				this.Set( Value.Parent );
 			}
-			return Result;
+
+			return node;
 		}
 	}
 }

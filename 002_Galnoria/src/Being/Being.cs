@@ -18,7 +18,7 @@ namespace Galnoria.Being
 	/// </summary>
 	public class Being : Galnoria.Ontology.Concept
 	{
-		public override Boolean Be_Alive { get { return true; } }
+		public override System.Boolean Be_Alive { get { return true; } }
 		public Being() { }
 		public Being(Name name) : base((string)name) { }
 		public Being(string name) : base(name) { }
@@ -376,7 +376,7 @@ namespace Galnoria.Being
 		/// A Parents with only one known member counts as empty, because emptiness is defined as an
 		/// incomplete couple.
 		/// </summary>
-		public override Boolean Be_Empty { get { return !Be_Complete; } }
+		public override System.Boolean Be_Empty { get { return !Be_Complete; } }
 
 		/// <summary>
 		/// True when the target is either parent.

@@ -1,46 +1,62 @@
-using Galnoria.Object;
-using Galnoria.Space;
-using System;
-using System.ComponentModel;
-using System.Windows.Forms;
-
 namespace Galnoria.Object
 {
-    /// <summary>
-    /// Base for menu pieces that are components rather than controls. Size is given in Galnoria
-    /// units and converted through Drawing.
-    /// </summary>
-    public abstract class _Component<component> : Concept<component, IName> where component : Component
-    {
-        #region Attribute
+	using System.Windows.Forms;
+	using System.Drawing;
+	using System.ComponentModel;
+	using System;
 
-        protected MouseEventHandler Mouse => new MouseEventHandler( Click );
+	using Size = Space.Size;
+	using Height = Space.Height;
+	using Length = Space.Length;
+	
+	/// <summary>
+	/// Base for non-control components such as menu items, separators and tray icons. Galnoria's
+	/// Size is converted for Windows Forms through Drawing.
+	/// </summary>
+	public abstract class _Component< component > : Concept< component, IName > where component : Component
+	{
+		public abstract Size Size { get; }
 
-        public abstract Size Size { get; }
-        /// <summary>
-        /// Not virtual, so every component reports itself visible.
-        /// </summary>
-        protected Boolean Be_Visible => true;
+		
+		protected MouseEventHandler Mouse
+		{
+			// Each read makes a new delegate bound to the private Click below.
+			get { return new MouseEventHandler( Click ); }
+		}
 
-        public Height Height => Size.Height;
-        public Length Length => Size.Length;
-        public System.Drawing.Size Drawing => Size.Drawing;
+		protected bool Be_Visible
+		{
+			get { return true; }
+		}
+		
+		public Height Height
+		{
+			get { return Size.Height; }
+		}
+		
+		public Length Length
+		{
+			get { return Size.Length; }
+		}
 
-        #endregion
+		public System.Drawing.Size Drawing
+		{
+			get { return Size.Drawing; }
+		}
 
-        public _Component() : base()
-        {}
 
-        public _Component( String name ) : base( name )
-        {}
+		public _Component() {}
 
-        public _Component( Name name ) : base( name )
-        {}
+		public _Component( string name ) : base( name ) {}
 
-        public _Component( component d ) : base( d )
-        {}
+		public _Component( Name name ) : base( name ) {}
 
-        private void Click( object Object, MouseEventArgs args )
-        {}
-    }
-} // Galnoria/Object
+		public _Component( component d ) : base( d ) {}
+		
+
+		void Click
+			( object Object, MouseEventArgs args )
+		{}
+		
+	}
+}

@@ -1,0 +1,9 @@
+namespace Galnoria.Skin
+{
+	/// <summary>
+	/// Marker for a skin part split in two panels.
+	/// </summary>
+	public interface IDouble
+	{
+	}
+}
