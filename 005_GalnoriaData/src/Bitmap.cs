@@ -10,7 +10,7 @@ namespace Galnoria.Data
         /// The full name must be an absolute URI or path, or Uri throws.
         /// </summary>
         public Bitmap(string fullname)
-            : base(new BitmapImage(new Uri(fullname)))
+            : base(new BitmapImage(new System.Uri(fullname)))
         { }
     }
 }

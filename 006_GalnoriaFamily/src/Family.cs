@@ -22,7 +22,7 @@ namespace Galnoria.Family
 
         public Family() { }
         public Family(_Element element) : base(element) { }
-        public Family(Parents parents, Children children) : base(parents, children) { }
+        public Family(Parents parents, Gedcom.Children children) : base(parents, children) { }
 
         /// <summary>
         /// A target that is not a Person throws InvalidCastException at the cast.

@@ -88,7 +88,7 @@ namespace Galnoria.Family
 			{get{return Relations<Person>(relation.Partner);}}
 		public Being.Parents Parent(Person partner)
 		{
-			return new Parents(this,partner);
+			return new Being.Parents(this,partner);
 		}
 		public IEnumerable<Person> _Parents
 			{get{return Relations<Person>(relation.Parent);}}

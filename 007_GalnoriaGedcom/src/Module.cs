@@ -21,7 +21,7 @@ namespace Galnoria.Gedcom
 
         internal static string AValue(this _Element node)
         {
-            return new Galnoria.Object.XNode(node).Attribute(Ontology.property.Attribute).Value.ToString();
+            return new Galnoria.Object.XNode(node).Attribute(property.Attribute).Value.ToString();
         }
 
         /// <summary>

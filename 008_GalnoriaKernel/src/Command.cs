@@ -50,7 +50,7 @@ namespace Galnoria.Kernel
 
             base.Re_Value();
 
-            Ole.CommandText = Sentence.Name.To_String();
+            Ole.CommandText = Sentence.Name.ToString();
 
         }
 

@@ -10,15 +10,15 @@ namespace Galnoria.Kernel
 
         #region Constant
 
-        X,
+        x,
 
 
 
-        Y,
+        y,
 
 
 
-        Z
+        z
 
         #endregion
 

@@ -21,7 +21,7 @@ namespace Galnoria.Object
 		/// </summary>
 		public System.Collections.Generic.IEnumerable<System.Data.DataColumn> Values { get { 
 			return this.Instances.Select( col => col.Value ); } }
-		private System.Collections.Generic.IEnumerable<Galnoria.Object.Property> Functionals { get {
+		private System.Collections.Generic.IEnumerable<Galnoria.Property> Functionals { get {
 			return Type.Functionals; } }
 		public Columns() : base() { }
 		/// <summary>
@@ -30,7 +30,7 @@ namespace Galnoria.Object
 		public Columns(System.Data.DataColumnCollection cols) : this( cols.Cast<System.Data.DataColumn>() ) { }
 		public Columns(
 			System.Collections.Generic.IEnumerable<System.Data.DataColumn> comps) : base( comps.Select( col => new Column(col) ) ) { }
-		private System.Collections.Generic.IEnumerable<Galnoria.Object.Property> Properties { get { return this.Functionals; } }
+		private System.Collections.Generic.IEnumerable<Galnoria.Property> Properties { get { return this.Functionals; } }
 		protected override Template Template { get { return new Column_Pattern(); } }
 	}
 }

@@ -22,7 +22,7 @@ namespace Galnoria.Object
         
         public System.Collections.Generic.IEnumerable<Name> Names { get { return Columns.Select(col => (Name)col.ColumnName); } }
         
-        Property[] ItemArray { get { return Properties.Array; } }
+        Galnoria.Property[] ItemArray { get { return Properties().ToArray(); } }
 
         /// <summary>
         /// NewRow does not attach the row to the table; it must still be added to Rows.

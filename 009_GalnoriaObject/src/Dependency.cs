@@ -9,7 +9,7 @@ namespace Galnoria.Object {
 		public Dependency(Galnoria.Property prop, Type owner) : base(prop) {
 			// Registration uses the property's name and type with this owner, so a duplicate name
 			// on the same owner throws.
-			Set(DependencyProperty.Register(prop.ToString(), ((Core.OneN<PropertyInfo, IName>)prop).Type, owner, MetaData));
+			Set(DependencyProperty.Register(prop.ToString(), ((OneN<PropertyInfo, IName>)prop).Type, owner, MetaData));
 		}
 		/// <summary>
 		/// Called on every value change; the base does nothing.

@@ -9,7 +9,7 @@ namespace Galnoria.Object {
 		public DataTable DataTable {
 			get{
 				// Each read builds a new adapter over the command and returns a fresh table.
-				return new _Adapter(Command).Table;
+				return new _Adapter(Command.Ole).Table.DataTable;
 			}
 		}
 		/// <summary>

@@ -41,7 +41,7 @@ namespace Galnoria.Object
 				// The name indexer returns null when the other table has no column with this name,
 				// and the Exist check then skips it.
 				col = additional.Table.Columns[key.ColumnName];
-				if(_Exist.Exist( @this: this, that: col ) )
+				if(_Exist.Exist( this, col ) )
 					Value[key] = additional[col]; } }
 	}
 }

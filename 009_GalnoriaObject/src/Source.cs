@@ -8,7 +8,7 @@ namespace Galnoria.Object {
 		Galnoria.Data.Matrix.Identifier Identifier { get { return new Galnoria.Data.Matrix.Identifier(Parts); } }
 		Galnoria.Data.Matrix.Namer Namer { get { return new Galnoria.Data.Matrix.Namer(Parts); } }
 		Table Table { get { return new Table(Value.Table); } }
-		DataColumnCollection Columns { get { return Table.Columns; } }
+		DataColumnCollection Columns { get { return Table.DataTable.Columns; } }
 		public Source(System.Data.DataRow source) : base(source) {}
 		/// <summary>
 		/// Columns are added after the default parts, so every table column becomes a part.

@@ -13,7 +13,7 @@ namespace Galnoria.Object
 	public class Table<entity> : Multiple<Table, entity>
 		where entity : IConcept
 	{
-		private bool Exist { get { return _Exist.Exist( @this: this, that: Key ); } }
+		private bool Exist { get { return _Exist.Exist( this, Key ); } }
 		public DataTable DataTable { get { return Value.DataTable; } }
 		public System.Collections.Generic.IEnumerable<Row> Rows { get { return Value.Rows; } }
 		public System.Collections.Generic.IEnumerable<Column> Columns { get { return Value.Columns; } }
@@ -43,7 +43,7 @@ namespace Galnoria.Object
 		private void Add(DataRowCollection rows)
 		{
 			// Null or absent row collections are skipped without error.
-			if (_Exist.Exist( @this: this, that: rows ))
+			if (_Exist.Exist( this, rows ))
 				foreach (DataRow row in rows) { Add(row); }
 		}
 		public void Extend<other>(System.Collections.Generic.IEnumerable<Galnoria.Object.Property> functionals,
@@ -78,7 +78,7 @@ namespace Galnoria.Object
 		/// add leaves the table unchanged with no signal.
 		/// </summary>
 		private void Add(Row<entity> row) { try { if (!row.Be_Error) Add(row.Value); return; }
-			catch(Exception) { return; } }
+			catch(System.Exception) { return; } }
 
 		private void Keyse()
 		{

@@ -9,7 +9,7 @@ namespace Galnoria.Object
 		protected bool Compare(string first, string second)
 		{ return string.Compare( first, second, true, CultureInfo.InvariantCulture ) == 0; }
 		public Tag Tag { get { return Value; } }
-		public System.Xml.Linq.XAttribute Attribute( property prop ) {
+		public Galnoria.XAttribute Attribute( property prop ) {
 			return Element.Attribute( (Name)prop.ToString() ); }
 		public string Content{ get { return Element.Value; } }
 		private System.Collections.Generic.IEnumerable<_Element> Subs( string selection )
@@ -24,13 +24,13 @@ namespace Galnoria.Object
 		/// </summary>
 		public XNode(System.Xml.XmlNode node) : base(new _Element(node.InnerXml)) { }
 		public XNode(System.Xml.Linq.XElement node) : base(new _Element(node)) { }
-		public XNode(System.Xml.Linq.XElement node, string name) : base((Name)name, new _Element(node)) { }
+		public XNode(System.Xml.Linq.XElement node, string name) : base((Name)name, (object)new _Element(node)) { }
 		public XNode(_Element node) : base(node) { }
 		protected override void Re_Value()
 		{
 			// Sourcise runs only when a value exists, and its exceptions are swallowed, so a
 			// failure leaves the node unsourced.
-			base.Re_Value(); try { if( Have_Value ) Sourcise(); } catch( Exception ) { return; }
+			base.Re_Value(); try { if( Have_Value ) Sourcise(); } catch( System.Exception ) { return; }
 		}
 		protected virtual void Sourcise() { }
 		public void Concatenate( string selections, bool with_LF)

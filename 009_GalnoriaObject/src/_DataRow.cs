@@ -12,8 +12,8 @@ namespace Galnoria.Object
 		public reference Reference { get {
 			// A new instance is activated on every read; the arguments are passed in the order
 			// Name, then Identifier.
-			return Galnoria.Object.Activate.Activator<reference>( Parameters ); } }
+			return Galnoria.Activate.Activator<reference>( Parameters ); } }
 		private object[] Parameters { get { return new object[]{ Name, Identifier }; } }
-		private Identifier Identifier { get { return new Identifier( Parts ); } }
+		private Identifier Identifier { get { return new Galnoria.Data.Matrix.Identifier( new Enumeration<Column>( Parts ) ).Value; } }
 		public _DataRow(System.Data.DataRow row) : base(row) { } }
 }

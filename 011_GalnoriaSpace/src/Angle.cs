@@ -6,7 +6,7 @@ namespace Galnoria.Space
 {
     public class Angle : Concept<direction, Galnoria.Core.Double>
     {
-        public bool Be_Clock { get { return Rotation == direction.clock; } }
+        public bool Be_Clock { get { return Rotation == direction.Clock; } }
         public direction Rotation { get { return First; } }
         public double Degrees { get { return First_Part.Value; } }
 
@@ -31,7 +31,7 @@ namespace Galnoria.Space
             new Galnoria.Core.Random(Statics.Zero, Statics.One).Integer == 0) { }
 
         public Angle(double angle, bool anti) :
-        base(anti ? direction.anti : direction.clock, new Galnoria.Core.Double(angle)) { }
+        base(anti ? direction.Anti_Clock : direction.Clock, new Galnoria.Core.Double(angle)) { }
 
         public string Position(string start, Galnoria.Kernel.axis axis)
         {

@@ -71,7 +71,7 @@ namespace Galnoria.Space
         /// <summary>
         /// Throws unless the content is a WebBrowser, as placed by Set.
         /// </summary>
-        public void Navigate(Uri uri)
+        public void Navigate(System.Uri uri)
         {
             ((WebBrowser)First.Content).Navigate(uri);
         }

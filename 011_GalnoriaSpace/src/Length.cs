@@ -2,7 +2,7 @@ using System;
 
 namespace Galnoria.Space
 {
-    public class Length : Double
+    public class Length : Galnoria.Double
     {
         public Length() : base() { }
         public Length(byte size) : base(size) { }

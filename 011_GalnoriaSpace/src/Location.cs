@@ -12,7 +12,7 @@ namespace Galnoria.Space
         public override Trilean Be_Reflexive { get { return new Trilean(false); } }
         public override Trilean Be_Symetric { get { return new Trilean(false); } }
         public override Trilean Be_Transitive { get { return new Trilean(false); } }
-        protected override cardinality Cardinality { get { return cardinality.one; } }
+        protected override cardinality Cardinality { get { return cardinality.Unary; } }
 
         public Location(string space) : base(space) { }
     }

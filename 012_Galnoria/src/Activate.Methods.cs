@@ -41,7 +41,7 @@ namespace Galnoria
             {
                 return System.Activator.CreateInstance<entity>();
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 new Failure("Activate", (_Type)(typeof(entity)), e);
                 return default(entity);

@@ -17,7 +17,7 @@ namespace Galnoria
         /// Wraps every public method of the type, one entry per overload.
         /// </summary>
         public Methods(Type type) : base(type.GetMethods()
-            .Cast<Object>())
+            .Cast<object>())
         {
         }
 
@@ -145,7 +145,7 @@ namespace Galnoria
             {
                 return (dest)Get(target);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 Console.WriteLine(e.Message);
             }

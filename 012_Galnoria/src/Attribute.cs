@@ -25,7 +25,7 @@ namespace Galnoria
         /// <para>Get attribute of an assembly and store it in the first wrapped type attribute.</para>
         /// </summary>
         /// <param name="target">Property that represents an assembly</param>
-        public Attribute(Assembly target) : this(target.GetCustomAttributes(typeof(attribute), true)) { }
+        public Attribute(System.Reflection.Assembly target) : this(target.GetCustomAttributes(typeof(attribute), true)) { }
         /// <summary>
         /// <para>Constructor of class.</para>
         /// <para>Get attribute of a system type and store it in the first wrapped type attribute.</para>
@@ -44,5 +44,11 @@ namespace Galnoria
         /// </summary>
         /// <param name="target">Property that represents the property info</param>
         public Attribute(PropertyInfo target) : this(target.GetCustomAttributes(typeof(attribute), true)) { }
+        /// <summary>
+        /// <para>Constructor of class.</para>
+        /// <para>Store the first of the found attributes, or none when none was found.</para>
+        /// </summary>
+        /// <param name="attributes">Attributes found on the target</param>
+        protected Attribute(object[] attributes) : base(attributes.Length > 0 ? (attribute)attributes[0] : null) { }
     }
 }

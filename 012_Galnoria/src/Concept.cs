@@ -328,9 +328,9 @@ namespace Galnoria
         public bool Have(string properties)
         {
             // The Or form is tried first; And is only evaluated when Or fails.
-            bool b = new Or(properties, verb.Have, this).Value;
+            bool b = (bool)new Or(properties, verb.Have, this).Value;
 
-            if (!b) b = b || new And(properties, verb.Have, this).Value;
+            if (!b) b = b || (bool)new And(properties, verb.Have, this).Value;
 
             return b;
         }
@@ -476,7 +476,7 @@ namespace Galnoria
         #endregion
         #region Exception handling
 
-        protected virtual void Fail(Exception ex)
+        protected virtual void Fail(System.Exception ex)
         {
         }
         #endregion

@@ -497,7 +497,7 @@ namespace Galnoria
                     return ToString().Substring(start, Length - start);
                 return ToString().Substring(start, length);
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return new Know(false).Past.ToString();
             }
@@ -511,7 +511,7 @@ namespace Galnoria
                 // With name "ab" and source "x ab cd", the start is 2 + 2 + 1 = 5, giving "cd".
                 return source.Substring(source.IndexOf(ToString()) + ToString().Length + 1);
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return new Know(false).Past.ToString();
             }

@@ -632,7 +632,7 @@ namespace Galnoria
                 // A default that does not exist leaves Value untouched.
                 if (_Exist.Exist(this, defaultValue)) this.Set(defaultValue);
             }
-            catch (Exception exception) 
+            catch (System.Exception exception) 
             { 
                 new Exception("Crashed when launching Type ", exception); 
             }

@@ -110,7 +110,7 @@ namespace Galnoria
                 target.GetType().InvokeMember(method, BindingFlags.Public, null, target, new object[] { parameter });
                 Inform();
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 Fail(e);
             }

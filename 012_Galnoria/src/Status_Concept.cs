@@ -25,7 +25,7 @@ namespace Galnoria
 
     public class States : Enumeration<State>
     {
-        public States(Type type) : base(new _Properties(type).States.Cast<Object>())
+        public States(Type type) : base(new _Properties(type).States.Cast<object>())
         {
         }
 

@@ -19,7 +19,7 @@ namespace Galnoria
         /// <para>Constructor of class.</para>
         /// </summary>
         /// <param name="target">Property that represents an assembly</param>
-        public String(Assembly target) : base(target) { }
+        public String(System.Reflection.Assembly target) : base(target) { }
         /// <summary>
         /// <para>Constructor of class.</para>
         /// </summary>

@@ -9,7 +9,7 @@ namespace Galnoria
         /// <summary>
         /// <para>Default constructor of class Temporary.</para>
         /// </summary>
-        public Temporary() : this(Path.GetTempFileName()) { }
+        public Temporary() : this(System.IO.Path.GetTempFileName()) { }
         /// <summary>
         /// <para>Constructor of class Temporary.</para>
         /// </summary>

@@ -28,7 +28,7 @@ namespace Galnoria
         /// <para>Constructor of class of Trilean type via the base constructor.</para>
         /// </summary>
         /// <param name="tern">A base value boolean type set for the first and second logical branch</param>
-        public Trilean(ternary tern) : base(new Boolean[] { new Boolean(tern == ternary.Nominal), new Boolean(tern == ternary.Anti) }) { }
+        public Trilean(ternary tern) : base(new Boolean[] { new Boolean(tern == ternary.Nominal || tern == ternary.Both), new Boolean(tern == ternary.Anti || tern == ternary.Both) }) { }
         /// <summary>
         /// <para>Constructor equivalent to the base constructor of the class.</para>
         /// </summary>

@@ -249,7 +249,7 @@ namespace Galnoria
 
       #region Exception
 
-      protected override void Fail(Exception ex)
+      protected override void Fail(System.Exception ex)
       {
          // Base failure handling runs first, then a Failure sentence is built from this verb and
          // the exception.

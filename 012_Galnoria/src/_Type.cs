@@ -350,7 +350,7 @@ namespace Galnoria
       // invoking it. A caller therefore gets no sign whether the method ran, and an unknown name
       // ends the same way as a method that throws. Both Execute overloads end up here.
       try { Method(method).Invoke(target); }
-      catch (Exception) { }
+      catch (System.Exception) { }
       }
       /// <summary>
       /// <para>Disposes the instance.</para>

@@ -44,7 +44,10 @@ namespace Galnoria
         /// Implicitly 6, the same value as Element.
         /// </summary>
         Selected,
-        
+
+        File_Relation = 14,
+        Metaclass = 15,
+        Object_Relation = 16,
 
     }
 }

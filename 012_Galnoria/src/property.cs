@@ -15,6 +15,7 @@ namespace Galnoria
 
         Deriveds,
         Functionals,
-        Files
+        Files,
+        Attribute
     }
 }

@@ -10,7 +10,7 @@ namespace Galnoria.Time
 	 * * origin duration
 	 * * when what : event to event .. including such time ranges
 	 */
-	public class Period:Interval<Date>
+	public class Period:Interval<Date>, IComplement
   {
     /// <summary>
     /// Both comparisons are strict, so a date equal to either bound is not in, and an incomplete
@@ -77,7 +77,7 @@ namespace Galnoria.Time
     {
       get
       {
-        return complement.Domain;
+        return complement.Time;
       }
     }
 

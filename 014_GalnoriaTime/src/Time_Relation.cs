@@ -12,7 +12,7 @@ namespace Galnoria.Time
       get
       {
         // Expects the first element to be a Period; any other type throws InvalidCastException.
-        return (Period)this.Get_First();
+        return (Period)this.First_Part;
       }
     }
     

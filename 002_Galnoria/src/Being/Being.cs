@@ -58,9 +58,9 @@ namespace Galnoria.Being
 		/// </summary>
 		public bool Equals(Human other) { return other.Be((IName)Name); }
 
-		public bool Be_Male { get { return Gender.Be_Male; } }
+		public bool Be_Male { get { return (bool)Gender.Be_Male; } }
 
-		public bool Be_Female { get { return Gender.Be_Female; } }
+		public bool Be_Female { get { return (bool)Gender.Be_Female; } }
 
 		public IEnumerable<Human> GrandFather { get { return Ascendant(1); } }
 
@@ -177,7 +177,7 @@ namespace Galnoria.Being
 		/// <summary>
 		/// Be_Dead is consulted only when Be_Born did not come back false.
 		/// </summary>
-		public Boolean Be_Alive(Date date) { Boolean o = Be_Born(date); if (o != false) o = o && !Be_Dead(date); return o; }
+		public Boolean Be_Alive(Date date) { Boolean o = Be_Born(date); if ((bool)o != false) o = o && !Be_Dead(date); return o; }
 
 		public Boolean Have_Birth { get { return _Exist.Exist(this, Birth); } }
 
@@ -491,7 +491,7 @@ namespace Galnoria.Being
 
 		public Relation(string name, Person target) : base(name, target) { }
 	}
-	public enum relation { Parent, Partner, Marriage, Child, Sibling, GodFather, Birth_Place, Death_Place }
+	public enum relation { Parent, Partner, Marriage, Child, Sibling, GodFather, Birth_Place, Death_Place, Location }
 	public class Location : Galnoria.Relation<Galnoria.Space.Place>
 	{
 		public override Boolean Be_Opposable { get { return false; } }
