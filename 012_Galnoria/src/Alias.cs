@@ -25,10 +25,10 @@ namespace Galnoria
         { }
 
         /// <summary>
-        /// Takes the alias strings the wrapped type already carries.
+        /// Takes the name of the wrapped type.
         /// </summary>
         public Alias(_Type type)
-            : base(type.Alias.Strings)
+            : base(type.Name.Instances)
         {
             
         }

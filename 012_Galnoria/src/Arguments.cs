@@ -32,10 +32,15 @@ namespace Galnoria
             get; private set;
         }
 
+        /// <summary>
+        /// Built on first read, so raising an event builds no concept that nobody reads.
+        /// </summary>
         public Form Form
         {
-            get; private set;
+            get { return form?.Value; }
         }
+
+        private Lazy<Form> form;
 
         public bool Boolean
         {
@@ -84,7 +89,7 @@ namespace Galnoria
         }
         public Arguments(Action callback)
         {
-            Form = new Form(new Verb(callback));
+            form = new Lazy<Form>(() => new Form(new Verb(callback)));
         }
         /// <summary>
         /// A string or Name argument binds to its own overload, not to this one.
@@ -95,25 +100,25 @@ namespace Galnoria
         }
         public Arguments(method method)
         {
-            Form = new Form(new Verb(method));
+            form = new Lazy<Form>(() => new Form(new Verb(method)));
         }
         public Arguments(method method, int pos)
         {
-            Form = new Form(new Verb(method));
+            form = new Lazy<Form>(() => new Form(new Verb(method)));
             Position = pos;
         }
         public Arguments(method method, error error)
         {
-            Form = new Form(new Verb(method, error));
+            form = new Lazy<Form>(() => new Form(new Verb(method, error)));
         }
         public Arguments(method method, warning warning)
         {
-            Form = new Form(new Verb(method, warning));
+            form = new Lazy<Form>(() => new Form(new Verb(method, warning)));
         }
         public Arguments(method method, object parameter)
         {
             // Unlike the other method overloads, the verb is built with mode.Normal.
-            Form = new Form(new Verb(method, mode.Normal));
+            form = new Lazy<Form>(() => new Form(new Verb(method, mode.Normal)));
             Parameter = parameter;
         }
 

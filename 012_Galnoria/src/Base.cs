@@ -270,7 +270,7 @@ namespace Galnoria
       /// <summary>
       /// The default constructor passes the shared static element itself.
       /// </summary>
-      public Base():base(element)
+      public Base():base(new _Element(element))
       {
 
       }
@@ -319,7 +319,11 @@ namespace Galnoria
 
       }
 
-      public Base(part a,object parameter)
+      public Base(part a,object parameter):this(parameter,a)
+      {
+      }
+
+      public Base(object parameter,IEnumerable<part> parts):base(new _Element(element),parts,new object[]{parameter})
       {
       }
       
@@ -327,17 +331,17 @@ namespace Galnoria
 
       #region Object
 
-      public Base(object parameter,part a):base(element,a,parameter)
+      public Base(object parameter,part a):base(new _Element(element),a,parameter)
       {
 
       }
 
-      public Base(part part1):base(element,part1)
+      public Base(part part1):base(new _Element(element),part1)
       {
 
       }
 
-      public Base(object parameter):base(element,parameter)
+      public Base(object parameter):base(new _Element(element),parameter)
       {
 
       }
@@ -355,7 +359,7 @@ namespace Galnoria
       #region Combination
 
       public Base(Name name,object parameter)
-         :base(new _Element(name),parameter)
+         :base(new _Element(element,name),parameter)
       {
 
       }
@@ -365,7 +369,7 @@ namespace Galnoria
 
       }
 
-      public Base(Name name,object parameter,part a):base(new _Element(name),a,parameter)
+      public Base(Name name,object parameter,part a):base(new _Element(element,name),a,parameter)
       {
 
       }
@@ -374,12 +378,12 @@ namespace Galnoria
 
       #region Objects
 
-      public Base(part part1,part part2):base(element,part1,part2)
+      public Base(part part1,part part2):base(new _Element(element),part1,part2)
       {
 
       }
 
-      public Base(part part1,part part2,part part3):base(element,part1,part2,part3)
+      public Base(part part1,part part2,part part3):base(new _Element(element),part1,part2,part3)
       {
 
       }
@@ -393,7 +397,7 @@ namespace Galnoria
 
       #region Generic
 
-      public Base(IEnumerable<part> parts):base(element,parts)
+      public Base(IEnumerable<part> parts):base(new _Element(element),parts)
       {
 
       }

@@ -708,11 +708,11 @@ namespace Galnoria
 
         protected override void Prepare()
         {
-            // The base sets default values first; loading from file needs a value because the file
-            // name comes from it.
+            // The base sets default values first; only an object placed in a directory has a file
+            // to load.
             base.Prepare();
 
-            if (this.Have_Value) this.Load();
+            if (this.Element.Have_Directory) this.Load();
 
             // The name is set last so it reflects the value, possibly loaded from file.
             this.Re_Name();
@@ -736,7 +736,7 @@ namespace Galnoria
         protected virtual void Re_Name()
         {
             // When no value exists the name is left unchanged.
-            if (this.Exists) this.Name.Set(this.Value);
+            if (this.Exists) this.Set(new Name(this.Value));
         }
 
         protected virtual void Pre_Value()

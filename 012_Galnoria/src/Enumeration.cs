@@ -191,6 +191,13 @@ namespace Galnoria
             : base(parts)
         { }
 
+        /// <summary>
+        /// Shares the given list, so a change through the enumeration changes the list.
+        /// </summary>
+        public Enumeration(Many<name> parts)
+            : base(parts)
+        { }
+
         public Enumeration(int max, IEnumerable<name> parts)
             : base(new Many<name>(max, parts))
         { }
@@ -221,14 +228,16 @@ namespace Galnoria
         #region Method
 
         /// <summary>
-        /// Default parts are loaded only after base preparation, and only when a value element is
-        /// present.
+        /// Default parts are loaded only after base preparation, and only when the enumeration
+        /// was built on an element, not on the default one base preparation gives.
         /// </summary>
         protected override void Prepare()
         {
+            bool element = Have_Element;
+
             base.Prepare();
 
-            if (Have_Element)
+            if (element)
                 Default_Parts();
         }
 

@@ -117,7 +117,7 @@ namespace Galnoria
 
         public chunk Instance(string type)
         {
-            return Instance(type);
+            return Instances.FirstOrDefault(instance => instance?.ToString() == type);
         }
 
         public chunk Instance(_Type type) { return Instance(type.ToString()); }

@@ -458,7 +458,7 @@ namespace Galnoria
 
         public virtual void Re_Set()
         {
-            for (int i = 0; i < Count; i++)
+            for (int i = Count - 1; i >= 0; i--)
                 Remove(i);
         }
 
@@ -549,14 +549,27 @@ namespace Galnoria
             return Concat(0, 0);
         }
 
+        /// <summary>
+        /// Joins the words, leaving out the first ones and the last ones.
+        /// </summary>
         string Concat(int first, int last, string sep)
         {
-            return null;
+            return string.Join(sep, Instances.Skip(first).Take(Count - first - last));
         }
 
         string Concat(int first, int last)
         {
-            return null;
+            return Concat(first, last, Separator.First_Name);
+        }
+
+        public override string String
+        {
+            get { return Concat(); }
+        }
+
+        public override string ToString()
+        {
+            return Concat();
         }
 
         public void Prefixe(Template template)
@@ -579,8 +592,8 @@ namespace Galnoria
         {
             base.Clean();
 
-            foreach (string instance in Instances)
-                instance
+            for (int i = 0; i < Count; i++)
+                this[i] = this[i]?
                     .Replace(Statics.cAccent, Statics.cE)
                     .Replace(Statics.c1, Statics.Empty)
                     .Replace(Statics.c2, Statics.Empty)
@@ -590,8 +603,8 @@ namespace Galnoria
 
         public void Replace(string cha, string replacement)
         {
-            foreach (string instance in Instances)
-                instance.Replace(cha, replacement);
+            for (int i = 0; i < Count; i++)
+                this[i] = this[i]?.Replace(cha, replacement);
         }
 
         public void Clean(string replace)
@@ -613,9 +626,9 @@ namespace Galnoria
 
         public void Clean(char[] chars)
         {
-            foreach (string instance in Instances)
+            for (int i = 0; i < Count; i++)
             {
-                string cleaned = instance;
+                string cleaned = this[i];
                 while (true)
                 {
                     int index = cleaned.IndexOfAny(chars);
@@ -624,6 +637,7 @@ namespace Galnoria
 
                     cleaned = cleaned.Remove(index, 1);
                 }
+                this[i] = cleaned;
             }
         }
 

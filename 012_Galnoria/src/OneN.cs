@@ -561,20 +561,13 @@ namespace Galnoria
             this.Initialise();
         }
 
-        /// <summary>
-        /// Parameters are null on this path; Have_Parameters then depends on how Many handles a
-        /// null Many.
-        /// </summary>
-        public OneN(Many<part> parts) : base(parts, null)
+        public OneN(Many<part> parts) : base(parts, new Many<object>())
         {
             this.Initialise();
         }
 
 
-        /// <summary>
-        /// Parameters are null here too, unlike the overload that also takes parameters.
-        /// </summary>
-        public OneN(value a, IEnumerable<part> parts) : base(new Many<part>(parts), null)
+        public OneN(value a, IEnumerable<part> parts) : base(new Many<part>(parts), new Many<object>())
         {
             this.Set(a);
             this.Initialise();

@@ -14,7 +14,7 @@ namespace Galnoria
         {
         }
 
-        public Pluraler(_Type type) : base(type)
+        public Pluraler(_Type type) : base(type.Name, type)
         {
         }
 

@@ -29,6 +29,8 @@ namespace Galnoria
 
         public bool Have_Identifier { get { return !Identifier.Be_Error; } }
 
+        public bool Have_Directory { get { return _Exist.Exist(this, Attribute(nature.Property).Value); } }
+
         /// <summary>
         /// Vérifie sur la valeur de l'élément contient la chaîne de caractère mesurée en paramètre.
         /// </summary>
@@ -74,9 +76,12 @@ namespace Galnoria
 
         public Identifier Identifier { get { return new Identifier(Attribute(nature.Id).Value); } }
 
-        public Directory Directory { get { return new Directory(Attribute(nature.Property).Value); } }
+        /// <summary>
+        /// Without a Directory attribute this is the documents folder, and the extension is xml.
+        /// </summary>
+        public Directory Directory { get { return new Directory(Attribute(nature.Property).Value ?? string.Empty); } }
 
-        public virtual Extension Extension { get { return new Extension(Attribute(nature.File).Value); } }
+        public virtual Extension Extension { get { return new Extension(Attribute(nature.File).Value ?? @extension.xml.ToString()); } }
 
         public string Instance(string name)
         {
@@ -145,12 +150,13 @@ namespace Galnoria
         /// <returns>Retourne un attribut du type XAttribute</returns>
         public XAttribute Attribute(Name parameter)
         {
-            return new XAttribute((object)base.Attribute(parameter.ToString()));
+            System.Xml.Linq.XAttribute attribute = base.Attribute(parameter.ToString());
+            return attribute == null ? new XAttribute(parameter.ToString()) : new XAttribute(attribute);
         }
 
         public XAttribute Attribute(nature attribute)
         {
-            return new XAttribute((object)Attribute((Name)attribute.ToString()));
+            return Attribute((Name)attribute.ToString());
         }
 
         /// <summary>
@@ -254,11 +260,11 @@ namespace Galnoria
         { }
 
         public _Element(string name)
-            : base(new XElement(name))
+            : base(new XElement(System.Xml.XmlConvert.EncodeLocalName(name)))
         { }
 
         public _Element(string name, object value)
-            : base(new XElement(name, value))
+            : base(new XElement(System.Xml.XmlConvert.EncodeLocalName(name), value))
         { }
 
         public _Element(Type type): base(new _Type(type).Element)
@@ -267,8 +273,13 @@ namespace Galnoria
         public _Element(IName e1, IName e2) : this(e1.Element, e2.Element)
         { }
 
-        public _Element(_Element element, Name name) : this(element, new _Element[] { name.Element})
-        { }
+        /// <summary>
+        /// A copy of the element that carries the name.
+        /// </summary>
+        public _Element(_Element element, Name name) : this(element)
+        {
+            Set(name);
+        }
 
         public _Element(_Element e1, _Element e2) : this(e1, new _Element[] { e2 })
         { }
@@ -331,11 +342,11 @@ namespace Galnoria
         /// element.Value is passed as the XName of the new element. Text that is not a valid XML
         /// name throws XmlException.
         /// </summary>
-        internal _Element(_Element element) : base(element.Value)
+        internal _Element(_Element element) : base(element)
         {}
 
         internal _Element(_Element element, IEnumerable<_Element> elements)
-            : base(element.Value)
+            : base(element)
         {
             // Children are added after the base element is built, in sequence order.
             Add(elements);
@@ -381,7 +392,7 @@ namespace Galnoria
         {
             // The id is added only when the current Identifier reports an error.
             if (!Have_Identifier)
-                Add(id.Element);
+                Add(nature.Id, id.String);
         }
 
         private void Add(IEnumerable<XElement> elements)
@@ -416,12 +427,12 @@ namespace Galnoria
             // written through Set(Extension).
             if (name.Be_Extended)
             {
-                Add((IName)name, name.Root);
+                Add(nature.Name, name.Root);
                 Set(new Extension(name.Extension));
             }
             else
             {
-                Add((IName)name,  name.String);
+                Add(nature.Name,  name.String);
             }
         }
 
@@ -434,7 +445,7 @@ namespace Galnoria
 
         public void Set<type>(IName concept)
         {
-            Add((IName)concept.I, concept.ToString());
+            Add(nature.Type, concept.ToString());
         }
         #endregion
 
@@ -442,19 +453,19 @@ namespace Galnoria
 
         public void Set(Extension extension)
         {
-            Add((IName)extension, extension.Value);
+            Add(nature.Extension, extension.Value);
         }
 
         public void Set(Directory dir)
         {
-            base.Add(dir, dir.Value);
+            Add(nature.Directory, dir.Full_Name);
         }
         
         #region
 
-        private void Add(IName concept, string value)
+        private void Add(nature attribute, string value)
         {
-            Add((IName)concept.I, value);
+            SetAttributeValue(attribute.ToString(), value);
         }
         #endregion
         

@@ -72,6 +72,25 @@ namespace Galnoria
             }
         }
 
+        /// <summary>
+        /// The element of the inner system, which keeps the name, id, directory and extension.
+        /// </summary>
+        public override _Element Element
+        {
+            get
+            {
+                return this.System.Element;
+            }
+        }
+
+        public override bool Exists
+        {
+            get
+            {
+                return _Exist.Exist(this, this.Value);
+            }
+        }
+
         public File File
         {
             get
@@ -320,22 +339,22 @@ namespace Galnoria
 
         protected void Set(Name name)
         {
-            base.Element.Set(name);
+            this.System.Element.Set(name);
         }
 
         protected void Set(Identifier identifier)
         {
-            base.Element.Set((Name)identifier);
+            this.System.Element.Add(identifier);
         }
 
         protected void Set(Extension extension)
         {
-            base.Element.Set(extension);
+            this.System.Element.Set(extension);
         }
 
         protected void Set(Directory dir)
         {
-            base.Element.Set(dir);
+            this.System.Element.Set(dir);
         }
 
         /// <summary>

@@ -42,8 +42,8 @@ namespace Galnoria
       {
          get
          {
-            // Checks the parameter against typeof(value).
-            bool answer=Be(type);
+            // Checks the first parameter of the base against value.
+            bool answer=Base.Have_Parameters && Base.First_Parameter is value;
             return answer;
          }
       }
@@ -360,6 +360,11 @@ namespace Galnoria
 
       }
 
+      public _System(value a,IEnumerable<part> parts):this(new Base<part>(a,parts))
+      {
+
+      }
+
       public _System(Name name,value a,part b):this(new Base<part>(name,a,b))
       {
 
@@ -449,8 +454,11 @@ namespace Galnoria
 
       protected override void Prepare()
       {
-         // Base preparation runs before Skillise.
+         // Base preparation runs before Skillise; the value handed to the constructor then
+         // moves from the base parameters to Value.
          base.Prepare();
+         if(Parameter_Be_Value)
+            Upgrade();
          Skillise();
       }
 
@@ -466,10 +474,9 @@ namespace Galnoria
 
       private void Upgrade()
       {
-         // The cast runs before the removal. The cast throws InvalidCastException when the
-         // parameter is not a value.
+         // The cast runs before the removal.
          Set((value)Base.First_Parameter);
-         Parameters.Remove(0);
+         Base.Parameters.Remove(0);
       }
 
       protected virtual void Skillise()
