@@ -110,15 +110,15 @@ namespace Galnoria
         /// <summary>
         /// <para>Affects true value to the instance of Boolean before checks</para>
         /// </summary>
-        public void Set_True() { Get(true); }
+        public void Set_True() { Set(true); }
         /// <summary>
         /// <para>Affects false value to the instance of Booleanbefore checks</para>
         /// </summary>
-        public void Set_False() { Get(false); }
+        public void Set_False() { Set(false); }
         /// <summary>
         /// <para>Affects the not true value to the instance of Boolean before checks</para>
         /// </summary>
-        public void Not_True() { Get(false); }
+        public void Not_True() { Set(false); }
         #endregion
     }
 }

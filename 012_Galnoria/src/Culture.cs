@@ -8,17 +8,17 @@ namespace Galnoria
     /// </summary>
     public class Culture : Concept<CultureInfo, IName>
     {
-        public override bool Be(string name)
+        public override bool Be(object name)
         {
             // Compares without case, under this culture's rules, against the first part's text.
-            return String.Compare(Source, name, true, Value) == 0;
+            return String.Compare(Source, name.ToString(), true, Value) == 0;
         }
         public Culture()
             : base(CultureInfo.InvariantCulture)
         { }
 
         public Culture(Name name, CultureInfo cInfo)
-            : base(name.String, cInfo)
+            : base(cInfo, name)
         {
 
         }

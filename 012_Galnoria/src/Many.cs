@@ -279,9 +279,7 @@ namespace Galnoria
         protected int Get(chunk a)
         {
             if (!_Exist.Exist(this, a)) return Statics.Not_Found;
-            // Looks up Current rather than a, so the result is the selected index whenever a
-            // exists.
-            return base.IndexOf(Current);
+            return base.IndexOf(a);
         }
 
         public virtual chunk Get(string search)
@@ -299,13 +297,13 @@ namespace Galnoria
         public virtual void Changed() { }
 
 		/// <summary>
-		/// After the first Set, part2 sits at part1's old index, so the second IndexOf lookup sees
-		/// the new layout rather than the original one.
+		/// Both places are found before either part moves.
 		/// </summary>
 		public void Switch(chunk part1, chunk part2)
 		{
-			Set(IndexOf(part1), part2);
-			Set(IndexOf(part2), part1);
+			int first = IndexOf(part1), second = IndexOf(part2);
+			Set(first, part2);
+			Set(second, part1);
 		}
 
         public virtual void Clean() { }
@@ -314,9 +312,9 @@ namespace Galnoria
 		{
 		}
 
-        public IEnumerable<IName> Concat(IName name) { return Name.Concat(name); }
+        public IEnumerable<IName> Concat(IName name) { return new IName[] { this, name }; }
 
-        public Name Concat(Name name) { return Name.Concat(name); }
+        public Name Concat(Name name) { return new Name(String, name.String); }
 
 		
         /// <summary>

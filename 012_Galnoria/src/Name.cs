@@ -401,6 +401,12 @@ namespace Galnoria
         { }
 
         /// <summary>
+        /// One word per name, its text.
+        /// </summary>
+        public Name(IEnumerable<IName> names) : base(names.Select(name => name?.String))
+        { }
+
+        /// <summary>
         /// Both attributes must be present, since a missing one makes the indexer return null and
         /// reading Value then throws.
         /// </summary>
@@ -564,7 +570,7 @@ namespace Galnoria
 
         public override string String
         {
-            get { return Concat(); }
+            get { return ToString(); }
         }
 
         public override string ToString()
@@ -592,8 +598,8 @@ namespace Galnoria
         {
             base.Clean();
 
-            for (int i = 0; i < Count; i++)
-                this[i] = this[i]?
+            foreach (string instance in Instances)
+                instance?
                     .Replace(Statics.cAccent, Statics.cE)
                     .Replace(Statics.c1, Statics.Empty)
                     .Replace(Statics.c2, Statics.Empty)

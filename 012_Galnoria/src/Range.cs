@@ -33,13 +33,12 @@ namespace Galnoria
 
       public void Minimise(entity max)
       {
-         // Inserting at index 1 moves the former Minimum to index 2, where Maximum reads it.
-         Insert(1,max);
+         Set(1,max);
       }
 
       public void Maximise(entity max)
       {
-         Insert(1,max);
+         Set(2,max);
       }
    }
 }

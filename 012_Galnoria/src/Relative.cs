@@ -66,7 +66,7 @@ namespace Galnoria
         /// Arguments are given as minimum, value, maximum, in that order.
         /// </summary>
         public Relative(entity min, entity value, entity max)
-            : base(new Range<entity>(min, value, max))
+            : base(value, new Range<entity>(min, value, max))
         { }
     }
 

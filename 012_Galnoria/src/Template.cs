@@ -40,20 +40,20 @@ namespace Galnoria
         /// The object cast passes the array to the base constructor as a single argument.
         /// </summary>
         public Template()
-            : base((object)new IName[] { new Name(Statics.Empty), new Body(), new Name(Statics.Empty), new Separator() })
+            : base(new IName[] { new Name(Statics.Empty), new Body(), new Name(Statics.Empty), new Separator() })
         {
             
         }
         public Template(string template)
-            : base((object)new IName[] { new Name(Statics.Empty), new Body(template), new Name(Statics.Empty), new Separator() })
+            : base(new IName[] { new Name(Statics.Empty), new Body(template), new Name(Statics.Empty), new Separator() })
         {
         }
         public Template(Separator sep)
-            : base((object)new IName[] { new Name(Statics.Empty), new Body(), new Name(Statics.Empty), sep })
+            : base(new IName[] { new Name(Statics.Empty), new Body(), new Name(Statics.Empty), sep })
         {
         }
         public Template(Separator sep,string template)
-            : base((object)new IName[] { new Name(Statics.Empty), new Body(template), new Name(Statics.Empty), sep })
+            : base(new IName[] { new Name(Statics.Empty), new Body(template), new Name(Statics.Empty), sep })
         {
             
         }
@@ -61,19 +61,19 @@ namespace Galnoria
         /// Suffix is null here; string concatenation in Format treats it as empty.
         /// </summary>
         public Template(Template prefix)
-            : base((object)new IName[] { prefix, new Body(), null, new Separator() })
+            : base(new IName[] { prefix, new Body(), null, new Separator() })
         {
         }
         public Template(Template prefix, Template suffix)
-            : base((object)new IName[] { prefix, new Body(), suffix, new Separator() })
+            : base(new IName[] { prefix, new Body(), suffix, new Separator() })
         {
         }
         public Template(Template prefix, Body pos, Template suffix)
-            :base((object)new IName[] { prefix, pos, suffix, new Separator() })
+            :base(new IName[] { prefix, pos, suffix, new Separator() })
         {     
         }
         public Template(Template prefix, Body pos, Template suffix, Separator sep)
-            : base((object)new IName[] { prefix, pos, suffix, sep })
+            : base(new IName[] { prefix, pos, suffix, sep })
         {
         }
         /// <summary>
@@ -84,11 +84,19 @@ namespace Galnoria
         {    
         }
 
+        /// <summary>
+        /// The text of the pieces, as a prefix or suffix of another template shows it.
+        /// </summary>
+        public override string ToString()
+        {
+            return Prefix + Body + Suffix;
+        }
+
         internal string Format(IName name)
         {
-            // The separator sits on both sides of the body, e.g. prefix "p", separator "-", body
-            // "<{0}>", suffix "s" and name "x" give "p-<x>-s".
-            return Prefix + Separator + string.Format(Body, name.String) + Separator + Suffix;
+            // The separator sits between the body and a prefix or suffix, e.g. prefix "p",
+            // separator "-", body "<{0}>", suffix "s" and name "x" give "p-<x>-s".
+            return (string.IsNullOrEmpty(Prefix) ? Prefix : Prefix + Separator) + string.Format(Body, name.String) + (string.IsNullOrEmpty(Suffix) ? Suffix : Separator + Suffix);
         }
     }
     /// <summary>

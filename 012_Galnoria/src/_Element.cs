@@ -260,12 +260,20 @@ namespace Galnoria
         { }
 
         public _Element(string name)
-            : base(new XElement(System.Xml.XmlConvert.EncodeLocalName(name)))
+            : base(new XElement(Valid_Name(name)))
         { }
 
         public _Element(string name, object value)
-            : base(new XElement(System.Xml.XmlConvert.EncodeLocalName(name), value))
+            : base(new XElement(Valid_Name(name), value))
         { }
+
+        /// <summary>
+        /// A name that is no XML name is encoded, and an empty one is "Element".
+        /// </summary>
+        static string Valid_Name(string name)
+        {
+            return string.IsNullOrEmpty(name) ? "Element" : System.Xml.XmlConvert.EncodeLocalName(name);
+        }
 
         public _Element(Type type): base(new _Type(type).Element)
         { }
@@ -312,7 +320,7 @@ namespace Galnoria
             : this(doc.Root)
         { }
 
-        public _Element(object instance): this(new _Element(instance.ToString()))
+        public _Element(object instance): base(instance as XElement ?? new XElement(Valid_Name(instance?.ToString())))
         { }
 
         public _Element(Name name, IName first, IName second)
