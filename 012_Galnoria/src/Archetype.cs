@@ -19,10 +19,10 @@ namespace Galnoria
 
         #region Valuation
 
-        protected override void Default_Value()
+        protected override void Re_Value()
         {
-            // Replaces the default value step: each alias is browsed over all parts, and a later
-            // match overrides an earlier one.
+            // The value step: each alias is browsed over all parts, and a later match overrides
+            // an earlier one.
             foreach (string name in this.Alias) this.Browse(this.Valute, name);
         }
 

@@ -463,8 +463,9 @@ namespace Galnoria
         }
 
 
-        protected virtual void Live()
+        protected override void Live()
         {
+            base.Live();
         }
 
 
@@ -723,9 +724,8 @@ namespace Galnoria
         {
             base.Terminate();
 
-            // Live, Interface and Relate run after the base Terminate, in that order, once the
-            // value and name are final.
-            this.Live();
+            // Interface and Relate run after the base Terminate, in that order, once the value
+            // and name are final; Live has already run, right after Prepare.
             this.Interface();
             this.Relate();
         }

@@ -15,6 +15,6 @@ namespace Galnoria
         /// <summary>
         /// Computed once for each closed generic type, before the first instance is constructed.
         /// </summary>
-        private static Name alias = (new Alias(typeof(type))).Name;
+        private static Name alias = new Alias(typeof(type));
     }
 }

@@ -263,8 +263,9 @@ namespace Galnoria
         {
         }
 
-        public _Object(Name name, Identifier identifier) : this(new _System<value, part>(new _Element(name, identifier)))
+        public _Object(Name name, Identifier identifier) : this(new _System<value, part>(name))
         {
+            Set(identifier);
         }
 
         public _Object(Name name, value a) : this(new _System<value, part>(name, a))
