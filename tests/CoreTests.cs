@@ -147,7 +147,8 @@ namespace Galnoria.Tests
             Assert.Equal("Joe", (string)element.Name);
             Assert.Equal("42", (string)copy.Identifier);
 
-            Assert.Single(element.Elements());
+            var parent = new _Element(element, new _Element("child"));
+            Assert.Equal(new[] { "child" }, parent.Elements().Select(child => ((System.Xml.Linq.XElement)child).Name.LocalName));
             Assert.Empty(element.Candidates<Name>());
             Assert.NotNull(element.Local("missing"));
             Assert.Equal("a_x002B_", ((System.Xml.Linq.XElement)new _Element((object)"a+")).Name.LocalName);

@@ -191,12 +191,12 @@ namespace Galnoria
         }
 
         /// <summary>
-        /// Only non-public instance properties are searched, so a public property with this name is
-        /// not found.
+        /// The instance property of that name on target, which it reads and writes.
         /// </summary>
         public Property(object target, Name name) : base(target.GetType()
-            .GetProperty(name.ToString(), BindingFlags.Instance | BindingFlags.NonPublic))
+            .GetProperty(name.ToString(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
         {
+            Target = target;
         }
         #endregion
     }

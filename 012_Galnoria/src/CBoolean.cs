@@ -1,9 +1,13 @@
+using System.Linq;
 namespace Galnoria
 {
     public class CBoolean : Sentence
     {
-        public Boolean Value
-        { get { return (Boolean)Response; } }
+        /// <summary>
+        /// True when one of the tested properties holds a value.
+        /// </summary>
+        public virtual Boolean Value
+        { get { return Complements.Any(complement => (string)complement.Name == bool.TrueString); } }
 
         /// <summary>
         /// Adds one complement per parsed property, and only when the verb is Have.
@@ -24,7 +28,7 @@ namespace Galnoria
         {
             // Any other verb leaves the complement list unchanged.
             if (Verb.Be(verb.Have))
-                Complements.Add(new Complement(prop.Have_Value));
+                Complements.Add(new Complement(prop.Have_Value.ToString()));
         }
     }
 }

@@ -735,8 +735,8 @@ namespace Galnoria
 
         protected virtual void Re_Name()
         {
-            // When no value exists the name is left unchanged.
-            if (this.Exists) this.Set(new Name(this.Value));
+            // A given name, or a missing value, leaves the name unchanged.
+            if (this.Exists && this.Name.Be_Empty) this.Set(new Name(this.Value));
         }
 
         protected virtual void Pre_Value()
@@ -991,8 +991,7 @@ namespace Galnoria
         /// </summary>
         private void Save(File file)
         {
-            file.Save(this.Parts);
-            file.Save(this.ns);
+            file.Save(this.Parts.Cast<IName>().Concat(this.ns));
         }
 
 

@@ -20,7 +20,7 @@ namespace Galnoria
         /// <para>Gives element with type _Type that has correspondance with name.</para>
         /// </summary>
         /// <param name="type">A type value</param>
-        private System.Collections.Generic.IEnumerable<_Element> Elements(_Type type) { return Elements((string)type.Alias.Name); }
+        private System.Collections.Generic.IEnumerable<_Element> Elements(_Type type) { return Elements((string)type.Alias); }
         /// <summary>
         /// <para>Gives element with string name that has correspondance with name.</para>
         /// </summary>

@@ -106,11 +106,11 @@ namespace Galnoria
 
         public File(File_Info file) : base(file) { }
 
-        public File(Directory dir, Name name) : base(new File_Info(new Name(dir.Full_Name, name)))
+        public File(Directory dir, Name name) : base(new File_Info(dir.Concat(name)))
         { }
 
         public File(Directory dir, Name name, string @extension)
-            : base(new File_Info(new Name(dir.Full_Name, name, new Extension(@extension))))
+            : base(new File_Info(new Full_Name(dir, name, new Extension(@extension))))
         { }
 
         /// <summary>
@@ -153,26 +153,24 @@ namespace Galnoria
             Write(elements);
         }
 
+        /// <summary>
+        /// One document, under a root named after the file, holds the elements in order.
+        /// </summary>
         private void Write(IEnumerable<_Element> elements)
         {
-            foreach (_Element element in elements)
-                Write(element);
+            Write(new _Element(new _Element(Pretty_Name), elements));
         }
 
         internal void Save<name>(IEnumerable<name> names) where name : IName
         {
-            IName instance;
-
-            foreach (name item in names)
-            {
-                instance = item;
-                Write(instance.Element);
-            }
+            Write(names.Select(item => ((IName)item).Element));
         }
 
         internal void Save(Directory dir, bool overwrite)
         {
-            new File(dir, Name, Extension).Save(overwrite);
+            // The copy, of the same name in dir, takes this file's elements.
+            File copy = new File(dir.Concat(Pretty_Name));
+            if (overwrite || !copy.Exists) copy.Save(Instances);
         }
 
         public virtual void Save(string fullName)
@@ -192,7 +190,7 @@ namespace Galnoria
             else if (!Exists) Save(Instances);
         }
 
-        private void Write(_Element element) { Accesser.Write(element); }
+        private void Write(_Element element) { _Writer writer = new _Writer(Full_Name); writer.Write(element); writer.Close(); }
 
         protected void Write(Name line) { Accesser.Write(line); }
 

@@ -15,6 +15,10 @@ namespace Galnoria
         /// </summary>
         protected IName Target { get { return Enumerable.Ruben(Parts); } }
         /// <summary>
+        /// <para>The name of the member, by which it is found.</para>
+        /// </summary>
+        public override Name Name { get { return Value.Name; } }
+        /// <summary>
         /// <para>Constructor of Member by assignment of a InfoConstructorof System type.</para>
         /// </summary>
         /// <param name="member">A InfoConstructorof System</param>

@@ -16,7 +16,7 @@ namespace Galnoria
         /// <summary>
         /// Built from Content, so only the first read gets the full text.
         /// </summary>
-        public Document Document { get { return new Document(Content); } }
+        public Document Document { get { return new Document(System.Xml.Linq.XDocument.Parse(Content)); } }
 
         /// <summary>
         /// Each read creates a new _Writer on Full_Name.
@@ -26,7 +26,7 @@ namespace Galnoria
         public Reader(Stream stream) : base(new StreamReader(stream))
         { }
 
-        public Reader(string fullname) : base(new File(fullname))
+        public Reader(string fullname) : base(new StreamReader(fullname))
         { }
 
         public Name Line()

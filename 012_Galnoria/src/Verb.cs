@@ -220,7 +220,7 @@ namespace Galnoria
       public override void Execute()
       {
          // The Action runs only when a value is present.
-         if(Have_Value)
+         if(Exists)
             Action();
       }
 

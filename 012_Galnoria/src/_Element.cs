@@ -38,9 +38,8 @@ namespace Galnoria
         /// <returns>Retourne 'true' si l'élément est valorise par la chaîne mesurée en paramètre.</returns>
         public bool Be(string value)
         {
-            // Prefix test on Value, which joins the text of all descendants. "Order" matches both
-            // "Orders" and "OrderLine".
-            return this.Value.StartsWith(value);
+            // Prefix test on the XML name. "Order" matches both "Orders" and "OrderLine".
+            return System.Xml.XmlConvert.DecodeName(base.Name.LocalName).StartsWith(value);
         }
 
         /// <summary>
@@ -93,7 +92,7 @@ namespace Galnoria
         /// <summary>
         /// Built from the whole owning Document, not from this element alone.
         /// </summary>
-        public byte[] Bytes { get { return new Name((object)Document).Bytes; } }
+        public byte[] Bytes { get { return System.Text.Encoding.UTF8.GetBytes(ToString()); } }
 
         private NameSpace Namespace { get { return new NameSpace(Name); } }
 
@@ -191,9 +190,9 @@ namespace Galnoria
         public _Element Default { get { return new _Element((object)XElement(Namespace.Value + Statics.Default)); } }
 
         /// <summary>
-        /// Self plus all descendants in document order, so Elements() yields this element first.
+        /// The child elements, in document order.
         /// </summary>
-        private IEnumerable<XElement> Instances { get { return DescendantsAndSelf(); } }
+        private IEnumerable<XElement> Instances { get { return base.Elements(); } }
 
         /// <summary>
         /// Cette opérande retourne un objet représentant les instances de l'élément.
@@ -270,7 +269,7 @@ namespace Galnoria
         /// <summary>
         /// A name that is no XML name is encoded, and an empty one is "Element".
         /// </summary>
-        static string Valid_Name(string name)
+        protected static string Valid_Name(string name)
         {
             return string.IsNullOrEmpty(name) ? "Element" : System.Xml.XmlConvert.EncodeLocalName(name);
         }
@@ -310,8 +309,14 @@ namespace Galnoria
         public _Element(Directory dir) : this(dir.Element)
         { }
 
+        /// <summary>
+        /// The element of a concept named name in dir.
+        /// </summary>
         public _Element(Directory dir, string name) : this(new _Element(name), dir.Element)
-        { }
+        {
+            Set((Name)name);
+            Set(dir);
+        }
         
         public _Element(File file): this(file.Element)
         { }
@@ -423,8 +428,7 @@ namespace Galnoria
 
         public void Add(_Element element)
         {
-            // Adds the argument's owning Document, not the element itself.
-            base.Add(element.Document);
+            base.Add((XElement)element);
         }
 
         #region string
@@ -516,9 +520,14 @@ namespace Galnoria
 
     public class Natural_Element : _Element
     {
+        /// <summary>
+        /// The copy takes the alias of the concrete class as its XML name.
+        /// </summary>
         public Natural_Element(_Element Base, _Type type)
             : base(Base, type.Element)
-        { }
+        {
+            ((XElement)this).Name = Valid_Name((string)type.Alias);
+        }
     }
 
     #endregion

@@ -180,19 +180,22 @@ namespace Galnoria
         }
 
 
+        /// <summary>
+        /// The property of the object's own class, on this object.
+        /// </summary>
         public Property Property(string name)
         {
-            return this.System.Property(name);
+            return new Property(this, name);
         }
 
         public Property Property(property prop)
         {
-            return this.System.Property(prop);
+            return this.Property(prop.ToString());
         }
 
         public Property Property(_Type type)
         {
-            return this.System.Property(type);
+            return this.Property((string)type.Name);
         }
 
         public IEnumerable<Property> Properties(IEnumerable<string> names)
@@ -204,7 +207,7 @@ namespace Galnoria
 
         public IEnumerable<Property> Properties()
         {
-            return this.System.Properties();
+            return new _Type(this.GetType()).Properties.Instances;
         }
 
 

@@ -66,7 +66,7 @@ namespace Galnoria
         /// <param name="content">Content holding the names of the properties</param>
         /// <param name="parser">Separator of the names in the content</param>
         /// <param name="target">Concept giving the properties</param>
-        public _Properties(string content, string parser, IConcept target) : base(target.Properties(content.Split(new string[] { parser }, StringSplitOptions.RemoveEmptyEntries))) { }
+        public _Properties(string content, string parser, IConcept target) : base(target.Properties(content.Split(new string[] { parser }, StringSplitOptions.RemoveEmptyEntries).Select(name => name.Trim()))) { }
         /// <summary>
         /// <para>Set each given property on the target.</para>
         /// </summary>
