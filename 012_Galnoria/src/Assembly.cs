@@ -83,16 +83,20 @@ namespace Galnoria
         /// <summary>
         /// Same sequence as Sources.
         /// </summary>
-        public IEnumerable<System.Type> Instances
+        public override IEnumerable<System.Type> Instances
         {
             get { return Sources; }
         }
 
         public IEnumerable<System.Type> Sources
         {
-            // GetTypes() runs again on each read, and it throws ReflectionTypeLoadException if any
-            // type fails to load.
-            get { return Value.GetTypes(); }
+            // GetTypes() runs again on each read; a type that fails to load (one built on WPF
+            // under Mono) is left out.
+            get
+            {
+                try { return Value.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { return e.Types.Where(type => type != null); }
+            }
         }
 
         /// <summary>

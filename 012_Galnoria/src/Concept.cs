@@ -161,6 +161,10 @@ namespace Galnoria
         {
         }
 
+        public Concept(Name name, part a) : base(name, a)
+        {
+        }
+
         public Concept(value source, part a) : base(source, a)
         {
         }

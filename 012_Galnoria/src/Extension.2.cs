@@ -227,7 +227,7 @@ namespace Galnoria
         /// Calls a member by the method's text with no arguments.
         /// </summary>
         internal static void Invoke(this object target, method method) => target.GetType()
-            .InvokeMember(method.ToString(), System.Reflection.BindingFlags.Default, null, target, null);
+            .InvokeMember(method.ToString(), System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, target, null);
 
         #region IConcept
 

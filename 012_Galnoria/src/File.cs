@@ -62,9 +62,9 @@ namespace Galnoria
     public partial class File
     {
         /// <summary>
-        /// The Uri is built from the directory path, not from the full file name.
+        /// The Uri of the full file name.
         /// </summary>
-        public Uri Uri() { return new Uri(Path); }
+        public Uri Uri() { return new Uri(this); }
 
         /// <summary>
         /// A true flag builds the part Uri from the name extended by the directory; false builds it

@@ -105,8 +105,7 @@ namespace Galnoria
 
         string FullSubName(string ext)
         {
-            // Joins onto the short folder name, not the full path.
-            return String + Statics.Back_Slash + ext;
+            return Concat(ext);
         }
 
         public string Extend(Name name)
@@ -170,12 +169,12 @@ namespace Galnoria
         public Directory(DirectoryInfo dir, bool to_create)
             : this(dir)
         {
-            if (to_create) Move_To();
+            if (to_create) Create();
         }
         public Directory(DirectoryInfo dir, string name, bool to_create)
             : this(dir, name)
         {
-            if (to_create) Move_To();
+            if (to_create) Create();
         }
         public Directory(Directory dir, string name, bool to_create)
             : this(dir.Value, name, to_create)
@@ -243,7 +242,7 @@ namespace Galnoria
 
         protected void Create()
         {
-            Create((string)Name);
+            Value.Create();
         }
 
         public void Create(string path)

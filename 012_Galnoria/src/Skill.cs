@@ -107,7 +107,7 @@ namespace Galnoria
             {
                 // The member is resolved by name at run time. Any failure, including a missing
                 // member or an exception thrown by the member, goes to Fail and skips Inform.
-                target.GetType().InvokeMember(method, BindingFlags.Public, null, target, new object[] { parameter });
+                target.GetType().InvokeMember(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, target, new object[] { parameter });
                 Inform();
             }
             catch (System.Exception e)

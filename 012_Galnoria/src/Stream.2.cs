@@ -41,7 +41,7 @@ namespace Galnoria
 
         public string Content { get { return Reader.Content; } }
 
-        public byte[] Bytes { get { return new Name(Value).Bytes; } }
+        public byte[] Bytes { get { return new BinaryReader(Stream).ReadBytes((int)Stream.Length); } }
 
         public XDocument Document { get { return XDocument.Parse(Content); } }
 		

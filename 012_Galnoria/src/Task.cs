@@ -87,7 +87,7 @@ namespace Galnoria
             try
             {
                 target.GetType().InvokeMember(method.ToString(), 
-                System.Reflection.BindingFlags.Public, null, target, new object[] { parameter });
+                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, target, new object[] { parameter });
                 // Reached only when the call did not throw.
                 Inform();
             }
@@ -106,7 +106,7 @@ namespace Galnoria
         {
             try
             {
-                target.GetType().InvokeMember(method.ToString(), System.Reflection.BindingFlags.Public, null, target, new object[] { });
+                target.GetType().InvokeMember(method.ToString(), System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod, null, target, new object[] { });
                 Inform();
             }
             catch (System.Exception ex)

@@ -43,15 +43,15 @@ namespace Galnoria
         }
 
         /// <summary>
-        /// A bare string is taken as relative unless a kind is given.
+        /// A bare string may be relative or absolute.
         /// </summary>
         public Uri(string source)
-            : base(source, UriKind.Relative)
+            : this(source, UriKind.RelativeOrAbsolute)
         {
         }
 
         public Uri(string source, UriKind kind)
-            : base(source, kind)
+            : base(new System.Uri(source, kind))
         {
         }
 

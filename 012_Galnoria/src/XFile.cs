@@ -7,7 +7,7 @@ namespace Galnoria
     {
         public Document Document
         {
-            get { return this.Reader.Document; }
+            get { return new Reader(Full_Name).Document; }
         }
 
         public XFile(string fullname)

@@ -283,6 +283,10 @@ namespace Galnoria
         {
         }
 
+        public _Object(Name name, part a) : this(new _System<value, part>(name, a))
+        {
+        }
+
         public _Object(part a, object parameter) : this(new _System<value, part>(a, parameter)) { }
 
         public _Object(value a, part b) : this(new _System<value, part>(a, b))

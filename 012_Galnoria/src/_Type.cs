@@ -71,7 +71,7 @@ namespace Galnoria
         /// <para>Evaluates if the wrapped type has the target _Type as an interface implementation.</para>
         /// </summary>
         /// <param name="interf">A target of the class given in the origin of the class.</param>
-				public bool Implements(_Type interf) { return this.Exist(Interface(interf)); }
+				public bool Implements(_Type interf) { return this.Exist(Interface(interf).Value); }
         /// <summary>
         /// <para>Evaluates if the wrapped type is the given type.</para>
         /// </summary>
@@ -120,9 +120,9 @@ namespace Galnoria
       /// </summary>
       public bool Have_Sons { get { return Deriveds.Count() > 0; } }
       /// <summary>
-      /// <para>Extracts the assembly in the Galnoria type assuming that any system type is as the enty assembly included.</para>
+      /// <para>Extracts the assembly that holds the wrapped type.</para>
       /// </summary>
-      public Assembly Assembly { get { return My.Assembly; } }
+      public Assembly Assembly { get { return new Assembly(this); } }
       /// <summary>
       /// <para>Extracts the alias of the type in the Galnoria type assuming that any system type have an alias.</para>
       /// </summary>
