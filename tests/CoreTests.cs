@@ -1,6 +1,8 @@
 using System.Linq;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Galnoria.Tests
 {
     public class CoreTests

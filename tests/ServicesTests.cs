@@ -4,24 +4,134 @@ using Xunit;
 
 namespace Galnoria.Tests
 {
+    public class Part : Concept<System.Text.StringBuilder, IName>
+    {
+        public Part(string name) : base(new Name(name)) { }
+        public Part(_Element element) : base(element) { }
+    }
+
+    public class Crate : Concept<System.Text.StringBuilder, Part>
+    {
+        public Crate(System.Text.StringBuilder value, Part first, Part second) : base(value, first, second) { }
+        public Crate(Name name, Directory dir) : base(name, dir) { }
+        public int Updates;
+        public string Label { get; set; }
+        public bool Big { get { return true; } }
+        public void Update() { Updates++; }
+    }
+
     public class ServicesTests
     {
-        static string Folder()
+        static Directory Folder()
         {
             string path = Path.Combine(Path.GetTempPath(), "galnoria-" + System.Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(path);
-            return path;
+            return new Directory(new DirectoryInfo(path));
         }
 
         [Fact]
-        public void Directory_knows_its_sub_folders()
+        public void Concept_is_saved_to_its_file_and_loaded_back()
         {
-            string path = Folder();
-            System.IO.Directory.CreateDirectory(Path.Combine(path, "sub"));
-            var directory = new Galnoria.Directory(new DirectoryInfo(path));
-            Assert.True(directory.Exists);
-            Assert.True(directory.Get("sub").Exists);
-            Assert.False(directory.Get("none").Exists);
+            Directory folder = Folder();
+            new Crate(new System.Text.StringBuilder("Box"), new Part("a"), new Part("b")).Save(folder);
+            Assert.True(System.IO.File.Exists(folder.Concat("Box.xml")));
+
+            var loaded = new Crate(new Name("Box"), folder);
+            Assert.Equal("Box", (string)loaded.Name);
+            Assert.Equal(new[] { "a", "b" }, loaded.Instances.Select(part => (string)part.Name));
+
+            Directory copies = Folder();
+            loaded.Copy(copies, true);
+            Assert.Equal(2, new File(copies.Concat("Box.xml")).Instances.Count());
+        }
+
+        [Fact]
+        public void Files_and_folders_answer_from_the_disk()
+        {
+            Directory folder = Folder();
+            System.IO.File.WriteAllText(folder.Concat("a.xml"), "<root><Item/><Item/></root>");
+            System.IO.Directory.CreateDirectory(folder.Concat("sub"));
+
+            Assert.Equal(new[] { "a.xml" }, folder.Files.Select(each => each.Pretty_Name));
+            Assert.Equal(new[] { "sub" }, folder.Subs.Select(sub => sub.String));
+            Assert.Equal("sub", folder.Sub("s*").String);
+            Assert.True(folder.Get("sub").Exists);
+            Assert.Equal("a.xml", folder.File("a", extension.xml));
+
+            var file = folder.File("a.xml");
+            Assert.True(file.Exists);
+            Assert.Equal("root", file.Document.Root.Name.LocalName);
+            Assert.Equal(2, file.Instances.Count());
+            Assert.Equal("text/xml", file.Mime);
+            Assert.Equal(folder.Concat("a.xml"), file.Uri().Value.LocalPath);
+            file.Delete();
+            Assert.False(System.IO.File.Exists(folder.Concat("a.xml")));
+
+            new Folder(folder.Concat(Path.Combine("made", "deep")));
+            Assert.True(System.IO.Directory.Exists(folder.Concat(Path.Combine("made", "deep"))));
+
+            var writer = new _Writer(new Name(folder.Concat("w.txt")));
+            writer.Write(new Name("hi"));
+            writer.Close();
+            Assert.Equal(new byte[] { 1, 2, 3 }, new _Stream(new MemoryStream(new byte[] { 1, 2, 3 })).Bytes);
+            Assert.Equal(4, System.IO.File.ReadAllBytes(folder.Concat("w.txt")).Length);
+        }
+
+        [Fact]
+        public void Concepts_are_made_from_child_elements()
+        {
+            var root = new _Element(new _Element("People"), new _Element("Person"), new _Element("Place"));
+            Assert.Single(new Active<Being.Person>("Person", root.Elements()).Types);
+            Assert.Equal(1, new Concepts<Ontology.Concept>(new[] { new _Element("Concept"), new _Element("Other") }).Count);
+        }
+
+        [Fact]
+        public void Reflection_by_name_reaches_methods_properties_and_types()
+        {
+            var crate = new Crate(new System.Text.StringBuilder("Box"), new Part("a"), new Part("b"));
+            crate.Execute(method.Update);
+            crate.Execute("Update");
+            Assert.Equal(2, crate.Updates);
+
+            crate.Property("Label").Set(crate, "L1");
+            Assert.Equal("L1", crate.Property("Label").Get(crate));
+            Assert.True(crate.Adjective("Big"));
+            Assert.True(crate.Have("Big or Label"));
+            Assert.True(crate.Have("Big and Label"));
+
+            Assert.True(new _Type(typeof(Crate)).Be_Concept);
+            Assert.False(new _Type(typeof(int)).Be_Concept);
+            Assert.Equal("Crate", (string)new _Type(typeof(Crate)).Alias);
+            Assert.Equal(typeof(Name), new Assembly().Get("Name"));
+            Assert.Contains(typeof(Alias), new Assembly().Sons(typeof(Name)));
+            Assert.Equal("x", Activate.Activator(typeof(Name), "x").ToString());
+        }
+
+        [Fact]
+        public void Messages_build_their_text_and_verbs_keep_their_mode()
+        {
+            Assert.Equal("File", new Error(new Name("File"), method.Load, error.Not_Found).ToString());
+            Assert.Equal("from [ table ]", new From("table").ToString());
+            Assert.Equal("boom", new Exception("Crashed", new System.InvalidOperationException("boom")).Message);
+            int runs = 0;
+            var verb = new Verb(() => runs++);
+            Assert.Equal(1, runs);
+            verb.Execute();
+            Assert.Equal(2, runs);
+            Assert.Equal(mode.Error, new Verb(method.Load, error.Not_Found).Mode.Value);
+        }
+
+        [Fact]
+        public void Binary_reader_reads_typed_values()
+        {
+            Assert.Equal(1, new Binary_Reader(new MemoryStream(new byte[] { 1, 0, 0, 0 })).Long);
+            var reader = new Binary_Reader(new MemoryStream(new byte[] { 1, 0, 2, 0, 65, 9, 8, 7, 6, 5, 4 }));
+            Assert.Equal(1, reader.UShort);
+            Assert.Equal(2, reader.Short);
+            Assert.Equal('A', reader.Char);
+            Assert.Equal(new byte[] { 9, 8 }, reader.Bytes(2));
+            Assert.Equal(new[] { new byte[] { 7, 6 }, new byte[] { 5, 4 } }, reader.Segment(2, 2).ToArray());
+            Assert.Equal(1024, reader.Size);
         }
     }
 }

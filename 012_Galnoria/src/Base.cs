@@ -393,6 +393,10 @@ namespace Galnoria
 
       }
 
+      public Base(Name name,IEnumerable<part> parts):base(new _Element(element,name),parts)
+      {
+      }
+
       #endregion      
 
       #region Generic

@@ -15,7 +15,7 @@ namespace Galnoria
         /// <summary>
         /// <para>Have property of defined Integer.</para>
         /// </summary>
-        public Integer Length { get { return new Integer(0, 1024); } }
+        public Integer Length { get { return First_Part ?? new Integer(0, 1024); } }
         /// <summary>
         /// <para>Have property of defined Integer.</para>
         /// </summary>
@@ -23,27 +23,27 @@ namespace Galnoria
         /// <summary>
         /// <para>Extracts a property of type UShort.</para>
         /// </summary>
-        public ushort UShort { get { return new Galnoria.UShort(Value).Part.Value; } }
+        public ushort UShort { get { return new Galnoria.UShort(Value).Source; } }
         /// <summary>
         /// <para>Extracts a property of type Short.</para>
         /// </summary>
-        public Int16 Short { get { return new Galnoria.Short(Value).Part.Value; } }
+        public Int16 Short { get { return new Galnoria.Short(Value).Source; } }
         /// <summary>
         /// <para>Extracts a property of type Int.</para>
         /// </summary>
-        public Int32 Long { get { return new Int(Value).Part.Value; } }
+        public Int32 Long { get { return new Int(Value).Source; } }
         /// <summary>
         /// <para>Scans the Binary_Reader in order to read buffers.</para>
         /// </summary>
-        public byte[] Bytes(int end, int start) { return new Buffer(Value, start, end).Part.Value; }
+        public byte[] Bytes(int end, int start) { return new Buffer(Value, start, end).Source; }
         /// <summary>
         /// <para>Scans the Binary_Reader in order to read buffers starting at 0.</para>
         /// </summary>
-        public byte[] Bytes(int end) { return new Buffer(Value, end).Part.Value; }
+        public byte[] Bytes(int end) { return new Buffer(Value, end).Source; }
         /// <summary>
         /// <para>Extracts a property of type Character.</para>
         /// </summary>
-        public Char Char { get { return new Character(Value).Part.Value; } }
+        public Char Char { get { return new Character(Value).Source; } }
         /// <summary>
         /// <para>Default constructor of Binary_Reader.</para>
         /// </summary>
@@ -57,12 +57,12 @@ namespace Galnoria
         /// <para>Constructor of Binary_Reader by assignment of a System.IO.Stream object.</para>
         /// </summary>
         /// <param name="stream">A System.IO.Stream object</param>
-        public Binary_Reader(System.IO.Stream stream) : base(stream) { }
+        public Binary_Reader(System.IO.Stream stream) : base(new BinaryReader(stream)) { }
         /// <summary>
         /// <para>Constructor of Binary_Reader by assignment of a _Stream object.</para>
         /// </summary>
         /// <param name="stream">A _Stream object</param>
-        public Binary_Reader(_Stream stream) : base(stream.First) { }
+        public Binary_Reader(_Stream stream) : base(new BinaryReader(stream.Stream)) { }
         /// <summary>
         /// <para>Constructor of Binary_Reader by assignment of a BinaryReader object.</para>
         /// </summary>

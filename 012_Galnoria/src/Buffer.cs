@@ -18,7 +18,7 @@ namespace Galnoria
         /// <summary>
         /// <para>Affectation of the value of the first Getter in each element of the source.</para>
         /// </summary>
-        public override Word<byte[]> Part { get { return new Word<byte[]>(this.Exist(Value) ? Reader.ReadBytes(Size) : new byte[Size]); } }
+        public override Word<byte[]> Part { get { return new Word<byte[]>(this.Exist(Reader) ? Reader.ReadBytes(Size) : new byte[Size]); } }
         /// <summary>
         /// <para>Constructor of Buffer.</para>
         /// </summary>

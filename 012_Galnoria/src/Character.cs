@@ -25,10 +25,10 @@ namespace Galnoria
         /// <summary>
         /// <para>Colle the lower string of Value.</para>
         /// </summary>
-        public string Lower { get { return Value.ToString().ToLowerInvariant(); } }
+        public string Lower { get { return Source.ToString().ToLowerInvariant(); } }
         /// <summary>
         /// <para>Colle the upper string of Value.</para>
         /// </summary>
-        public string Upper{ get { return Value.ToString().ToUpperInvariant(); } }
+        public string Upper{ get { return Source.ToString().ToUpperInvariant(); } }
     }
 }

@@ -165,6 +165,10 @@ namespace Galnoria
         {
         }
 
+        public Concept(Name name, IEnumerable<part> parts) : base(name, parts)
+        {
+        }
+
         public Concept(value source, part a) : base(source, a)
         {
         }

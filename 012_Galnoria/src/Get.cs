@@ -32,10 +32,10 @@ namespace Galnoria
         public abstract Word<Array> Part { get; }
 
         /// <summary>
-        /// Part is added after the base parts, so derived readers must be able to read once
-        /// construction reaches this step.
+        /// Part is read once, after the base parts, when there is a reader; Source then gives that
+        /// word.
         /// </summary>
-        protected override void Default_Parts() { base.Default_Parts(); Add(Part); }
+        protected override void Default_Parts() { base.Default_Parts(); if (Exists) Add(Part); }
 
         public bool Be(int size) { return First_Part.Be(size); }
 
@@ -45,7 +45,7 @@ namespace Galnoria
 
         protected IO_Binary_Reader Reader { get { return Value.Value; } }
 
-        public Array Source { get { return Part.Value; } }
+        public Array Source { get { return First_Part.Value; } }
     }
 
     public class Byte : Get<byte>

@@ -12,7 +12,7 @@ namespace Galnoria
         /// <summary>
         /// The stream is read from the assembly's embedded resources under the exact manifest name.
         /// </summary>
-        public Resource(System.Reflection.Assembly assembly, string name) : base(assembly.GetManifestResourceStream(name))
+        public Resource(System.Reflection.Assembly assembly, string name) : base(new Memory_Stream(new _Stream(assembly.GetManifestResourceStream(name))))
         {
         }
 

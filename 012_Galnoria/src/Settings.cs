@@ -13,8 +13,8 @@ namespace Galnoria
 
         protected override target Instance<target>(string name)
         {
-            // Converts the property's default value, not the currently stored setting.
-            return Instance<target>(Instance(name).DefaultValue);
+            // Converts the stored setting, or its default when none is stored.
+            return Instance<target>(Value[name]);
         }
         public Settings(settings source)
             : base(source)

@@ -287,6 +287,10 @@ namespace Galnoria
         {
         }
 
+        public _Object(Name name, IEnumerable<part> parts) : this(new _System<value, part>(name, parts))
+        {
+        }
+
         public _Object(part a, object parameter) : this(new _System<value, part>(a, parameter)) { }
 
         public _Object(value a, part b) : this(new _System<value, part>(a, b))

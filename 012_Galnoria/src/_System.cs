@@ -411,6 +411,11 @@ namespace Galnoria
 
       }
 
+      public _System(Name name,IEnumerable<part> parts):this(new Base<part>(name,parts))
+      {
+
+      }
+
       public _System(Name name,part a):this(new Base<part>(name,a))
       {
 
