@@ -64,6 +64,8 @@ namespace Galnoria.Tests
             Assert.Equal(2, file.Instances.Count());
             Assert.Equal("text/xml", file.Mime);
             Assert.Equal(folder.Concat("a.xml"), file.Uri().Value.LocalPath);
+            new Files(new[] { file }).Write();
+            Assert.Equal("a.xml", System.Xml.Linq.XDocument.Load(folder.Concat("a.xml")).Root.Name.LocalName);
             file.Delete();
             Assert.False(System.IO.File.Exists(folder.Concat("a.xml")));
 

@@ -138,7 +138,7 @@ namespace Galnoria
 
         public override void Save() { Execute(method.Write); }
 
-        private void Write()
+        public void Write()
         {
             Write(Instances);
         }

@@ -355,8 +355,7 @@ namespace Galnoria
         public void Stamp() { Element.Stamp(); }
 
         /// <summary>
-        /// Resolves the method once per item, so a list of n items invokes it n times on the list
-        /// itself, not on each item.
+        /// Resolves the method once per item and invokes it on that item.
         /// </summary>
         public virtual void Execute(string method)
         {
@@ -367,7 +366,7 @@ namespace Galnoria
                 _method = I.Method(method);
 
                 if (_Exist.Exist(this, _method))
-                    _method.Invoke(this);
+                    _method.Invoke((IName)chunk);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace Galnoria
         public Reader(Stream stream) : base(new StreamReader(stream))
         { }
 
-        public Reader(string fullname) : base(new StreamReader(fullname))
+        public Reader(string fullname) : base(new StreamReader(new FileStream(fullname, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
         { }
 
         public Name Line()
