@@ -20,7 +20,7 @@ namespace Galnoria.Time
     /// <summary>
     /// The upper bound is 31 for every month, so it is not checked against the month's real length.
     /// </summary>
-    public Day(int pos):base(pos, 31)
+    public Day(int pos):base(1, pos, 31)
     {
     }
     

@@ -19,7 +19,7 @@ namespace Galnoria.Time
     /// <summary>
     /// Upper bound 12, and DateTime.Month supplies the value, so January is 1.
     /// </summary>
-    public Month(int pos):base(pos, 12)
+    public Month(int pos):base(1, pos, 12)
     {
     }
     

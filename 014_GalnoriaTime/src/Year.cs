@@ -21,14 +21,14 @@ namespace Galnoria.Time
     /// <summary>
     /// Years are capped at 2999 by the base bound.
     /// </summary>
-    public Year(int year):base(year, 2999)
+    public Year(int year):base(1, year, 2999)
     {
     }
     
     /// <summary>
     /// The cast truncates toward zero, so 2023.9 becomes 2023.
     /// </summary>
-    public Year(double year):base((int)year, 2999)
+    public Year(double year):base(1, (int)year, 2999)
     {
     }
     
