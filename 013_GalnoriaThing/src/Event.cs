@@ -6,8 +6,8 @@ namespace Galnoria.Thing
 	{
 		public bool Be_Passed(Date compare)
 		{
-			// True only when this event's date falls after the compared date.
-			return Value.Be_After(compare);
+			// True only when this event's date falls before the compared date.
+			return Value.Be_Before(compare);
 		}
 		public Event() { }
 		public Event(_Element element) : base(element) { }

@@ -21,16 +21,16 @@ namespace Galnoria.Time
 		#region special
 		
 		/// <summary>
-		/// True when origin lies strictly earlier than this value, the same test as Be_Inferior.
+		/// True when this value lies strictly earlier than origin, i.e. origin is superior.
 		/// </summary>
 		protected bool Be_Before(DateTime origin)
 		{
-			return this.Be_Inferior(origin);
+			return this.Be_Superior(origin);
 		}
 		
 		protected bool Be_After(DateTime origin)
 		{
-			return this.Be_Superior(origin);
+			return this.Be_Inferior(origin);
 		}
 		
 		#endregion

@@ -66,9 +66,9 @@ namespace Galnoria.Time
     private time Test(Date test)
     {
       if (test.Be_Before(this.Begin))
-        return time.Past;
-      else if (test.Be_After(this.End))
         return time.Future;
+      else if (test.Be_After(this.End))
+        return time.Past;
       else
         return time.Present;
     }

@@ -169,7 +169,7 @@ namespace Galnoria.Being
 		/// <summary>
 		/// As with birth, a person with no recorded death makes this return true.
 		/// </summary>
-		protected Boolean Be_Dead(Date date) { return (Boolean)(!_Exist.Exist(this, Death) || Death.Be_After(date)); }
+		protected Boolean Be_Dead(Date date) { return (Boolean)(!_Exist.Exist(this, Death) || Death.Be_Before(date)); }
 		/// <summary>
 		/// The year becomes a Year, then a Date, and is checked like any other date.
 		/// </summary>
@@ -300,7 +300,7 @@ namespace Galnoria.Being
 	{
 		protected Boolean Be_Born(Date date) { return Birth.Be_Before(date); }
 
-		protected Boolean Be_Dead(Date date) { return Death.Be_After(date); }
+		protected Boolean Be_Dead(Date date) { return Death.Be_Before(date); }
 
 		public Boolean Be_Alive(Date date) { return Be_Born(date) && !Be_Dead(date); }
 		/// <summary>
