@@ -40,7 +40,7 @@ namespace Galnoria.Time
     {
       get
       {
-        // Date's subtraction takes the second operand minus the first.
+        // Date's subtraction takes the first operand minus the second.
         return this.End - this.Start;
       }
     }

@@ -83,13 +83,11 @@ namespace Galnoria.Time
 		}
 		
 		/// <summary>
-		/// The difference is second minus first, and its length comes from a Period built on that
-		/// TimeSpan.
+		/// The difference is first minus second, in whole days.
 		/// </summary>
 		public static Integer operator -(Date first, Date second)
     {
-			Period _period = new Period(second.Value - first.Value);
-			return _period.Length;
+			return new Integer((int)(first.Value - second.Value).TotalDays);
     }
 		
 		#endregion
@@ -141,7 +139,7 @@ namespace Galnoria.Time
     {
     }
 
-    public Date(_Element element):base(element)
+    public Date(_Element element):this(element.Value)
     {
     }
 
@@ -156,7 +154,7 @@ namespace Galnoria.Time
     {
     }
 
-    public Date(Year source):this(source.ToString())
+    public Date(Year source):base(new DateTime(source.Value, 1, 1))
     {
     }
   }
