@@ -16,11 +16,11 @@ namespace Galnoria.Ontology
         public bool Be_Out(relative compare) { return !Be_In(compare); }
 
         /// <summary>
-        /// Always true here, regardless of whether both ends are set.
+        /// Here only whether the start, or the end, is set; Period also compares it with now.
         /// </summary>
-        public bool Be_Started { get { return true; } }
+        public virtual bool Be_Started { get { return Have_Left; } }
 
-        public bool Be_Ended { get { return true; } }
+        public virtual bool Be_Ended { get { return Have_Right; } }
 
         public relative Start { get { return base.First; } }
 

@@ -24,8 +24,8 @@ namespace Galnoria.Time
     protected Integer Year(Date compare)
     {
       // Gives zero when the first test fails, the full span when the second passes, and otherwise
-      // the years from Start to compare.
-      return compare.Be_After(this.Start)? (compare.Be_After(this.End)? this.Years : new Period(this.Start, compare).Years) : new Integer(0);
+      // (an open period included) the years from Start to compare.
+      return compare.Be_After(this.Start)? (this.Be_Complete && compare.Be_After(this.End)? this.Years : new Period(this.Start, compare).Years) : new Integer(0);
     }
     
     public Integer Years
@@ -51,6 +51,25 @@ namespace Galnoria.Time
       {
         // A fresh Date is made on each read, so the value moves with the clock.
         return new Date();
+      }
+    }
+
+    /// <summary>
+    /// Started once Start is past, ended once End is past; an open period never ends.
+    /// </summary>
+    public override bool Be_Started
+    {
+      get
+      {
+        return base.Be_Started && this.Start.Be_Before(this.Now);
+      }
+    }
+
+    public override bool Be_Ended
+    {
+      get
+      {
+        return base.Be_Ended && this.End.Be_Before(this.Now);
       }
     }
 
@@ -105,16 +124,18 @@ namespace Galnoria.Time
       // swapped.
       base.Prepare();
 
-      if (this.Start.Be_After(this.End))
+      if (this.Be_Complete && this.Start.Be_After(this.End))
         this.Switch(this.Start, this.End);
     }
 
     /// <summary>
-    /// No leap-year allowance: 730 days gives 2.
+    /// Whole years from Start, leap years included: 730 days from 2000-01-01 gives 1.
     /// </summary>
     private Integer Yearlise(Integer days)
     {
-      return new Integer(days.Value / 365);
+      DateTime start = this.Start.Value, end = start.AddDays(days.Value);
+      int years = end.Year - start.Year;
+      return new Integer(end < start.AddYears(years)? years - 1 : years);
     }
 		
 		#endregion
