@@ -3,9 +3,9 @@ namespace Galnoria.Contact
     public class Phone : Long
     {
         /// <summary>
-        /// With no explicit base call, Long's parameterless constructor runs before this body.
+        /// The pattern goes to Long, which parses it as the number's value.
         /// </summary>
-        public Phone(string pattern)
+        public Phone(string pattern) : base(pattern)
         {
            
         }
