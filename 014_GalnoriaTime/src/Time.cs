@@ -21,16 +21,16 @@ namespace Galnoria.Time
 		#region special
 		
 		/// <summary>
-		/// True when origin lies strictly earlier than this value, the same test as Be_Inferior.
+		/// True when this value lies strictly earlier than origin, i.e. origin is superior.
 		/// </summary>
 		protected bool Be_Before(DateTime origin)
 		{
-			return this.Be_Inferior(origin);
+			return this.Be_Superior(origin);
 		}
 		
 		protected bool Be_After(DateTime origin)
 		{
-			return this.Be_Superior(origin);
+			return this.Be_Inferior(origin);
 		}
 		
 		#endregion
@@ -83,13 +83,11 @@ namespace Galnoria.Time
 		}
 		
 		/// <summary>
-		/// The difference is second minus first, and its length comes from a Period built on that
-		/// TimeSpan.
+		/// The difference is first minus second, in whole days.
 		/// </summary>
 		public static Integer operator -(Date first, Date second)
     {
-			Period _period = new Period(second.Value - first.Value);
-			return _period.Length;
+			return new Integer((int)(first.Value - second.Value).TotalDays);
     }
 		
 		#endregion
@@ -141,7 +139,7 @@ namespace Galnoria.Time
     {
     }
 
-    public Date(_Element element):base(element)
+    public Date(_Element element):this(element.Value)
     {
     }
 
@@ -156,7 +154,7 @@ namespace Galnoria.Time
     {
     }
 
-    public Date(Year source):this(source.ToString())
+    public Date(Year source):base(new DateTime(source.Value, 1, 1))
     {
     }
   }
