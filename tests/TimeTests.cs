@@ -9,10 +9,6 @@ using Marriage = Galnoria.Being.Marriage;
 using Marriage_Relation = Galnoria.Being.Marriage_Relation;
 using Woman = Galnoria.Being.Woman;
 
-// The core's first use is not safe from two threads at once (My.Documents can be read while its
-// static initialiser is still running on another thread), so the test classes run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Galnoria.Tests
 {
     public class TimeTests
