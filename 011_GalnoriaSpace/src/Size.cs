@@ -11,8 +11,8 @@ namespace Galnoria.Space
         /// </summary>
         public override System.Windows.Size Default { get { return new System.Windows.Size(1, 1); } }
 
-        public Height Height { get { return (Height)First_Part; } }
-        public Length Length { get { return (Length)Second_Part; } }
+        public Height Height { get { return (Height)Second_Part; } }
+        public Length Length { get { return (Length)First_Part; } }
         /// <summary>
         /// Truncates each side, with width taken from Length: 10.7 by 4.2 gives 10 by 4.
         /// </summary>
