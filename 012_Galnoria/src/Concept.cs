@@ -735,8 +735,8 @@ namespace Galnoria
 
         protected virtual void Re_Name()
         {
-            // When no value exists the name is left unchanged.
-            if (this.Exists) this.Set(new Name(this.Value));
+            // When no value exists, or the concept already has a name, the name is left unchanged.
+            if (this.Exists && this.Name.Be_Empty) this.Set(new Name(this.Value));
         }
 
         protected virtual void Pre_Value()
