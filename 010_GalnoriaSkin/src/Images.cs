@@ -9,7 +9,7 @@ namespace Galnoria.Skin
         ///// <summary>
         ///// Liste d'image simplifiée de Galnoria
         ///// </summary>
-        public Images() : base()
+        public Images() : base( new ImageList() )
         {
             // Insertion order fixes the indexes: next is 0 and addressbook is 1.
             Add( Resources.next );

@@ -117,11 +117,11 @@ namespace Galnoria.Skin
 
 		protected override void Prepare()
 		{
-			// Steps run in this order, so each override sees the results of earlier ones. For
-			// example, Shape runs after the name is set, and Display runs last.
+			// Steps run in this order, so each override sees the results of earlier ones. A
+			// control given none gets its Default first; base.Prepare then runs Re_Value and
+			// Re_Name once each, so Shape runs after the name is set, and Display runs last.
+			if( !Exists ) Set( Default );
 			base.Prepare();
-			Re_Name();
-			Re_Value();
 			Shape();
 			Order();
 			Controler();
@@ -137,7 +137,11 @@ namespace Galnoria.Skin
 
 		// Methods :
 
-		protected virtual void Appear() {}
+		protected virtual void Appear()
+		{
+			// The parts are the child controls, added in order after the image.
+			foreach( IControl part in Instances ) Add( part.Control );
+		}
 
 		protected virtual void Display() {}
 
@@ -149,7 +153,8 @@ namespace Galnoria.Skin
 
 		protected virtual void Imagise()
 		{
-			Add( Image.Value );
+			var image = Image;
+			if( image != null ) Add( image.Value );
 		}
 
 		protected void Add( Control d )

@@ -52,6 +52,13 @@ namespace Galnoria.Object
 		public _Component( Name name ) : base( name ) {}
 
 		public _Component( component d ) : base( d ) {}
+
+		protected override void Prepare()
+		{
+			// A component given none gets its Default first.
+			if( !Exists ) Set( Default );
+			base.Prepare();
+		}
 		
 
 		void Click
