@@ -31,6 +31,14 @@ namespace Galnoria.Skin
 			Add( new Export( name, active ).Value );
 		}
 
-		protected void Add( System.Windows.Forms.ToolStripMenuItem item ) { base.Add( new Item( item ) ); }
+		protected void Add( System.Windows.Forms.ToolStripMenuItem item ) { Add( new Item( item ) ); }
+
+		protected new void Add( Item item )
+		{
+			base.Add( item );
+			// The old ContextMenu shows MenuItems, so each part is copied in by its text; "-" is a
+			// separator there.
+			Value.MenuItems.Add( item.Value.Text );
+		}
 	}
 }

@@ -11,12 +11,16 @@ namespace Galnoria.Skin
 		}
 
 		/// <summary>
-		/// The drop-down entry is created from the New item's ToString text.
+		/// The drop-down holds the New item itself, so its click still raises handler, then a
+		/// separator and the Load and Save items.
 		/// </summary>
 		void Add( EventHandler handler )
 		{
 			Item file = new New( handler );
-			First.DropDownItems.Add( file.ToString() );
+			First.DropDownItems.Add( file.Value );
+			First.DropDownItems.Add( new Separator().Value );
+			First.DropDownItems.Add( new Load().Value );
+			First.DropDownItems.Add( new Save().Value );
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Galnoria.Skin
 			get { return new Size( 53, 20 ); }
 		}
 
-		public Model() {}
+		public Model() : base( "Model" ) {}
 
 		protected override void Live()
 		{

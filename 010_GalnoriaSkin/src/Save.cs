@@ -13,6 +13,15 @@ using Size = Space.Size;
 			get { return new Size( 157, 22 ); }
 		}
 
-		public Save() {}
+		public Save() : base( Resources.Save ) {}
+
+		protected override void Live()
+		{
+			base.Live();
+			// A click saves to a file chosen through the Xml dialog.
+			First.Click += Write;
+		}
+
+		void Write( object sender, System.EventArgs e ) { new Xml().Save(); }
 	}
 }

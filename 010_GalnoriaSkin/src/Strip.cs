@@ -13,7 +13,7 @@ namespace Galnoria.Skin
 	using Height = Space.Height;
 
 	/// <summary>
-	/// Main menu strip, 537 by 24, with tab index 1 and a File item.
+	/// Main menu strip, 537 by 24, with tab index 1 and the File, Model and About items.
 	/// </summary>
 	public class Strip : _Control<MenuStrip>
 	{
@@ -40,6 +40,8 @@ namespace Galnoria.Skin
 			base.Prepare();
 			// The File item's New entry raises this strip's Click.
 			Add( new File_Item( Click ) );
+			Add( new Model() );
+			Add( new About() );
 			// Reapplied after base.Prepare. The height here overrides the one set earlier by
 			// Shape.
 			Value.TabIndex = Index;
@@ -56,10 +58,9 @@ namespace Galnoria.Skin
 
 		void Click( object menu, EventArgs args )
 		{
-			// Expects sender to be a ContextMenu and args a MouseEventArgs. Any other type throws
-			// InvalidCastException.
-			Value.ContextMenu = (ContextMenu) menu;
-			Value.ContextMenu.Show( Value, ((MouseEventArgs) args).Location );
+			// Sender is the clicked menu item: the Reseter context menu pops up at the mouse.
+			Value.ContextMenu = new Reseter( new Reset() ).Value;
+			Value.ContextMenu.Show( Value, Value.PointToClient( Control.MousePosition ) );
 		}
 	}
 }
