@@ -25,12 +25,12 @@ namespace Galnoria.Skin
 
 		public override Size Size
 		{
-			get { return new Size( 6, 13 ); }
+			get { return new Size( 435, 283 ); }
 		}
 
 		// Constructors :
 
-		public About_Form() {}
+		public About_Form() : base( "About" ) {}
 
 		// Methods :
 
@@ -48,12 +48,19 @@ namespace Galnoria.Skin
 			Value.StartPosition = FormStartPosition.CenterParent;
 		}
 
+		protected override void Default_Parts()
+		{
+			base.Default_Parts();
+			// The table, 417 by 265 at 9,9, fills the client area inside the padding of 9.
+			Add( new Table() );
+		}
+
 		protected override void Shape()
 		{
 			base.Shape();
-			// With AutoScaleMode.Font, this 6 by 13 size is used as the design-time font
-			// dimensions.
-			Value.AutoScaleDimensions = Size.Drawing;
+			Value.ClientSize = Size.Drawing;
+			// With AutoScaleMode.Font, 6 by 13 are the design-time font dimensions.
+			Value.AutoScaleDimensions = new SizeF( 6F, 13F );
 			Value.AcceptButton = Button.Value;
 		}
 

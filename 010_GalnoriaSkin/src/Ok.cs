@@ -1,10 +1,12 @@
 namespace Galnoria.Skin
 {
 	/// <summary>
-	/// Same as Button, including the "Reset" name and bottom docking.
+	/// Same as Button, with bottom docking, but named "OK": its dialog result closes the form.
 	/// </summary>
 	public class Ok : Button
 	{
-		public Ok() {}
+		public override Name Name { get { return new Name( "OK" ); } }
+
+		public Ok() { Value.DialogResult = System.Windows.Forms.DialogResult.OK; }
 	}
 }

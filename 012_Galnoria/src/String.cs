@@ -1,6 +1,7 @@
 namespace Galnoria
 {
     using System;
+    using System.Linq;
     using System.Reflection;
     /// <summary>
     /// <para>Extension of the Attribute type.</para>
@@ -12,9 +13,13 @@ namespace Galnoria
         /// </summary>
         public override Type Type { get { return Value.GetType(); } }
         /// <summary>
-        /// <para>Extraction of the string of inner element Value in the generic attribute.</para>
+        /// <para>Extraction of the string of inner element Value in the generic attribute: the text of its own string property.</para>
         /// </summary>
-        public new string Value { get { attribute att = base.Value; return att.ToString(); } }
+        public new string Value { get { attribute att = base.Value; return (string)att.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).First(property => property.PropertyType == typeof(string)).GetValue(att, null); } }
+        /// <summary>
+        /// <para>The name is the attribute's text.</para>
+        /// </summary>
+        public override Name Name { get { return new Name(Value); } }
         /// <summary>
         /// <para>Constructor of class.</para>
         /// </summary>

@@ -6,7 +6,7 @@ namespace Galnoria
     /// <summary>
     /// Version Class
     /// </summary>
-    public class Version : String<System.Attribute>
+    public class Version : String<AssemblyFileVersionAttribute>
     {
         #region implementation
 
