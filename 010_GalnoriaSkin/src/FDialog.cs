@@ -2,6 +2,7 @@ namespace Galnoria.Skin
 {
 	using System.Windows.Forms;
 	using System;
+	using System.Linq;
 
 	/// <summary>
 	/// Wraps a file dialog of type dialog, created by type with the given name.
@@ -26,7 +27,7 @@ namespace Galnoria.Skin
 
 		public FDialog( Name name )
 			:
-			base( Activate.Activator( typeof( dialog ), name.String ) )  {}
+			base( name, (dialog) Activate.Activator( typeof( dialog ) ) )  {}
 
 		public FDialog( Name name, Enumeration< Filter > filters )
 			:
@@ -41,7 +42,8 @@ namespace Galnoria.Skin
 			( Enumeration<Filter> filters )
 		{
 			var d = Value;
-			d.Filter = filters.Full_Name;
+			// Windows Forms takes each filter's name and pattern joined by '|', not a native form.
+			d.Filter = string.Join( "|", filters.Select( filter => string.Join<string>( "|", filter ) ) );
 		}
 
 		public _Stream Execute()
