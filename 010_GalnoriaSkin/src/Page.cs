@@ -8,10 +8,6 @@ namespace Galnoria.Skin
     public partial class Page : _Control<System.Windows.Forms.TabPage>
     {
         protected override int Index => 0;
-        /// <summary>
-        /// Reads the tab's current Text rather than the name passed to the constructor.
-        /// </summary>
-        public override Name Name { get => Value.Text; }
         public override Size Size => new Size( 263, 480 );
 
         /// <summary>
@@ -33,6 +29,7 @@ namespace Galnoria.Skin
 
         private void Grid( DataTable table )
         {
+            Add( new System.Windows.Forms.DataGridView { DataSource = table, Dock = System.Windows.Forms.DockStyle.Fill } );
         }
     }
 }
