@@ -146,6 +146,13 @@ namespace Galnoria.Tests
             Assert.Equal("42", (string)element.Identifier);
             Assert.Equal(new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).FullName, (string)element.Directory.Full_Name);
 
+            var dotted = new _Element("y");
+            dotted.Set(new Name("Add ..."));
+            Assert.Equal("Add ...", (string)dotted.Name);
+            dotted.Set(new Name("notes.xml"));
+            Assert.Equal("notes", (string)dotted.Name);
+            Assert.Equal("xml", (string)dotted.Extension);
+
             var copy = new _Element(element, new Name("Ann"));
             Assert.Equal("Ann", (string)copy.Name);
             Assert.Equal("Joe", (string)element.Name);

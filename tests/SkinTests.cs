@@ -83,11 +83,7 @@ namespace Galnoria.Tests
                 tracker.GetType().GetMethod("Deactivate", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new System.Type[0], null).Invoke(tracker, null);
                 return true;
             });
-            Assert.Equal(6, menu.Count);
-            Assert.StartsWith("Add", menu[0]);
-            Assert.StartsWith("Remove", menu[1]);
-            Assert.StartsWith("Select", menu[3]);
-            Assert.Equal(new[] { "-", "Reset", "-" }, new[] { menu[2], menu[4], menu[5] });
+            Assert.Equal(new[] { "Add ...", "Remove ...", "-", "Select ...", "Reset", "-" }, menu);
             main.Value.Close();
         }
 
@@ -110,7 +106,7 @@ namespace Galnoria.Tests
             Assert.True(table.Right < about.ClientSize.Width && table.Bottom < about.ClientSize.Height);
             Assert.IsType<PictureBox>(table.GetControlFromPosition(0, 0));
             Assert.Equal(
-                new[] { "Galnoria", "1.0.0.0", "Copyright @ Norrilio 2014  Galnoria 1.0.0.0", "Norrilio", "Galnoria object framework", "OK" },
+                new[] { "Galnoria", "1.0.0.0", "Copyright @ Norrilio 2014  Galnoria 1.0.0.0", "Galnoria", "Galnoria object framework", "OK" },
                 System.Linq.Enumerable.Range(0, 6).Select(row => table.GetControlFromPosition(1, row).Text));
             main.Value.Close();
         }

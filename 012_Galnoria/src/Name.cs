@@ -102,11 +102,15 @@ namespace Galnoria
             }
         }
 
+        /// <summary>
+        /// A name with an extension: letters or digits after its dot, as in "notes.xml" and not
+        /// "Add ..." or "1.0.0".
+        /// </summary>
         public bool Be_Extended
         {
             get
             {
-                return Have_Dot;
+                return Have_Dot && Extension != string.Empty && Extension.All(char.IsLetterOrDigit);
             }
         }
 
