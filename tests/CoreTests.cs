@@ -1,8 +1,8 @@
 using System.Linq;
 using Xunit;
 
-// The core's first use is not safe from two threads at once (My.Documents can be read while its
-// static initialiser is still running on another thread), so the test classes run one at a time.
+// The core's static state (My, the Base templates) and the WinForms windows are shared, so the test
+// classes run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Galnoria.Tests

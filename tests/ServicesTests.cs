@@ -20,6 +20,12 @@ namespace Galnoria.Tests
         public void Update() { Updates++; }
     }
 
+    public sealed class Preferences : System.Configuration.ApplicationSettingsBase
+    {
+        [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Blue")]
+        public string Colour { get { return (string)this["Colour"]; } }
+    }
+
     public class ServicesTests
     {
         static Directory Folder()
@@ -121,6 +127,21 @@ namespace Galnoria.Tests
             verb.Execute();
             Assert.Equal(2, runs);
             Assert.Equal(mode.Error, new Verb(method.Load, error.Not_Found).Mode.Value);
+        }
+
+        [Fact]
+        public void Assembly_gives_its_texts_resources_and_settings()
+        {
+            var assembly = new Assembly();
+            Assert.Equal("Galnoria", assembly.Title.Value);
+            Assert.Equal("Galnoria", assembly.Product.Value);
+            Assert.Equal("1.0.0.0", assembly.Version.Value);
+            Assert.Equal("Galnoria object framework", assembly.Description.Value);
+            Assert.StartsWith("Copyright", assembly.CopyRight.Value);
+            Assert.NotEmpty(assembly.Stream("Galnoria.Properties.Resources.resources").Bytes);
+
+            var settings = new Settings<Preferences>(new Preferences());
+            Assert.Equal("Colour", settings.Parts.Single().Name);
         }
 
         [Fact]

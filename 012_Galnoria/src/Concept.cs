@@ -906,11 +906,12 @@ namespace Galnoria
 
         public override void Clean()
         {
-            // Clears the name and the directory after the base cleanup.
+            // Clears the name, and the directory of an object placed in one, after the base
+            // cleanup.
             base.Clean();
 
             this.Name.Clean();
-            this.Directory.Clean();
+            if (this.Element.Have_Directory) this.Directory.Clean();
         }
 
         protected void Re_Set(string name)
