@@ -45,6 +45,7 @@ namespace Galnoria.Tests
             var loaded = new Crate(new Name("Box"), folder);
             Assert.Equal("Box", (string)loaded.Name);
             Assert.Equal(new[] { "a", "b" }, loaded.Instances.Select(part => (string)part.Name));
+            Assert.True(folder.Have(loaded));
 
             Directory copies = Folder();
             loaded.Copy(copies, true);
@@ -72,8 +73,10 @@ namespace Galnoria.Tests
             Assert.Equal(folder.Concat("a.xml"), file.Uri().Value.LocalPath);
             new Files(new[] { file }).Write();
             Assert.Equal("a.xml", System.Xml.Linq.XDocument.Load(folder.Concat("a.xml")).Root.Name.LocalName);
-            file.Delete();
+            folder.Delete(file);
             Assert.False(System.IO.File.Exists(folder.Concat("a.xml")));
+            folder.File("b.txt").Write<string>(new _Stream(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("hello"))));
+            Assert.Equal("hello", System.IO.File.ReadAllText(folder.Concat("b.txt")));
 
             new Folder(folder.Concat(Path.Combine("made", "deep")));
             Assert.True(System.IO.Directory.Exists(folder.Concat(Path.Combine("made", "deep"))));

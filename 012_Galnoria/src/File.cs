@@ -202,8 +202,8 @@ namespace Galnoria
         /// </summary>
         public void Write<type>(_Stream stream)
         {
-            if (typeof(type) == typeof(byte[])) if (!Exists) stream.Write_Bytes();
-            if (typeof(type) == typeof(string)) if (!Exists) stream.Write_String();
+            if (typeof(type) == typeof(byte[])) if (!Exists) stream.Write_Bytes(Full_Name);
+            if (typeof(type) == typeof(string)) if (!Exists) stream.Write_String(Full_Name);
             if (typeof(type) == typeof(Bitmap)) stream.Save();
         }
     }

@@ -41,7 +41,7 @@ namespace Galnoria
 
         bool Have(File file)
         {
-            return _Exist.Exist(Parts, file);
+            return Parts.Any(part => part.Pretty_Name == file.Pretty_Name);
         }
 
         public Directory Get(Property property)
@@ -259,7 +259,7 @@ namespace Galnoria
         public void Delete(File file)
         {
             // File.Delete does not throw when the file is absent.
-            System.IO.File.Delete(file.ToString());
+            System.IO.File.Delete(file.Full_Name);
         }
 
         void Move_To()

@@ -85,19 +85,18 @@ namespace Galnoria
         public void Flush() { Stream.Flush(); }
         
         /// <summary>
-        /// Creates or truncates the file named by ToString(); the writer is never disposed or
-        /// flushed here.
+        /// Creates or truncates the file at path, and closes it once written.
         /// </summary>
-        public void Write_Bytes()
+        public void Write_Bytes(string path)
         {
-            new BinaryWriter(
-            System.IO.File.Open(ToString(), FileMode.Create)).Write(Bytes);
+            using (var writer = new BinaryWriter(
+            System.IO.File.Open(path, FileMode.Create))) writer.Write(Bytes);
         }
 
-        public void Write_String()
+        public void Write_String(string path)
         {
-            new StreamWriter(
-            System.IO.File.Open(ToString(), FileMode.Create)).Write(Value);
+            using (var writer = new StreamWriter(
+            System.IO.File.Open(path, FileMode.Create))) writer.Write(Content);
         }
 
         public void Copy(_Stream target) { Buffer.Copy(target); }
