@@ -102,7 +102,10 @@ namespace Galnoria.Tests
             var crate = new Crate(new System.Text.StringBuilder("Box"), new Part("a"), new Part("b"));
             crate.Execute(method.Update);
             crate.Execute("Update");
-            Assert.Equal(2, crate.Updates);
+            var task = new Task("Update");
+            task.Execute((IName)crate);
+            Assert.Equal(3, crate.Updates);
+            Assert.True(task.Acknowledgement.Be_True);
 
             crate.Property("Label").Set(crate, "L1");
             Assert.Equal("L1", crate.Property("Label").Get(crate));

@@ -19,7 +19,7 @@ namespace Galnoria
 
         public Method(Name method, IName target) : base(target.GetType().GetMethod(method.ToString()), target) { }
 
-        public void Execute()  { if (Have_Value) Value.Invoke(this.Target, null); }
+        public void Execute()  { if (Have_Value) { Value.Invoke(this.Target, null); Result = true; } }
 
         public void Invoke(IName target)
         {

@@ -18,7 +18,7 @@ namespace Galnoria
         }
 
         public Task()
-            : base()
+            : base(new Boolean())
         { }
 
         public Task(_Element element)
@@ -26,7 +26,7 @@ namespace Galnoria
         { }
 
         public Task(string name)
-            : base(name)
+            : base(name, new Boolean())
         { }
 
         /// <summary>
@@ -44,6 +44,7 @@ namespace Galnoria
         public void Execute(IName target)
         {
             var ev = new Method(Name, target);
+            ev.Execute();
             Set(ev.Result);
         }
 
