@@ -168,7 +168,7 @@ namespace Galnoria
       {
          get
          {
-            // Each read builds a new Enumeration over ns.
+            // Each read builds a new Enumeration over ns itself, so a change through it changes the parts.
             Enumeration<part> result=new Enumeration<part>(ns);
             return result;
          }
