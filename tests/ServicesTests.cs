@@ -118,6 +118,9 @@ namespace Galnoria.Tests
             Assert.Equal("Crate", (string)new _Type(typeof(Crate)).Alias);
             Assert.Equal(typeof(Name), new Assembly().Get("Name"));
             Assert.Contains(typeof(Alias), new Assembly().Sons(typeof(Name)));
+            var concepts = new Assembly().Implement(new Interface(typeof(IConcept))).ToList();
+            Assert.Contains(typeof(File), concepts);
+            Assert.DoesNotContain(typeof(Name), concepts);
             Assert.Equal("x", Activate.Activator(typeof(Name), "x").ToString());
         }
 

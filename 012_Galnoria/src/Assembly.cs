@@ -94,9 +94,17 @@ namespace Galnoria
             // under Mono) is left out.
             get
             {
-                try { return Value.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { return e.Types.Where(type => type != null); }
+                System.Type[] types;
+                try { types = Value.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types; }
+                return types.Where(Loads);
             }
+        }
+
+        static bool Loads(System.Type type)
+        {
+            try { return type != null && typeof(object).IsAssignableFrom(type); }
+            catch (TypeLoadException) { return false; }
         }
 
         /// <summary>
@@ -132,7 +140,7 @@ namespace Galnoria
         /// Constructor from a File
         /// </summary>
         /// <param name="file"></param>
-        public Assembly(File file) : this(System.Reflection.Assembly.Load(file.ToString()))
+        public Assembly(File file) : this(System.Reflection.Assembly.LoadFrom(file.Full_Name))
         { }
 
         /// <summary>
@@ -142,8 +150,8 @@ namespace Galnoria
         /// <returns></returns>
         public IEnumerable<System.Type> Implement(Interface Interface)
         {
-            // Types for which Exist reports the given interface.
-            return Instances.Where(type => type.Exist(Interface));
+            // Types that implement the given interface.
+            return Instances.Where(type => Interface.Value.IsAssignableFrom(type));
         }
 
         #endregion
