@@ -12,6 +12,11 @@ namespace Galnoria.Core
 
         public Heart() { }
         public Heart(_Element element) : base(element) { }
+        protected override void Prepare() { if (!Exists) Set(Default); base.Prepare(); }
+        /// <summary>
+        /// The dispatcher's gate is the target's Update, so each tick updates the target.
+        /// </summary>
+        protected override void Default_Parts() { base.Default_Parts(); Add(new Dispatcher(Target.Update)); }
         /// <summary>
         /// Pausing stops the dispatcher, so no tick reaches the target until Resume.
         /// </summary>

@@ -1,13 +1,15 @@
 using System;
-using System.Windows.Threading;
+// The program runs a WinForms message loop, where a WPF DispatcherTimer never ticks under Mono.
+using Forms_Timer = System.Windows.Forms.Timer;
 
 namespace Galnoria.Core
 {
-    public class Dispatcher : Concept<DispatcherTimer, Boolean>
+    public class Dispatcher : Concept<Forms_Timer, Boolean>
     {
-        DispatcherTimer Timer { get { return Value; } }
+        Forms_Timer Timer { get { return Value; } }
         public Boolean Be_Operating { get { return First_Part; } }
         public Dispatcher() { Set(0); }
+        protected override void Prepare() { if (!Exists) Set(Default); base.Prepare(); }
         public Dispatcher(EventHandler gate) { Set(gate); Set(0); }
         public Dispatcher(EventHandler gate, TimeSpan interval)
         {
@@ -29,7 +31,7 @@ namespace Galnoria.Core
         /// Handlers accumulate with +=; calling this twice makes the gate run twice per tick.
         /// </summary>
         public void Set(EventHandler gate) { Timer.Tick += gate; }
-        void Set(TimeSpan span) { Timer.Interval = span; }
+        void Set(TimeSpan span) { Timer.Interval = (int)span.TotalMilliseconds; }
         public void Start() { Timer.Start(); }
         public void Stop() { Timer.Stop(); }
     }
@@ -47,12 +49,12 @@ namespace Galnoria.Core
             base.Prepare();
             // The interval comes from a one millisecond span, so a prepared Timer ticks every
             // millisecond.
-            Value.Interval = Time.Interval;
+            Value.Interval = (int)Time.Interval.TotalMilliseconds;
         }
         public void Start() { Value.Start(); }
         public void Stop() { Value.Stop(); }
         /// <summary>
-        /// Pause and Resume are the same as Stop and Start; a DispatcherTimer keeps no partial
+        /// Pause and Resume are the same as Stop and Start; a Forms timer keeps no partial
         /// interval.
         /// </summary>
         public void Pause() { Value.Stop(); }

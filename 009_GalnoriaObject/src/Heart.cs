@@ -15,6 +15,11 @@ namespace Galnoria.Object
 		public Dispatcher Dispatcher { get { return First_Part; } }
 		public Heart() : base() { }
 		public Heart(_Element element) : base(element) { }
+		protected override void Prepare() { if (!Exists) Set(Default); base.Prepare(); }
+		/// <summary>
+		/// The dispatcher's gate is the target's Update, so each tick updates the target.
+		/// </summary>
+		protected override void Default_Parts() { base.Default_Parts(); Add(new Dispatcher(Target.Update)); }
 		/// <summary>
 		/// Pausing stops the dispatcher's timer; Resume starts it again with the same interval.
 		/// </summary>

@@ -24,7 +24,7 @@ namespace Galnoria.Object
 			base.Prepare();
 			// Runs after the base preparation, so the 1 ms interval replaces whatever the base
 			// set.
-			Value.Interval = Time.Interval;
+			Value.Interval = (int)Time.Interval.TotalMilliseconds;
 		}
 // Start the timer loop.
 		public void Start() { Value.Start(); }
