@@ -9,7 +9,7 @@ namespace Galnoria.Core
     public class Ternary : Pair<Story>
     {
         public bool Be_Doing => Doing.Be_Started;
-        public bool Be_Done => Done.Be_Completed;
+        public bool Be_Done => Done.Be_Started;
         public Story Done => First;
         public Story Doing => Second;
 

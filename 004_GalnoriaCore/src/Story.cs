@@ -13,7 +13,7 @@ namespace Galnoria.Core
         static string Story_Board = "Storyboard";
         public bool Be_Started => Statute.Be_True;
         public bool Be_Completed => Statute.Be_False;
-        Galnoria.Boolean Statute => Instances.Simon();
+        Galnoria.Boolean Statute => First_Part;
 
         public Story()
         {
@@ -24,6 +24,15 @@ namespace Galnoria.Core
         /// </summary>
         public Story(ResourceDictionary resources, string root) : base((Storyboard)resources[root + Story_Board])
         {
+        }
+
+        /// <summary>
+        /// The flag is the story's one part, false until Begin.
+        /// </summary>
+        protected override void Default_Parts()
+        {
+            base.Default_Parts();
+            Add(new Galnoria.Boolean());
         }
 
         /// <summary>

@@ -21,13 +21,17 @@ namespace Galnoria.Object
 		public bool Be_Started { get { return Statute.Be_True; } }
 		public bool Be_Completed { get { return Statute.Be_False; } }
 
-		private Boolean Statute { get { return Instances.Simon(); } }
+		private Boolean Statute { get { return First_Part; } }
 
 		public Story() { }
 		/// <summary>
 		/// Throws if the resource is missing or is not a Storyboard.
 		/// </summary>
 		public Story(System.Windows.ResourceDictionary resources, string root) : base((System.Windows.Media.Animation.Storyboard)resources[root + Story_Board]) { }
+		/// <summary>
+		/// The state is the story's one part, false until Begin.
+		/// </summary>
+		protected override void Default_Parts() { base.Default_Parts(); Add(new Boolean()); }
 
 		/// <summary>
 		/// The state is set before the storyboard starts, so handlers of Started already see it as
@@ -86,9 +90,9 @@ namespace Galnoria.Object
 	{
 		public bool Be_Doing { get { return Doing.Be_Started; } }
 		/// <summary>
-		/// Done means the completion story is not currently running.
+		/// Done means the completion story has begun and has not been stopped.
 		/// </summary>
-		public bool Be_Done { get { return Done.Be_Completed; } }
+		public bool Be_Done { get { return Done.Be_Started; } }
 
 		public Story Done { get { return First; } }
 		public Story Doing { get { return Second; } }
