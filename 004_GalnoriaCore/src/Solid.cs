@@ -11,15 +11,15 @@ namespace Galnoria.Core
         {
         }
 
-        public Solid(_Color color) : base(color)
+        public Solid(_Color color) : base(new SolidColorBrush(color.Value), color)
         {
         }
 
-        public Solid(Color color) : base(color)
+        public Solid(Color color) : this(new _Color(color))
         {
         }
 
-        public Solid(SolidColorBrush brush) : base(brush)
+        public Solid(SolidColorBrush brush) : base(brush, new _Color(brush.Color))
         {
         }
     }

@@ -74,10 +74,10 @@ namespace Galnoria.Object.Graph
     {
         public Solid() { }
         
-        public Solid(_Color color) : base(color) { }
+        public Solid(_Color color) : base(new SolidColorBrush(color.Value), color) { }
 
-        public Solid(Color color) : base(color) { }
+        public Solid(Color color) : this(new _Color(color)) { }
 
-        public Solid(SolidColorBrush brush) : base(brush) { }
+        public Solid(SolidColorBrush brush) : base(brush, new _Color(brush.Color)) { }
     }
 }
