@@ -8,6 +8,8 @@ namespace Galnoria.Object {
 			Value.Source = graphData;
 		}
 		protected override void Prepare() {
+			// A binding given none gets its Default first.
+			if (!Exists) Set(Default);
 			base.Prepare();
 
 			// One-way only: changes flow from the source object to the target, never back.
