@@ -27,7 +27,7 @@ namespace Galnoria.Skin
 
 		internal User_Control( Type type )
 		{
-			Control = Activate.Activator<Control>( type );
+			Control = (Control) Activate.Activator( type );
 		}
 
 		public void Load
