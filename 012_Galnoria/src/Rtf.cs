@@ -33,8 +33,9 @@ namespace Galnoria
 
         public void Write(TextRange range)
         {
+            // Stream is the file's read-only reader stream, so the RTF goes to a new file stream.
             if (range.CanSave(dataFormat))
-                range.Save(Stream.Stream, dataFormat);
+                using (var stream = System.IO.File.Create(Full_Name)) range.Save(stream, dataFormat);
         }
 
         /// <summary>
