@@ -10,9 +10,6 @@ namespace Galnoria.Space
         public Length(Integer size) : base((double)size.Value) { }
         public Length(float size) : base((double)size) { }
         public Length(long size) : base((double)size) { }
-        /// <summary>
-        /// Rounded through float first, so only single-precision digits of the value are kept.
-        /// </summary>
-        public Length(double size) : base((double)(float)size) { }
+        public Length(double size) : base(size) { }
     }
 }

@@ -43,7 +43,7 @@ namespace Galnoria.Space
         /// <summary >
         /// method offset
         /// </summary>  
-        public void Offset(double x, double y){ Value.Offset(x, y); }
+        public void Offset(double x, double y){ Set(new Point(X + x, Y + y)); }
 
         /// <summary>
         /// Shifts the item on its canvas by this point's X and Y.

@@ -17,10 +17,10 @@ namespace Galnoria.Space
         /// Truncates each side, with width taken from Length: 10.7 by 4.2 gives 10 by 4.
         /// </summary>
         public SizeDrawing Drawing { get { return new SizeDrawing((int)Length.Value, (int)Height.Value); } }
-        public Size(System.Windows.Size size) : base(size) { }
+        public Size(System.Windows.Size size) : base(size, new Length(size.Width), new Height(size.Height)) { }
         public Size(int length, int height) : base(new Length(length), new Height(height)) { }
         /// <summary>
-        /// Truncates the float length to int, but passes the height as given.
+        /// Truncates the float length to int, but passes the height as given; Drawing truncates both.
         /// </summary>
         public Size(float length, float height) : base(new Length((int)length), new Height(height)) { }
         public Size(Integer length, Integer height) : base(new Length(length), new Height(height)) { }

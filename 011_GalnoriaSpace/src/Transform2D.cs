@@ -11,11 +11,7 @@ namespace Galnoria.Space
 
         public Transform2D(Transform transform) : base(transform) { }
 
-        /// <summary>
-        /// Takes the vertical argument first but builds the point horizontal first: Move(5, 3)
-        /// transforms 3,5.
-        /// </summary>
-        public Point2D Move(double vert, double hor)
+        public Point2D Move(double hor, double vert)
         {
             return new Point2D(Value.Transform(new Point(hor, vert)));
         }

@@ -1,0 +1,38 @@
+using System.Linq;
+using Galnoria.Space;
+using Xunit;
+using Size = Galnoria.Space.Size;
+
+namespace Galnoria.Tests
+{
+    /// <summary>The geometry and places of 011 that run under Mono (WindowsBase only).</summary>
+    public class SpaceTests
+    {
+        [Fact]
+        public void Sizes_and_points_give_the_drawing_size_and_location()
+        {
+            Assert.Equal(new System.Drawing.Size(640, 480), new Size(new System.Windows.Size(640, 480)).Drawing);
+            var size = new Size(800, 610);
+            Assert.Equal(new System.Drawing.Size(800, 610), size.Drawing);
+            Assert.Equal(new[] { 800d, 610d }, new[] { size.Length.Value, size.Height.Value });
+            Assert.Equal(new System.Drawing.Size(6, 13), new Size(6F, 13.7F).Drawing);
+            Assert.Equal(new System.Drawing.Point(143, 52), new Point2D(new Galnoria.Object.Position(143, 52)).Location);
+            Assert.Equal(new System.Windows.Rect(0, 0, 5, 6), new Galnoria.Space.Rectangle(new System.Windows.Size(5, 6)).Value);
+        }
+
+        [Fact]
+        public void Offset_moves_the_point_itself()
+        {
+            var point = new Point2D(1, 2);
+            point.Offset(3, 4);
+            Assert.Equal(new System.Windows.Point(4, 6), point.Value);
+        }
+
+        [Fact]
+        public void Length_and_height_keep_their_fractions()
+        {
+            Assert.Equal(0.1, new Length(0.1).Value);
+            Assert.Equal(2.9, new Height(2.9).Value);
+        }
+    }
+}
