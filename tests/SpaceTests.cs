@@ -34,5 +34,17 @@ namespace Galnoria.Tests
             Assert.Equal(0.1, new Length(0.1).Value);
             Assert.Equal(2.9, new Height(2.9).Value);
         }
+
+        [Fact]
+        public void Angles_turn_by_their_degrees_and_slices_hold_their_index()
+        {
+            var angle = new Angle(90, true);
+            Assert.Equal(1, angle.Sin, 12);
+            Assert.Equal(0, angle.Cos, 12);
+            angle.Increase(12.6);
+            Assert.Equal(103, angle.Degrees);
+            Assert.Equal(new[] { 180d, 90d }, new Angle[] { new Half_Angle(), new Quarter_Angle() }.Select(turn => turn.Degrees));
+            Assert.Equal(new[] { 2, 2 }, new[] { new Slice(2).Value, new Slice(1.6).Value });
+        }
     }
 }

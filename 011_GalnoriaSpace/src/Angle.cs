@@ -24,11 +24,11 @@ namespace Galnoria.Space
         public Angle(bool anti) : this(0d, anti) { }
 
         /// <summary>
-        /// With no direction given, a random integer picks one: zero means anticlockwise and any
-        /// other value means clockwise.
+        /// With no direction given, a random integer, 0 or 1, picks one: zero means anticlockwise and
+        /// one means clockwise.
         /// </summary>
         public Angle(double angle) : this(angle,
-            new Galnoria.Core.Random(Statics.Zero, Statics.One).Integer == 0) { }
+            new Galnoria.Core.Random(Statics.Zero, Statics.One + Statics.One).Integer == 0) { }
 
         public Angle(double angle, bool anti) :
         base(anti ? direction.Anti_Clock : direction.Clock, new Galnoria.Core.Double(angle)) { }
@@ -43,7 +43,7 @@ namespace Galnoria.Space
         /// </summary>
         public void Increase(double angle)
         {
-            First_Part.Add(System.Math.Round(angle));
+            First_Part.Set(Degrees + System.Math.Round(angle));
         }
     }
 

@@ -135,7 +135,7 @@ namespace Galnoria.Space
 
         private void Set_Z(double value)
         {
-            Z = value;
+            Set(new System.Windows.Media.Media3D.Point3D(X, Y, value));
         }
     }
 

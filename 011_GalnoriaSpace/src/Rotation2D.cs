@@ -35,7 +35,9 @@ namespace Galnoria.Space
         }
         public void Increase(double angle)
         {
-            Angle.Increase(angle);
+            Angle turned = Angle;
+            turned.Increase(angle);
+            Value.Angle = turned.Degrees;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Galnoria.Space
 {
     public sealed class Slice : Galnoria.Integer
     {
-        public new int Value { get; private set; }
+        public new int Value { get { return base.Value; } private set { Set(value); } }
 
         /// <summary>
         /// Not_Found marks a slice built without a coordinate.
@@ -21,8 +21,8 @@ namespace Galnoria.Space
         public void Rotate() { }
 
         /// <summary>
-        /// An unset slice draws from Random(Dimension - 1), drawing again while the result equals
-        /// the current value.
+        /// An unset slice draws from Random(Dimension), one of 0 to Dimension - 1, drawing again while
+        /// the result equals the current value.
         /// </summary>
         public override void Execute()
         {
@@ -30,7 +30,7 @@ namespace Galnoria.Space
             
             if (To_Init)
             {
-                int value = new Galnoria.Core.Random(Statics.Dimension - 1).Integer;
+                int value = new Galnoria.Core.Random(Statics.Dimension).Integer;
                 if (value == Value) Execute();
                 else Value = value;
             }

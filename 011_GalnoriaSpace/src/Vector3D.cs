@@ -57,7 +57,9 @@ namespace Galnoria.Space
         {
             base.Prepare();
 
-            Value.Normalize();
+            System.Windows.Media.Media3D.Vector3D vector = Value;
+            vector.Normalize();
+            Set(vector);
         }
     }
 
