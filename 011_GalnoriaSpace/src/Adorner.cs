@@ -16,7 +16,16 @@ namespace Galnoria.Space
 
         public Control Control { get { return new Control(Value.DataContext as ContentControl); } }
 
-        public Adorner(Control item) { }
+        public Adorner(Control item) : base(new Item_Adorner(item.Content.Value)) { }
+
+        /// <summary>
+        /// WPF's Adorner is abstract: this one adorns the item and carries it as its DataContext,
+        /// which Control reads back.
+        /// </summary>
+        private class Item_Adorner : System.Windows.Documents.Adorner
+        {
+            public Item_Adorner(UIElement item) : base(item) { DataContext = item; }
+        }
 
         protected override void Re_Value()
         {

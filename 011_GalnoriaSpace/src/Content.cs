@@ -41,9 +41,9 @@ namespace Galnoria.Space
         }
         public Point Start { get { return Mouse.GetPosition(Parent.Value); } }
         /// <summary>
-        /// The mouse position on the canvas minus a point made of the control's width and height.
+        /// The mouse position on the canvas minus the control's centre of rotation.
         /// </summary>
-        public Vector Vector { get { return Point.Subtract(Start, Position.Value); } }
+        public Vector Vector { get { return Point.Subtract(Start, Center(Initial)); } }
 
         #endregion
         public Content(ContentControl control) : base(control) { }
@@ -66,7 +66,7 @@ namespace Galnoria.Space
         }
         public void Bottom(int change)
         {
-            Height.Substract(change);
+            Value.Height -= change;
         }
         /// <summary>
         /// Throws unless the content is a WebBrowser, as placed by Set.

@@ -58,7 +58,7 @@ namespace Galnoria.Space
 
         public void Move(Point2D destination)
         {
-            Add(destination);
+            destination.Move(Content);
         }
         #endregion
         #region Method_Rotation

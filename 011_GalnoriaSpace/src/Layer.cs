@@ -39,12 +39,12 @@ namespace Galnoria.Space
 
         /// <summary>
         /// Detaches from the WPF layer first, while the part still holds the adorner, and only then
-        /// resets the part.
+        /// removes the part.
         /// </summary>
         public void Remove()
         {
             Value.Remove(Adorner.Value);
-            First_Part.Re_Set();
+            Remove(Adorner);
         }
 
         public void Set(System.Windows.Visibility vis)

@@ -65,23 +65,22 @@ namespace Galnoria.Space
         }
 
         /// <summary>
-        /// Y weights how far the item shifts with the bottom edge: with Y 1, angle 0 and movement
-        /// 10, the shift is 0,20.
+        /// Y weights how far the item shifts with the bottom edge: with angle 0 the item stays put,
+        /// with Y 0.5, angle 90 and movement 10 it shifts 5,5.
         /// </summary>
         public void Bottom(Content item, Angle angle, double mouvement)
         {
             double change = Y*mouvement;
-            Move(item, change*angle.Sin, change*(1 + angle.Cos));
+            Move(item, change*angle.Sin, change*(1 - angle.Cos));
         }
 
         /// <summary>
-        /// With angle 0, Y 0.5 and movement 10, the change is 5 and the shift is 0,0, so the top
-        /// edge moves while the item stays put.
+        /// With angle 0 and movement 10 the item shifts 0,10, down with its top edge.
         /// </summary>
         public void Top (Content item, Angle angle, double mouvement)
         {
             double change = Y*mouvement;
-            Move(item, (mouvement*-angle.Sin)-(change*-angle.Sin), mouvement*-angle.Cos+change*(1 + angle.Cos));
+            Move(item, (mouvement*-angle.Sin)-(change*-angle.Sin), mouvement*angle.Cos+change*(1 - angle.Cos));
         }
 
         /// <summary>
@@ -96,7 +95,7 @@ namespace Galnoria.Space
         public void Right (Content item, Angle angle, double mouvement)
         {
            double change = X*mouvement;
-            Move(item, mouvement*angle.Cos+change*(1 - angle.Cos), -change*angle.Sin);   
+            Move(item, change*(1 - angle.Cos), -change*angle.Sin);   
         }
 
         #endregion
