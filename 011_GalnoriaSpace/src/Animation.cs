@@ -14,19 +14,28 @@ namespace Galnoria.Space
         /// </summary>
         public Animation(System.Windows.Media.Media3D.Vector3D vector) :
             base(new AxisAngleRotation3D(vector, 0)){ }
+        /// <summary>
+        /// An animation whose part holds the object it animates.
+        /// </summary>
+        public Animation(animation e, IName target) : base(e, target) { }
     }
 
     public class Double : Animation<DoubleAnimation>
     {
-        public Double(DoubleAnimation animation) : base(animation) { }
+        private Animatable Rotation { get { return ((Animation<Animatable>)First_Part).Value; } }
 
         /// <summary>
-        /// Runs the base step first, then animates the AxisAngleRotation3D angle property.
+        /// The rotation is what a Vector3D's Animation holds: a turn about that vector.
+        /// </summary>
+        public Double(DoubleAnimation animation, Animation<Animatable> rotation) : base(animation, rotation) { }
+
+        /// <summary>
+        /// Runs the base step first, then animates the rotation's AxisAngleRotation3D angle property.
         /// </summary>
         public override void Execute()
         {
             base.Execute();
-            Value.BeginAnimation(AxisAngleRotation3D.AngleProperty, Value);
+            Rotation.BeginAnimation(AxisAngleRotation3D.AngleProperty, Value);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace Galnoria.Space
 {
     public class Model : Concept<ModelVisual3D, IName>
     {
-        public Model() { }
+        public Model() : base(new ModelVisual3D()) { }
         /// <summary>
         /// Replaces the visual's transform with the Value of a new Transformation on every run.
         /// </summary>

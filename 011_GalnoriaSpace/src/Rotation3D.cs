@@ -34,13 +34,16 @@ namespace Galnoria.Space
     public class Transform3D : Concept<System.Windows.Media.Media3D.Transform3D, Point3D>
     {
         /// <summary>
-        /// Builds a new group wrapper around this transform on each read.
+        /// Builds a new group around this transform on each read.
         /// </summary>
-        private Transformation Transformation { get { return new Transformation(Value); } }
+        private Transformation Transformation { get { return new Transformation(this); } }
 
-        public Transform3D(Axis axis) : base(axis.Rotation) { }
+        public Transform3D(Axis axis) : this(axis.Rotation) { }
 
-        public Transform3D(Rotation rotation) : base(rotation) { }
+        /// <summary>
+        /// Turns by the AxisAngleRotation3D that the rotation's vector holds in its Animation.
+        /// </summary>
+        public Transform3D(Rotation rotation) : base(new RotateTransform3D((Rotation3D)rotation.Value.Animation.Value)) { }
 
         public Transform3D(System.Windows.Media.Media3D.Transform3D transform) : base(transform) { }
 

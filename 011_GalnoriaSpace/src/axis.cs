@@ -24,10 +24,10 @@ namespace Galnoria.Space
         public abstract Vector3D Vector { get; }
         public string Position(string pos) { return Angle.Position(pos, axis); }
         /// <summary>
-        /// Builds a new rotation about this axis's vector on each read, so a handler attached to
-        /// one instance is not kept.
+        /// The rotation about this axis's vector, built on the first read and kept with its handlers.
         /// </summary>
-        public Rotation Rotation { get { return new Rotation(Vector); } }
+        public Rotation Rotation { get { return rotation ?? (rotation = new Rotation(Vector)); } }
+        private Rotation rotation;
 
         public abstract Kernel.axis axis { get; }
 
