@@ -46,5 +46,19 @@ namespace Galnoria.Tests
             Assert.Equal(new[] { 180d, 90d }, new Angle[] { new Half_Angle(), new Quarter_Angle() }.Select(turn => turn.Degrees));
             Assert.Equal(new[] { 2, 2 }, new[] { new Slice(2).Value, new Slice(1.6).Value });
         }
+
+        [Fact]
+        public void Places_and_addresses_give_back_their_name_and_kind()
+        {
+            Assert.Equal("Paris", (string)new Place("Paris").Name);
+            Assert.Equal("Paris", (string)new Galnoria.Gedcom.Place("Paris").Name);
+            Assert.Equal("Lyon", (string)new Spaces("Lyon").Name);
+            Assert.Equal("Nice", (string)new Location("Nice").Name);
+            Address address = new Internet();
+            Assert.Equal(typeof(Internet), address.Type);
+            Assert.Equal(typeof(Galnoria.Contact.EMail), new Galnoria.Contact.EMail().Type);
+            var site = new Site { Url = new Galnoria.Core.Url("http://example.org") };
+            Assert.Equal("http://example.org", site.Url.ToString());
+        }
     }
 }
