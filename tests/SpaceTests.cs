@@ -48,6 +48,17 @@ namespace Galnoria.Tests
         }
 
         [Fact]
+        public void Angles_without_a_direction_and_unset_slices_are_drawn_at_random()
+        {
+            var angles = System.Linq.Enumerable.Range(0, 64).Select(i => new Angle(10)).ToList();
+            Assert.Contains(angles, angle => angle.Be_Clock);
+            Assert.Contains(angles, angle => !angle.Be_Clock);
+            Assert.Equal(10, angles[0].Degrees);
+            var slices = System.Linq.Enumerable.Range(0, 64).Select(i => new Slice().Value).Distinct().OrderBy(i => i);
+            Assert.Equal(new[] { 0, 1, 2 }, slices);
+        }
+
+        [Fact]
         public void Places_and_addresses_give_back_their_name_and_kind()
         {
             Assert.Equal("Paris", (string)new Place("Paris").Name);
