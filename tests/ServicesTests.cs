@@ -128,7 +128,7 @@ namespace Galnoria.Tests
         public void Messages_build_their_text_and_verbs_keep_their_mode()
         {
             Assert.Equal("File", new Error(new Name("File"), method.Load, error.Not_Found).ToString());
-            Assert.Equal("from [ table ]", new From("table").ToString());
+            Assert.Equal("from [table]", new From("table").ToString());
             Assert.Equal("boom", new Exception("Crashed", new System.InvalidOperationException("boom")).Message);
             int runs = 0;
             var verb = new Verb(() => runs++);

@@ -10,9 +10,9 @@ namespace Galnoria.Object
 		/// </summary>
 		public int Numeral { get { return new Galnoria.Integer( Name ).Value; } }
 		/// <summary>
-		/// The name is the DataColumn name followed by Second's text.
+		/// The name is the DataColumn name followed by Second's text, when there is a Second.
 		/// </summary>
-		public override Name Name { get { return (Name)( Value.ColumnName + Second.ToString() ); } }
+		public override Name Name { get { return (Name)( Value.ColumnName + Second ); } }
 		public Column( string name, System.Type type) : base(new System.Data.DataColumn( name, type ) ) { }
 		public Column( System.Data.DataColumn col ) : base( col ) { }
 		public void Set( Galnoria.Object.Property prop ) { }

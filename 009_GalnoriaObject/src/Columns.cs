@@ -32,5 +32,10 @@ namespace Galnoria.Object
 			System.Collections.Generic.IEnumerable<System.Data.DataColumn> comps) : base( comps.Select( col => new Column(col) ) ) { }
 		private System.Collections.Generic.IEnumerable<Galnoria.Property> Properties { get { return this.Functionals; } }
 		protected override Template Template { get { return new Column_Pattern(); } }
+		/// <summary>
+		/// The columns as the template lists them, each through its body, joined by its separator.
+		/// </summary>
+		public override string ToString() { Template template = Template;
+			return template.Prefix + string.Join( template.Separator, Instances.Select( column => string.Format( template.Body, column ) ) ) + template.Suffix; }
 	}
 }

@@ -1,18 +1,18 @@
 using System;
 using Galnoria.Object;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Windows.Input;
 
 namespace Galnoria.Object
 {
 	/// <summary>
-	/// Wraps an OleDbCommand built from a Sentence and also serves as a WPF ICommand.
+	/// Wraps a connection's DbCommand whose text is a Sentence and also serves as a WPF ICommand.
 	/// </summary>
-	public class Command : Concept<OleDbCommand, Sentence>, ICommand
+	public class Command : Concept<DbCommand, Sentence>, ICommand
 	{
 		private readonly Predicate<object> Delegate;
 
-		public OleDbCommand Ole { get { return Value; } }
+		public DbCommand Ole { get { return Value; } }
 		private Sentence Sentence { get { return First_Part; } }
 		public _Adapter Adapter { get { return new _Adapter(Value); } }
 
@@ -27,6 +27,7 @@ namespace Galnoria.Object
 			Delegate = canExecute;
 		}
 		public Command(Sentence sentence) : base(sentence) { }
+		public Command(Sentence sentence, DbCommand command) : base(command, sentence) { }
 
 		protected override void Re_Value()
 		{

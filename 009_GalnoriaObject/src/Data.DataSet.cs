@@ -12,15 +12,15 @@ namespace Galnoria.Object
     {
         public Table Table { get { return First_Part; } }
 
-        public DataSet(DataTable t1, DataTable t2, DataTable t3) : base(new List<Table> { new Table(t1), new Table(t2), new Table(t3) }) { }
+        public DataSet(DataTable t1, DataTable t2, DataTable t3) : base(new System.Data.DataSet(), new List<Table> { new Table(t1), new Table(t2), new Table(t3) }) { }
 
-        public DataSet(DataTable t1, DataTable t2) : base(new List<Table> { new Table(t1), new Table(t2) }) { }
+        public DataSet(DataTable t1, DataTable t2) : base(new System.Data.DataSet(), new List<Table> { new Table(t1), new Table(t2) }) { }
 
-        public DataSet(DataTable t1) : base(new Table(t1)) { }
+        public DataSet(DataTable t1) : base(new System.Data.DataSet(), new Table(t1)) { }
 
-        public DataSet(System.Data.DataSet set) : base(set) { }
+        public DataSet(System.Data.DataSet set) : base(set, set.Tables.Cast<DataTable>().Select(table => new Table(table))) { }
 
-        public DataSet(IEnumerable<DataTable> tables) : base(tables.Select(table => new Table(table))) { }
+        public DataSet(IEnumerable<DataTable> tables) : base(new System.Data.DataSet(), tables.Select(table => new Table(table))) { }
 
         public DataSet(string name) : base(name) { }
 
@@ -31,6 +31,8 @@ namespace Galnoria.Object
 
         void Link()
         {
+            // Tables given alone join the set, so that its relations can name them.
+            foreach (Table table in Parts.Instances) if (table.DataTable.DataSet == null) Value.Tables.Add(table.DataTable);
             // Visits every column against every table, the same table included: T tables of C
             // columns give T*T*C checks.
             foreach (Table table in Parts.Instances)
@@ -46,6 +48,10 @@ namespace Galnoria.Object
                     }
         }
 
-        void Add(DataRelation relation) { }
+        /// <summary>
+        /// A relation given by table and column names is resolved against the set when its
+        /// initialisation ends.
+        /// </summary>
+        void Add(DataRelation relation) { Value.BeginInit(); Value.Relations.AddRange(new[] { relation }); Value.EndInit(); }
     }
 }

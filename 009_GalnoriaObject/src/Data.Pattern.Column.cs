@@ -8,6 +8,6 @@ namespace Galnoria.Object
         /// <summary>
         /// Each column is declared char(255), comma-separated, inside parentheses.
         /// </summary>
-        public Column_Pattern() : base(new Template("("), new Body(" char(255)" + Statics.Comma), new Template(") ")) {}
+        public Column_Pattern() : base(new Template("("), new Body(Statics.Position0 + " char(255)"), new Template(") "), new Separator(Statics.Comma)) {}
     }
 }

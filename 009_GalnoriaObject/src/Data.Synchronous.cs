@@ -22,7 +22,10 @@ namespace Galnoria.Object
         
         public System.Collections.Generic.IEnumerable<Name> Names { get { return Columns.Select(col => (Name)col.ColumnName); } }
         
-        Galnoria.Property[] ItemArray { get { return Properties().ToArray(); } }
+        /// <summary>
+        /// The reference's property values, one per column, read by the column's name.
+        /// </summary>
+        object[] ItemArray { get { return Names.Select(name => new Galnoria.Property(Reference, name).Get(Reference)).ToArray(); } }
 
         /// <summary>
         /// NewRow does not attach the row to the table; it must still be added to Rows.
@@ -31,12 +34,18 @@ namespace Galnoria.Object
 
         public Synchronous(DataRow target) : base(target) { Left(); }
         
-        void Left() { }
-        
         /// <summary>
-        /// The property count and order must match the table columns, or the ItemArray setter
-        /// throws.
+        /// A new reference takes each column's value into its property of the same name, an empty
+        /// value as null; a column with no such property is left out.
         /// </summary>
+        void Left()
+        {
+            reference target = Activate.Activator<reference>();
+            foreach (Galnoria.Property property in Names.Select(name => new Galnoria.Property(target, name)).Where(property => property.Value != null))
+                property.Set(target, Row.IsNull(property.String) ? null : Row[property.String]);
+            Add(target);
+        }
+        
         void Right() { Row.ItemArray = ItemArray; }
     }
 }

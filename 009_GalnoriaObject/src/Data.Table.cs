@@ -43,9 +43,9 @@ namespace Galnoria.Object
         public DataTable DataTable { get { return Value; } }
 
         /// <summary>
-        /// Rows yields Row wrappers, not DataRow; the Cast throws when enumerated.
+        /// One reference per row, built from the row's values.
         /// </summary>
-        public IEnumerable<reference> Instances<reference>() where reference : IConcept { return Rows.Cast<DataRow>().Select(row => new Row<reference>(row).Reference); }
+        public IEnumerable<reference> Instances<reference>() where reference : IConcept { return Rows.Select(row => new Row<reference>(row.Value).Reference); }
 
         public DataRow New { get { return Value.NewRow(); } }
 

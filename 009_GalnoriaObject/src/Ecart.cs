@@ -16,9 +16,10 @@ namespace Galnoria.Object {
 
 		public void Execute(DataRow row, Property Base, Property Comparison) {
 			int b, c;
-			// Both fields must hold strings; a DBNull or non-string value throws
-			// InvalidCastException.
-			string v1 = (string)row[Base.ToString()], v2 = (string)row[Comparison.ToString()];
+			// The column joins the table of the first row it is computed for.
+			if(Value.Table == null)row.Table.Columns.Add(Value);
+			// Fields are read as text; an empty field (DBNull) reads as "" and does not parse.
+			string v1 = System.Convert.ToString(row[Base.ToString()]), v2 = System.Convert.ToString(row[Comparison.ToString()]);
 			if(int.TryParse(v1, out b))
 			{
 				// Difference is comparer minus base, e.g. base 7 and comparer 10 gives 3; an

@@ -1,16 +1,15 @@
 using Galnoria.Core;
 using System.Linq;
 using System.Data.Common;
-using System.Data.OleDb;
 using System.Collections.Generic;
 using Galnoria;
 
 namespace Galnoria.Object
 {
     /// <summary>
-    /// A SQL command over OLE DB: builds "Verb What From" and reads the table it returns.
+    /// A SQL command over the connection handed in (OLE DB or another): builds "Verb What From" and reads the table it returns.
     /// </summary>
-    public abstract class Command<reference> : Multiple<OleDbConnection, reference>
+    public abstract class Command<reference> : Multiple<DbConnection, reference>
         where reference : IConcept
     {
         protected abstract Verb Verb { get; }
@@ -37,10 +36,10 @@ namespace Galnoria.Object
         /// </summary>
         protected virtual Complement From { get { return new From((_Type)typeof(reference)); } }
         
-        Connection<OleDbConnection> Connection { get { return new Connection<OleDbConnection>(Sentence, Value); } }
+        Connection<DbConnection> Connection { get { return new Connection<DbConnection>(Sentence, Value); } }
 
         Sentence Sentence { get { return new Order(Verb, new Complement[] { What, From }); } }
         
-        public Command(OleDbConnection connection) : base(connection) { }
+        public Command(DbConnection connection) : base(connection) { }
     }
 }

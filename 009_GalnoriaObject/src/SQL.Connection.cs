@@ -1,5 +1,4 @@
 using System.Data.Common;
-using System.Data.OleDb;
 using System.Collections.Generic;
 using Galnoria;
 
@@ -16,14 +15,14 @@ namespace Galnoria.Object
         public _Adapter Adapter { get { return Command.Adapter; } }
         
         /// <summary>
-        /// GetSchema on the connection needs it open; a new Table is built on every read.
+        /// The table the command selects; it runs again on every read.
         /// </summary>
-        public Table Table { get {  return new Table(Value); } }
+        public Table Table { get {  return Adapter.Table; } }
 
         /// <summary>
-        /// The connection is value; the sentence becomes its command.
+        /// The connection is value; the sentence becomes the text of a command the connection makes.
         /// </summary>
-        public Connection(Sentence sentence, ole connection) : base(connection, new Command(sentence)) { }
+        public Connection(Sentence sentence, ole connection) : base(connection, new Command(sentence, connection.CreateCommand())) { }
         
         public Connection(string table, ole connection) : base((Name)table, connection) { }
         

@@ -1,7 +1,7 @@
 namespace Galnoria.Object {
 	public abstract class Select<reference> : Command<reference> where reference : IConcept {
 		protected override Verb Verb { get { return new Verb(verb.Select); } }
-		public Select(System.Data.OleDb.OleDbConnection connection) : base(connection) {}
+		public Select(System.Data.Common.DbConnection connection) : base(connection) {}
 	}
 	public class All<reference> : Select<reference> where reference : IConcept {
 		/// <summary>
@@ -9,10 +9,6 @@ namespace Galnoria.Object {
 		/// </summary>
 		protected override Complement What { get { return new Complement(Statics.All); } }
 		public All(System.Data.OleDb.OleDbConnection connection) : base(connection) {}
-		/// <summary>
-		/// The connection is cast to OleDbConnection, so any other DbConnection type throws
-		/// InvalidCastException here.
-		/// </summary>
-		public All(System.Data.Common.DbConnection connection) : base((System.Data.OleDb.OleDbConnection)connection) {}
+		public All(System.Data.Common.DbConnection connection) : base(connection) {}
 	}
 }

@@ -6,13 +6,13 @@ namespace Galnoria
       {
          get
          {
-            // Renders the content between "from [" and "]".
-            Template result=new Template(new Template("from ["),new Template("]"));
+            // Renders the content between "from [" and "]", with no space inside the brackets.
+            Template result=new Template(new Template("from ["),new Body(),new Template("]"),new Separator(Statics.Empty));
             return result;
          }
       }
 
-      public From(_Type type):this(type.ToString()){}
+      public From(_Type type):this((string)type.Name){}
    
       /// <summary>
       /// Of nature Space.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 
 
@@ -9,6 +10,10 @@ namespace Galnoria
     /// </summary>
     public class Order : Sentence
     {
+        /// <summary>
+        /// An order has no subject: it reads as its verb followed by its complements.
+        /// </summary>
+        public override Name Name { get { return new Name(string.Join(Statics.Space, new[] { Verb.ToString() }.Concat(Complements.Select(complement => complement.ToString())))); } }
 
         /// <summary>
         /// Complements are handed on to Sentence as given.
