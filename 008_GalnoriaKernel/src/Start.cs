@@ -43,7 +43,7 @@ namespace Galnoria.Kernel
 
             // Methods must be public and parameterless; a missing one throws
             // NullReferenceException.
-            target.GetType().GetMethod(method).Invoke(target, null);
+            target.GetType().GetMethod(method, Type.EmptyTypes).Invoke(target, null);
 
         }
 
