@@ -7,7 +7,7 @@ namespace Galnoria.Data
         public Bitmap Bitmap
         {
             // Builds a new Bitmap on every read, so each read loads the image again.
-            get { return new Bitmap(Name); }
+            get { return new Bitmap(Full_Name); }
         }
 
         public Photo() { } public Photo(string fullname) : base(fullname) { } public Photo(_Element element) : base(element) { }
