@@ -7,23 +7,23 @@ using Xunit;
 
 namespace Galnoria.Tests
 {
-    // A concept with the three steps Start calls; Execute also runs once when it is built.
-    public class Steps : Concept<StringBuilder, IName>
-    {
-        public System.Collections.Generic.List<string> Done = new System.Collections.Generic.List<string>();
-        public void Set() { Done.Add("Set"); }
-        public override void Execute() { Done.Add("Execute"); }
-        public new void Finish() { Done.Add("Finish"); }
-    }
-
-    public class Shouts : Kernel.Dictionary<StringBuilder>
-    {
-        public override void Set() { Add("shout", text => text.Append("!")); }
-    }
-
     // Needs stubs/ on the PATH (README test command): cmd is its stand-in there.
     public class KernelTests
     {
+        // A concept with the three steps Start calls; Execute also runs once when it is built.
+        public class Steps : Concept<StringBuilder, IName>
+        {
+            public System.Collections.Generic.List<string> Done = new System.Collections.Generic.List<string>();
+            public void Set() { Done.Add("Set"); }
+            public override void Execute() { Done.Add("Execute"); }
+            public new void Finish() { Done.Add("Finish"); }
+        }
+
+        public class Shouts : Kernel.Dictionary<StringBuilder>
+        {
+            public override void Set() { Add("shout", text => text.Append("!")); }
+        }
+
         static string Folder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "galnoria-" + System.Guid.NewGuid().ToString("N"));
