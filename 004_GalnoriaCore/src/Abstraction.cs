@@ -66,7 +66,7 @@ namespace Galnoria.Core
 
         public IEnumerable<Many> Instances => First_Part.Instances;
 
-        public Multiples(IEnumerable<One> nodes) : base(new Objects<One>(nodes))
+        public Multiples(IEnumerable<One> nodes) : base(new Objects<One>(nodes), new Objects<Many>())
         {
         }
 

@@ -64,12 +64,12 @@ namespace Galnoria.Core
         protected override void Default_Parts()
         {
             base.Default_Parts();
-            Add(Value.Group(Natural_Name));
+            if (Exists) Add(Value.Group(Natural_Name));
         }
 
         /// <summary>
-        /// Trimming runs before cleaning so that leading and trailing spaces are removed whole
-        /// rather than each being matched by the cleaner.
+        /// Trimming runs before cleaning, so a name is cut at its first space rather than having
+        /// the space removed by the cleaner.
         /// </summary>
         protected override void Prepare()
         {
@@ -78,12 +78,13 @@ namespace Galnoria.Core
             Clean();
         }
 
-        void Trim() => Name.Trim();
+        void Trim() => Set(new Name(Name.String.Substring(0, Space)));
 
         public override void Clean()
         {
             base.Clean();
-            Name.Clean(Cleaner);
+            if (Has_Space) Trim();
+            if (!Name.Be_Empty) Set(new Name(Cleaner.Value.Replace(Name.String, string.Empty)));
         }
     }
 }
@@ -204,12 +205,12 @@ namespace Galnoria.Core
         }
 
         /// <summary>
-        /// Be_Error is used here as the sign that the folder is missing, so Prepare creates it.
+        /// A folder missing from the disk is created.
         /// </summary>
         protected override void Prepare()
         {
             base.Prepare();
-            if (Be_Error) Create();
+            if (!Exists) Create();
         }
 
         /// <summary>

@@ -25,6 +25,11 @@ namespace Galnoria.Core
         public Double(double min, double value, double max) : base(min, value, max)
         {
         }
+
+        public override void Divide(double value)
+        {
+            Set(Value / value);
+        }
         
         protected override void Parse(_Element element)
         {

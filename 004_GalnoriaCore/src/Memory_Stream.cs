@@ -18,7 +18,7 @@ namespace Galnoria.Core
         /// <summary>
         /// The file is opened through a StreamReader whose stream this wrapper then holds open.
         /// </summary>
-        public Memory_Stream(File file) : base(new StreamReader(file.ToString()).BaseStream) { }
+        public Memory_Stream(File file) : base(new StreamReader(file.Full_Name).BaseStream) { }
         public Memory_Stream(_Stream stream) : base(stream.Value) { }
         #endregion
     }

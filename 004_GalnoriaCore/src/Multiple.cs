@@ -58,7 +58,7 @@ namespace Galnoria.Core
 
     protected void 
     Set(int pos) {
-      this._Objects.Set(pos);
+      this.Parts.Set(pos);
     }
 
     void
@@ -73,7 +73,9 @@ namespace Galnoria.Core
 
     protected void 
     Select(IConcept search) {
-      this._Objects.Select(search);
+      // Only the first match is selected; with no match nothing changes.
+      var pos = this.Instances.TakeWhile(each => !each.Be(search)).Count();
+      if (pos < this.Count) this.Select(pos);
     }
 
     protected void 
@@ -82,7 +84,6 @@ namespace Galnoria.Core
       var a = this.Changed(pos);
       if(a)
       this.Set(pos);
-      this._Objects.Set(pos);
       // Inform runs on every call and receives the flag, including when nothing changed.
       this.Inform(a);
       // Shift, and by default Event, runs only after a real change of position.

@@ -13,8 +13,8 @@ namespace Galnoria.Core
 
         [XmlAttribute(AttributeName = "Version")]
         public string Version { get { return "Galnoria.1.0"; } }
-        public Directory Directory { get { return new Data(ToString(), Plural); } }
-        String Plural { get { return new Pluraler((Name)ToString()).Plural; } }
+        public Directory Directory { get { return new Data(Manys.Name, Plural); } }
+        String Plural { get { return new Pluraler(Manys.Name).Plural; } }
 
         protected IEnumerable<type> Enumeration<type>()
         {
@@ -55,7 +55,7 @@ namespace Galnoria.Core
         public void Select(IConcept search)
         {
             for (int i = 0; i < Count; i++)
-                if (Instances.ElementAt(i).Be(search)) { Set(i); return; }
+                if (Instances.ElementAt(i).Be(search)) { ((Enumeration<entity>)this).Set(i); return; }
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Galnoria.Core
   {
     public Many Instance(int pos) => this._Objects.Instance(pos);
     public int Count => this._Objects.Count;
-    public Many Current => this._Objects.Current;    
+    public Many Current => this.Parts.Current;    
     protected IEnumerable<Many> Concepts => this.Instances.Select(der => Activate.Activator<Many>(der));
     public IEnumerable<Many> Nexts(IEnumerable<IConcept> firsts) => firsts.Select(obj => Activate.Activator<Many>(obj.ToString()));
 

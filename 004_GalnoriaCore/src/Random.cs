@@ -15,8 +15,8 @@ namespace Galnoria.Core
         /// Scales a value in [0,1) into [Min, Max); for Min 2, Max 6 and 0.5 it gives 4.
         /// </summary>
         public float Float { get { return (float)Value.NextDouble() * (Max.Value - Min.Value) + Min.Value; } }
-        public Random() : base(0, 1) { }
-        public Random(int max) : base(new Integer(max)) { }
-        public Random(int min, int max) : base(min, max) { }
+        public Random() : base(new System.Random(), 0, 1) { }
+        public Random(int max) : base(new System.Random(), 0, max) { }
+        public Random(int min, int max) : base(new System.Random(), min, max) { }
     }
 }

@@ -19,8 +19,8 @@ namespace Galnoria.Core
         public bool Be_Present(entity search) { return Instances.Contains(search); }
         public entity Default { get { return Galnoria.Activate.Activator<entity>(); } }
         /// <summary>
-        /// The generator is seeded with Count and asked for Next(0, Count), so the index stays in
-        /// 0..Count-1; an empty collection yields index 0 and still calls Instance.
+        /// The generator is asked for Next(0, Count), so the index stays in 0..Count-1; an empty
+        /// collection yields index 0 and still calls Instance.
         /// </summary>
         public entity Random { get { return Instance(new Random(Count).Integer); } }
         /// <summary>
@@ -60,7 +60,7 @@ namespace Galnoria.Core
         public virtual void Select(entity search)
         {
             // By default select by Parsing Name Strings
-            if (_Exist.Exist(this, search)) Get(search.ToString());
+            if (_Exist.Exist(this, search)) Manys.Set(Manys.Get(search.ToString()));
         }
         /// <summary>
         /// Removing first, then adding, moves the item to the end of the collection instead of

@@ -12,10 +12,10 @@ namespace Galnoria.Core
     /// </summary>
     public bool Be_Selected => (this.Exist(base.Current));
     /// <summary>
-    /// Returns false when i equals base.Position, so choosing the same index again reports no
-    /// change.
+    /// Returns false when i equals the selected position of the parts, so choosing the same index
+    /// again reports no change.
     /// </summary>
-    protected bool Changed(int i) => !(base.Position == i);
+    protected bool Changed(int i) => !(this.Parts.Manys.Position == i);
     /// <summary>
     /// Both a missing list and an empty list count as an error.
     /// </summary>

@@ -8,7 +8,7 @@ namespace Galnoria.Core
         /// <summary>
         /// Builds a new Uri on each read; a malformed address throws UriFormatException.
         /// </summary>
-        public Uri Uri { get { return new Uri(ToString()); } }
+        public System.Uri Uri { get { return new System.Uri(ToString()); } }
         public Url(_Element element) : base(element) { }
         public Url(String address): base(address) { }
     }

@@ -20,13 +20,12 @@ namespace Galnoria.Object
 		public Data() : base(new global::System.IO.DirectoryInfo(Local)) { }
 
 		/// <summary>
-		/// When the base preparation reports an error, the directory is taken as missing and
-		/// created.
+		/// When the directory is missing from the disk, it is created.
 		/// </summary>
 		protected override void Prepare()
 		{
 			base.Prepare();
-			if (Be_Error) Create();
+			if (!Exists) Create();
 		}
 
 		private void Create()

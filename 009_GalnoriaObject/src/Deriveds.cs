@@ -9,7 +9,7 @@ namespace Galnoria.Object {
 		IEnumerable<Type> Sons { get{ return new _Type(Type_Many).Deriveds; } }
 		public override IEnumerable<entity> Instances{ get {
 				// Each derived type of the target's type is instantiated lazily on enumeration.
-				return from ent in Sons select Activate.Activator<entity>(ent);
+				return from ent in Sons select (entity)Activate.Activator(ent);
 			}
 		}
 		public Deriveds(object target) : base(target) {}

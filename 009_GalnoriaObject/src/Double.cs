@@ -23,6 +23,8 @@ namespace Galnoria.Object
 		public Double(double value) : base(value) { }
 		public Double(double min, double value, double max) : base(min, value, max) { }
 
+		public override void Divide(double value) { Set(Value / value); }
+
 		protected override void Parse(_Element element)
 		{
 			base.Parse(element);

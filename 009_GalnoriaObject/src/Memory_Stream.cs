@@ -17,7 +17,7 @@ namespace Galnoria.Object
 		/// <summary>
 		/// The StreamReader is used only to open the file; its base stream is kept.
 		/// </summary>
-		public Memory_Stream(File file) : base(new StreamReader(file.ToString()).BaseStream) { }
+		public Memory_Stream(File file) : base(new StreamReader(file.Full_Name).BaseStream) { }
 		public Memory_Stream(_Stream stream) : base(stream.Value) { }
 	}
 }

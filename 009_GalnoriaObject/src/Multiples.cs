@@ -9,7 +9,7 @@ namespace Galnoria.Object
 	/// </summary>
 	public abstract class Multiples<One, Many> : Concept<Objects<One>, Objects<Many>> where One : IConcept where Many : IConcept
 	{
-		public Multiples(IEnumerable<One> nodes) : base(new Objects<One>(nodes)) { }
+		public Multiples(IEnumerable<One> nodes) : base(new Objects<One>(nodes), new Objects<Many>()) { }
 
 		public IEnumerable<Many> Instances { get { return First_Part.Instances; } }
 

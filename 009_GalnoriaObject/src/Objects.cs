@@ -31,9 +31,9 @@ namespace Galnoria.Object
         /// <summary>
         /// A new Data object is built on every read, from the collection name and its plural.
         /// </summary>
-        public Directory Directory { get { return new Data(ToString(), Plural); } }
+        public Directory Directory { get { return new Data(Manys.Name, Plural); } }
         
-        string Plural { get { return new Pluraler(ToString()).Plural; } }
+        string Plural { get { return new Pluraler(Manys.Name).Plural; } }
         
         /// <summary>
         /// The double cast through object makes this compile for any type; elements that are not a
@@ -74,7 +74,7 @@ namespace Galnoria.Object
         /// ElementAt in the loop rescans the sequence each turn, so the search is quadratic; only
         /// the first match is selected.
         /// </summary>
-        public void Select(IConcept search) { for (int i = 0; i < Count; i++) if (Instances.ElementAt(i).Be(search)) { Set(i); return; } }
+        public void Select(IConcept search) { for (int i = 0; i < Count; i++) if (Instances.ElementAt(i).Be(search)) { ((Enumeration<entity>)this).Set(i); return; } }
     }
 
     /// <summary>

@@ -23,8 +23,8 @@ namespace Galnoria.Object
 		/// </summary>
 		public float Float { get { return (float)Value.NextDouble() * Max.Value - Min.Value; } }
 
-		public Random() : base(0, 1) { }
-		public Random(int max) : base(new Galnoria.Integer(max)) { }
-		public Random(int min, int max) : base(min, max) { }
+		public Random() : base(new System.Random(), 0, 1) { }
+		public Random(int max) : base(new System.Random(), 0, max) { }
+		public Random(int min, int max) : base(new System.Random(), min, max) { }
 	}
 }

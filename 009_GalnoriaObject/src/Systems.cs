@@ -30,7 +30,7 @@ namespace Galnoria.Object
         /// </summary>
         public bool Be_Multiple { get { return !Be_Unique && !Be_Empty; } }
 
-        public bool Be_Present(entity search) { return Be_Present(search); }
+        public bool Be_Present(entity search) { return Instances.Contains(search); }
 
         /// <summary>
         /// A fresh instance on every read, never one held by the collection.
@@ -40,7 +40,7 @@ namespace Galnoria.Object
         /// <summary>
         /// Picks an index bounded by Count; on an empty collection there is no element to return.
         /// </summary>
-        public entity Random { get { return Instance(new Random(Count).Integer); } }
+        public entity Random { get { return Instance(new Core.Random(Count).Integer); } }
 
         /// <summary>
         /// Ordering is by ToString text, so names compare as strings: "10" sorts before "9".
@@ -95,7 +95,7 @@ namespace Galnoria.Object
         /// Selection goes by the ToString name, so two entities with the same name select the same
         /// way.
         /// </summary>
-        public virtual void Select(entity search) { if (_Exist.Exist(this, search)) Get(search.ToString()); }
+        public virtual void Select(entity search) { if (_Exist.Exist(this, search)) Manys.Set(Manys.Get(search.ToString())); }
 
         /// <summary>
         /// Removing first keeps the item from being present twice; the re-added item lands wherever

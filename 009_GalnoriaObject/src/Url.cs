@@ -8,7 +8,7 @@ namespace Galnoria.Object
 		/// A new Uri is parsed on each read; text that is not an absolute address throws
 		/// UriFormatException.
 		/// </summary>
-		public Uri Uri { get { return new Uri( ToString() ); } }
+		public System.Uri Uri { get { return new System.Uri( ToString() ); } }
 		public Url(_Element element) : base(element) { }
 		public Url(string address) : base(address) { }
 	}

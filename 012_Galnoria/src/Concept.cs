@@ -723,8 +723,10 @@ namespace Galnoria
 
             if (this.Element.Have_Directory) this.Load();
 
-            // The name is set last so it reflects the value, possibly loaded from file.
+            // The name is set last so it reflects the value, possibly loaded from file; the
+            // parts drawn from the value follow.
             this.Re_Name();
+            this.Re_Source();
         }
 
 

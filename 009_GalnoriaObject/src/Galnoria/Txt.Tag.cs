@@ -28,7 +28,7 @@ namespace Galnoria.Object
         /// <summary>
         /// The match must have a group named after the natural name.
         /// </summary>
-        protected override void Default_Parts() { base.Default_Parts(); Add(Value.Group((string)Natural_Name)); }
+        protected override void Default_Parts() { base.Default_Parts(); if (Exists) Add(Value.Group((string)Natural_Name)); }
 
         protected override void Prepare()
         {
@@ -37,8 +37,8 @@ namespace Galnoria.Object
             ((OneN<_System<_Match, Group>, IRelation>)this).Clean();
         }
         
-        void Trim() { Name.Trim(); }
+        void Trim() { Set(new Name(Name.String.Substring(0, Space))); }
         
-        public override void Clean() { base.Clean(); Name.Clean(Cleaner); }
+        public override void Clean() { base.Clean(); if (Has_Space) Trim(); if (!Name.Be_Empty) Set(new Name(Cleaner.Value.Replace(Name.String, string.Empty))); }
     }
 }
