@@ -35,12 +35,13 @@ namespace Galnoria.Gedcom
         }
 
         /// <summary>
-        /// Each access to Conts builds a new Cont selection from the current value.
+        /// Each access to Conts builds a new Cont selection from the current value. CONC lines go
+        /// first, into the CONT line before them if any, so the CONT lines then carry them in order.
         /// </summary>
         private void Extend()
         {
+            Concs.Concatenate();
             Conts.Continuate();
-            Conts.Concatenate();
         }
     }
 }

@@ -1,5 +1,7 @@
 using Galnoria.Object;
 using Galnoria.Space;
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using XAlias = System.Xml.Serialization.XmlElementAttribute;
 
@@ -19,9 +21,21 @@ namespace Galnoria.Gedcom
             return node != null ? AValue(node).Replace('@',' ').Trim() : string.Empty;
         }
 
+        /// <summary>
+        /// The node's own text, without that of the lines under it.
+        /// </summary>
         internal static string AValue(this _Element node)
         {
-            return new Galnoria.Object.XNode(node).Attribute(property.Attribute).Value.ToString();
+            return string.Concat(node.Nodes().OfType<XText>().Select(text => text.Value));
+        }
+
+        /// <summary>
+        /// The person a pointer line points at: "@I3@" gives the person identified I3, if any.
+        /// </summary>
+        internal static Galnoria.Being.Person Resolve(this IEnumerable<Galnoria.Being.Person> persons, _Element pointer)
+        {
+            string id = Value(pointer);
+            return persons.FirstOrDefault(person => id != string.Empty && (string)person.Identifier == id);
         }
 
         /// <summary>

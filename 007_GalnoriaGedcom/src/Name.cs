@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Galnoria.Ontology;
 using XAlias=System.Xml.Serialization.XmlRootAttribute;
 
@@ -155,11 +157,60 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// The tag slot of the line: "@I1@" in "0 @I1@ INDI", "NAME" in "1 NAME John /Smith/"; read
+        /// once, like the match.
+        /// </summary>
+        private Tag tag;
+
         private Tag Tag
         {
             get 
             {
-                return new Tag(this);
+                return tag ?? (tag = new Tag(new Name(Match.Value("tag"))));
+            }
+        }
+
+        /// <summary>
+        /// The whole text matched against the Split pattern, dots included; read once, until the
+        /// text is reset.
+        /// </summary>
+        private _Match match;
+
+        private _Match Match
+        {
+            get
+            {
+                return match ?? (match = new _Match(new Split(this).Value.Match(ToString())));
+            }
+        }
+
+        /// <summary>
+        /// The level the line opens with: 2 for "2 DATE 1950".
+        /// </summary>
+        public Level Level
+        {
+            get
+            {
+                return new Level(Match);
+            }
+        }
+
+        /// <summary>
+        /// The line as an element named by its tag with its data as text; a pointer in the tag slot
+        /// becomes the identifier and the next word the tag, so "0 @I1@ INDI" gives INDI with
+        /// identifier I1.
+        /// </summary>
+        public override _Element Element
+        {
+            get
+            {
+                string slot = Match.Value("tag"), data = Match.Value("data");
+                if (!Be_Pointer) return new _Element(slot, data);
+                string[] words = data.Split(new char[] { ' ' }, 2);
+                _Element element = new _Element(words[0], words.Length > 1 ? words[1] : string.Empty);
+                element.Add(new Galnoria.Identifier(slot.Trim(Statics.Arobas[0])));
+                return element;
             }
         }
 
@@ -215,11 +266,11 @@ namespace Galnoria.Gedcom
         {
             try
             {
-                Re_Set();
-                // Cleaning and tag matching run only when the reset left no error.
+                // Cleaning and tag matching run only on a line with text, and cleaning only where
+                // line breaks remain.
                 if (!Be_Error)
                 {
-                    Clean();
+                    if (!Be_Clean) Clean();
                     // Only a tag starting with '@' is matched against the line pattern.
                     if (Be_Pointer) Reach();
                 }
@@ -243,14 +294,16 @@ namespace Galnoria.Gedcom
         private void Clean()
         {
             Name.Clean(new Clean());
-            Set((string)Cleaner);
-            Set((string)Splitter);
+            Set((object)Cleaner);
+            Set((object)Splitter);
         }
 
         public override void Re_Set()
         {
             base.Re_Set();
             Tag.Re_Set();
+            match = null;
+            tag = null;
         }
 
         private void Set(_Match match)

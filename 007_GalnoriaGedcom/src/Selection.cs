@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Xml.Linq;
+
 namespace Galnoria.Gedcom
 {
     /// <summary>
@@ -11,23 +14,32 @@ namespace Galnoria.Gedcom
         /// </summary>
         protected abstract bool Be_with_LF { get; }
 
+        /// <summary>
+        /// The tag of the continuation lines selected.
+        /// </summary>
+        private string name;
+
         public Selection(_Element element) : base(element)
         {
         }
 
-        public Selection(string name, _Element element) : base(element.Elements(name))
+        public Selection(string name, _Element element) : base(element)
         {
+            this.name = name;
         }
 
         /// <summary>
-        /// Every matched node is concatenated under this selection's name, using the subclass's
-        /// line-feed rule.
+        /// Every selected line, in file order, adds its text to the CONT line just before it, or
+        /// else to its parent, using the subclass's line-feed rule, and is removed.
         /// </summary>
         public override void Concatenate()
         {
-            foreach (Galnoria.Object.XNode node in Instances)
+            foreach (XElement line in ((XElement)Value).Descendants(name).ToList())
             {
-                node.Concatenate(Name, Be_with_LF);
+                XElement before = line.PreviousNode as XElement;
+                XElement target = before != null && before.Name == "CONT" ? before : line.Parent;
+                target.Add((Be_with_LF ? "\n" : string.Empty) + new _Element((object)line).AValue());
+                line.Remove();
             }
         }
     }
@@ -45,7 +57,7 @@ namespace Galnoria.Gedcom
             }
         }
 
-        public Cont(_Element element) : base(element)
+        public Cont(_Element element) : base("CONT", element)
         {
         }
     }
@@ -63,7 +75,7 @@ namespace Galnoria.Gedcom
             }
         }
 
-        public Conc(_Element element) : base(element)
+        public Conc(_Element element) : base("CONC", element)
         {
         }
     }

@@ -28,6 +28,14 @@ namespace Galnoria.Gedcom
         }
 
         /// <summary>
+        /// A tag read from its text has no match to take a group from.
+        /// </summary>
+        protected override void Default_Parts()
+        {
+            if (Value != null) base.Default_Parts();
+        }
+
+        /// <summary>
         /// Sets level, tag and data from the line's match against the Split pattern.
         /// </summary>
         public void Reach(Name name)

@@ -25,10 +25,10 @@ namespace Galnoria
         { }
 
         /// <summary>
-        /// Takes the name of the wrapped type.
+        /// Takes the alias the wrapped type carries in its XAlias attribute, or else its name.
         /// </summary>
         public Alias(_Type type)
-            : base(type.Name.Instances)
+            : base((System.Attribute.GetCustomAttribute(type.Value, typeof(XAlias)) as XAlias)?.Name ?? type.String)
         {
             
         }

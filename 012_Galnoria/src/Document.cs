@@ -1,6 +1,7 @@
 namespace Galnoria
 {
     using System;
+    using System.Linq;
     using System.Linq.Expressions;
     using System.Xml.Linq;
     /// <summary>
@@ -46,11 +47,15 @@ namespace Galnoria
         /// <param name="stream">Custom stream Object of _Stream class type</param>
         public Document(Galnoria._Stream stream) : base(stream.Document) { }
         /// <summary>
-        /// <para>Loads a temporary XML document.</para>
+        /// <para>Joins the texts lying side by side in an element into one text.</para>
         /// </summary>
         public void Combine()
         {
-            var doc = XDocument.Load(new Temporary().ToString());
+            foreach (XText text in Value.DescendantNodes().OfType<XText>().Where(text => text.PreviousNode is XText).ToList())
+            {
+                ((XText)text.PreviousNode).Value += text.Value;
+                text.Remove();
+            }
         }
     }
 }

@@ -192,7 +192,7 @@ namespace Galnoria
 
         private void Write(_Element element) { _Writer writer = new _Writer(Full_Name); writer.Write(element); writer.Close(); }
 
-        protected void Write(Name line) { Accesser.Write(line); }
+        protected virtual void Write(Name line) { Accesser.Write(line); }
 
         protected void Close() { }
 

@@ -28,9 +28,10 @@ namespace Galnoria
         protected void Convert()
         {
             Name name;
-            // Copies line by line until Line returns a name that fails Be(), and closes the file
+            Reader reader = new Reader(Full_Name);
+            // Writes line by line until Line returns a name that fails Be(), and closes the file
             // after the loop.
-            while ((name = Reader.Line()).Be())
+            while ((name = reader.Line()).Be())
                 Write(name);
             Close();
         }
