@@ -15,8 +15,11 @@ namespace Galnoria.Family
 			get { return Instances.Select(fam=>fam.Parents);}
 		}
 
+		/// <summary>
+		/// The families of the persons of the file, so their members are those persons.
+		/// </summary>
 		public Families(File file)
-		: base(file)
+		: this(new Persons(file).Families)
 		{}
 
 		public Families(IEnumerable<Family> families)

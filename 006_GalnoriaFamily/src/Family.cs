@@ -3,6 +3,7 @@ using Galnoria.Object;
 using Galnoria.Space;
 using Galnoria.Time;
 using System.Collections.Generic;
+using System.Linq;
 
 
 namespace Galnoria.Family
@@ -23,6 +24,7 @@ namespace Galnoria.Family
         public Family() { }
         public Family(_Element element) : base(element) { }
         public Family(Parents parents, Gedcom.Children children) : base(parents, children) { }
+        public Family(_Element element, IEnumerable<Being.Person> persons) : base(element, persons) { }
 
         /// <summary>
         /// A target that is not a Person throws InvalidCastException at the cast.
@@ -36,16 +38,17 @@ namespace Galnoria.Family
 
         private void Relate_Parents(Being.Person target)
         {
-            // Each parent is coupled to the other; a target matching neither parent gets no
-            // Couple.
-            if (Father.Be(target)) target.Relate(new Couple(Mother));
-            if (Mother.Be(target)) target.Relate(new Couple(Father));
+            // Each parent is coupled to the other, when there is one; a child gets the father and
+            // the mother, in that order, a missing one as none.
+            if (target == Father && Mother != null) target.Relate(new Couple(Mother));
+            if (target == Mother && Father != null) target.Relate(new Couple(Father));
+            if (Children.Contains(target)) { target.Relate(new Relation_Parent(Father)); target.Relate(new Relation_Parent(Mother)); }
         }
 
         private void Relate_Children(Being.Person target)
         {
-            // Runs for every target, parent or not, adding one relation per child.
-            foreach (Being.Person person in Children) target.Relate(new Relation_Child(person));
+            // Only a parent gets one relation per child.
+            if (target == Father || target == Mother) foreach (Being.Person person in Children) target.Relate(new Relation_Child(person));
         }
 
         public void Start(Galnoria.Time.Date date) { Set(new Marriage(date)); }

@@ -34,17 +34,16 @@ namespace Galnoria.Family
 			get {return _Exist.Exist(this,Story);}
 		}
 		public string Birth_Date_Place
-		{get {return Birth.ToString()+Statics.Space+Birth_Place;}}
+		{get {return Birth.Date?.ToString()+Statics.Space+Birth_Place;}}
 
 		/// <summary>
-		/// FirstOrDefault then ToString, so a person with no place relation fails here rather than
-		/// returning an empty place.
+		/// The PLAC of the birth, empty when none is recorded.
 		/// </summary>
 		public string Birth_Place
-		{get {return Relations<Gedcom.Place>(Being.relation.Location).FirstOrDefault().ToString();}}
+		{get {return Birth.Second?.Name ?? string.Empty;}}
 
 		public string Death_Place
-		{get {return Relations<Gedcom.Place>(Being.relation.Death_Place).FirstOrDefault().ToString();}}
+		{get {return Death.Second?.Name ?? string.Empty;}}
 		public Age_Group Age_Group
 		{
 			get
@@ -60,7 +59,7 @@ namespace Galnoria.Family
 			}
 		}
 		public IEnumerable<Photo> Photos
-		{get {return Parts.Instances.Cast<Photo>();}}
+		{get {return base.Photos;}}
 		/// <summary>
 		/// First throws when the person has no identity photo.
 		/// </summary>
@@ -111,6 +110,10 @@ namespace Galnoria.Family
 		:base(person.Element)
 		{}
 
+		public Person2(_Element element)
+		:base(element)
+		{}
+
 		public Person2(string first,string last
 		, Time.Date birth,gender gender)
 		: this(new Person(new Name(first,last),birth,gender))
@@ -118,9 +121,13 @@ namespace Galnoria.Family
 
 //**********************************************************************
 
+		/// <summary>
+		/// The family relates the person to its members and becomes one of the person's families.
+		/// </summary>
 		public override void Relate(IConcept family)
 		{
 			((Family)family).Relate(this);
+			Add((IName)family);
 		}
 		public void Set_Spouse(Person spouse)
 		{

@@ -1,5 +1,6 @@
 using Galnoria.Being;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Galnoria.Family
 {
@@ -11,17 +12,22 @@ namespace Galnoria.Family
 	/// </summary>
 	public class Persons : Enumeration<Person>
 	{
-	    public IEnumerable<Man> Men
+	    public IEnumerable<Person> Men
 		{get {return Static.Men(Instances);}}
 
-		public IEnumerable<Woman> Women
+		public IEnumerable<Person> Women
 		{get {return Static.Women(Instances);}}
 
 		public IEnumerable<Person> Children
 		{get {return Static.Children(Instances);}}
 
-		private IEnumerable<Family> Families
-		{get {return Candidates<Family>();}}
+		/// <summary>
+		/// One family per FAM record, its members resolved among these persons; read once.
+		/// </summary>
+		private IEnumerable<Family> families;
+
+		internal IEnumerable<Family> Families
+		{get {return families ?? (families = Element.Elements((string)new Alias(typeof(Family))).Select(family => new Family(family, Instances)).ToList());}}
 
 		public Persons()
 		: base()
@@ -38,22 +44,25 @@ namespace Galnoria.Family
 		:base(persons)
 		{}
 
+		/// <summary>
+		/// Each INDI record becomes a person of the class that carries the Gedcom and Family members.
+		/// </summary>
 		protected override void Default_Parts()
 		{
-			base.Default_Parts();
+			((OneN<_Element, Person>)this).Add(Candidates<Person2>(new Alias(typeof(Person2))));
 			// Runs after the default parts are built, so people and candidate families already
 			// exist when relating.
 			Browse(Relate);
 		}
 
 		/// <summary>
-		/// Applied to each person in turn; a person is related to a family only when they are one
-		/// of its parents.
+		/// Applied to each person in turn; a person is related to a family when they are one of its
+		/// parents or children.
 		/// </summary>
 		private void Relate()
 		{
 			foreach(Family fam in Families)
-				if (Current.Be_Parent(fam))
+				if (Current.Be_Parent(fam) || fam.Children.Contains(Current))
 					  Current.Relate(fam);
 		}
 

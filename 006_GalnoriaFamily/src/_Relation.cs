@@ -33,6 +33,12 @@ namespace Galnoria.Family
 		public Relation(Person person,IComplement complement)
 		: base(person,complement)
 		{}
+		/// <summary>
+		/// The relation is named after its kind, which is what a person's relations are found by.
+		/// </summary>
+		public Relation(relation kind,Person person)
+		: base(kind,person)
+		{}
 
 
 	}
@@ -49,7 +55,7 @@ namespace Galnoria.Family
 		 { get {return new Trilean(ternary.Both);}}
 
 		public Relation_Child(Person member)
-		: base(member)
+		: base(relation.Child,member)
 		{}
 
 	}
@@ -80,7 +86,7 @@ namespace Galnoria.Family
 		 { get {return new Trilean(ternary.Both);}}
 
 		public Relation_Parent(Person member)
-		: base(member)
+		: base(relation.Parent,member)
 		{}
 	}
 
@@ -96,7 +102,7 @@ namespace Galnoria.Family
 		 { get {return new Trilean(ternary.Both);}}
 
 		public Couple(Person person)
-		:base(person)
+		:base(relation.Partner,person)
 		{}
 
 	}

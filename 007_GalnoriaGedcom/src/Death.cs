@@ -1,10 +1,12 @@
+using System.Linq;
 using Galnoria.Object;
 using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
 namespace Galnoria.Gedcom
 {
     /// <summary>
-    /// Death event made of the date and place read from the same element.
+    /// Death event made of the date and place read from the DATE and PLAC lines of a DEAT line; a
+    /// missing line gives none.
     /// </summary>
     [XAlias("DEAT")]
     public class Death : Galnoria.Object.Couple<Date, Place, IConcept>
@@ -13,11 +15,11 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return _Exist.Exist(this, Value);
+                return _Exist.Exist(this, First);
             }
         }
 
-        public Death(_Element node) : base(new Date(node), new Place(node))
+        public Death(_Element node) : base(node?.Elements("DATE").Select(date => new Date(date)).FirstOrDefault(), node?.Elements("PLAC").Select(place => new Place(place)).FirstOrDefault())
         {
         }
     }

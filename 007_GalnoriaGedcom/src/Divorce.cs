@@ -1,3 +1,4 @@
+using System.Linq;
 using Galnoria.Ontology;
 using Xml=System.Xml;
 
@@ -21,8 +22,12 @@ namespace Galnoria.Gedcom
         {
         }
 
-        public Divorce(_Element node) : base(node)
+        /// <summary>
+        /// A DIV line: its DATE and, as the divorce's part, its PLAC.
+        /// </summary>
+        public Divorce(_Element node) : base(node.Elements("DATE").Select(date => new Date(date)).FirstOrDefault())
         {
+            Add(node.Elements("PLAC").Select(place => new Place(place)));
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 using Person=Galnoria.Being.Person;
 using Object=Galnoria.Object;
@@ -59,6 +61,15 @@ namespace Galnoria.Gedcom
 
         public Family(Parents parents, Children children) : base(parents, children.Instances)
         {
+        }
+
+        /// <summary>
+        /// A FAM record whose HUSB, WIFE and CHIL pointers are resolved among the persons given; it
+        /// keeps the record's identifier.
+        /// </summary>
+        public Family(_Element node, IEnumerable<Person> persons) : base(new Parents(node, persons), node.Elements("CHIL").Select(child => persons.Resolve(child)).Where(child => child != null))
+        {
+            Set(node.Identifier);
         }
 
         /// <summary>

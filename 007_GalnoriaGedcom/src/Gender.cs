@@ -22,8 +22,12 @@ namespace Galnoria.Gedcom
             }
         }
 
-        public Gender(_Element node) : base(node)
+        /// <summary>
+        /// Read from a SEX line: "F" is female, "M" male, and a missing or other sex neither.
+        /// </summary>
+        public Gender(_Element node) : base(node != null && node.Value == female ? Galnoria.Being.gender.Female : Galnoria.Being.gender.Male)
         {
+            if (node == null || (node.Value != female && node.Value != male)) Position = Statics.Not_Found;
         }
 
         public Gender(Galnoria.Being.gender gender) : base(gender)

@@ -1,3 +1,4 @@
+using System.Linq;
 using Galnoria.Gedcom;
 using Galnoria.Ontology;
 using Galnoria.Time;
@@ -23,8 +24,12 @@ namespace Galnoria.Gedcom
         {
         }
 
-        public Marriage(_Element node) : base(node)
+        /// <summary>
+        /// A MARR line: its DATE starts the marriage and its PLAC is the marriage's part.
+        /// </summary>
+        public Marriage(_Element node) : base(node.Elements("DATE").Select(date => new Date(date)).FirstOrDefault())
         {
+            Add(node.Elements("PLAC").Select(place => new Place(place)));
         }
     }
 }

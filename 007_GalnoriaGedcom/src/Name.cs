@@ -39,7 +39,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Married_Name(Element);
+                return new Married_Name(Element.Local("_MARNM"));
             }
         }
 
@@ -47,7 +47,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Nick_Name(Element);
+                return new Nick_Name(Element.Local("NICK"));
             }
         }
 
@@ -55,7 +55,20 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Suffix(Element);
+                return new Suffix(Element.Local("NPFX"));
+            }
+        }
+
+        /// <summary>
+        /// The line the name was read from, with the lines under it.
+        /// </summary>
+        private _Element node;
+
+        public override _Element Element
+        {
+            get
+            {
+                return node ?? base.Element;
             }
         }
 
@@ -74,8 +87,20 @@ namespace Galnoria.Gedcom
         {
         }
 
-        public Name(_Element node) : base(node)
+        /// <summary>
+        /// The text of a name line: "John Paul /Smith/" gives the first name John, the middle name
+        /// Paul and the last name Smith; a text with no slash stays whole.
+        /// </summary>
+        public Name(_Element node) : base(node.AValue())
         {
+            this.node = node;
+            string[] parts = Split(Statics.Slash);
+            if (parts.Length < 2) return;
+            string[] given = parts[0].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            Re_Set();
+            Set(given.FirstOrDefault() ?? string.Empty);
+            Set(string.Join(" ", given.Skip(1)));
+            Set(parts[1].Trim());
         }
 
         /// <summary>
@@ -101,7 +126,8 @@ namespace Galnoria.Gedcom
         }
         
         /// <summary>
-        /// Splitting on the slash turns "John /Smith/" into its given and surname parts.
+        /// Splitting on the slash finds the given and surname parts of "John /Smith/"; the
+        /// constructor from a name line keeps them as the parts.
         /// </summary>
         protected override void Prepare()
         {

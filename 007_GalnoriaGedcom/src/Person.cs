@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Serialization;
 using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
@@ -15,13 +16,13 @@ namespace Galnoria.Gedcom
     public class Person2 : Galnoria.Being.Person
     {
         /// <summary>
-        /// Computed from Death.Exists.
+        /// Alive while no death date is recorded.
         /// </summary>
         public bool Be_Alive
         {
             get
             {
-                return Death.Exists;
+                return !Death.Exists;
             }
         }
 
@@ -37,7 +38,29 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Name(Element);
+                return new Name(Element.Elements("NAME").FirstOrDefault() ?? new _Element("NAME"));
+            }
+        }
+
+        /// <summary>
+        /// The surname of the person's own name.
+        /// </summary>
+        public override string Last_Name
+        {
+            get
+            {
+                return Name.Last_Name;
+            }
+        }
+
+        /// <summary>
+        /// The first NOTE, its continuation lines joined in.
+        /// </summary>
+        public Note Note
+        {
+            get
+            {
+                return new Note(Element.Elements("NOTE").FirstOrDefault() ?? new _Element("NOTE"));
             }
         }
 
@@ -77,11 +100,14 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// The last BIRT line, so a birth added later wins.
+        /// </summary>
         public Birth Birth
         {
             get
             {
-                return new Birth(Element);
+                return new Birth(Element.Elements("BIRT").LastOrDefault());
             }
         }
 
@@ -89,7 +115,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Death(Element);
+                return new Death(Element.Elements("DEAT").LastOrDefault());
             }
         }
 
@@ -101,9 +127,12 @@ namespace Galnoria.Gedcom
         {
         }
 
+        /// <summary>
+        /// The photo becomes one more OBJE line of the person, with its FILE.
+        /// </summary>
         public void Add(string photo)
         {
-            base.Add(new Photo(photo));
+            Add(new _Element("OBJE", new _Element("FILE", photo)));
         }
 
         /// <summary>
@@ -113,7 +142,7 @@ namespace Galnoria.Gedcom
         {
             foreach (string photo in photos)
             {
-                base.Add(new Photo(photo));
+                Add(photo);
             }
         }
     }

@@ -39,7 +39,10 @@ namespace Galnoria.Gedcom
         {
         }
 
-        public Photo(_Element element) : base(element)
+        /// <summary>
+        /// An OBJE line gives the photo of its FILE.
+        /// </summary>
+        public Photo(_Element element) : base(element.Local("FILE").Value)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace Galnoria.Gedcom
     [XAlias("PLAC"), XLevel(2)]
     public class Place : Galnoria.Space.Place
     {
-        public Place(_Element node) : base(node)
+        public Place(_Element node) : base(node.Value)
         {
         }
 

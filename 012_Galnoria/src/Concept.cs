@@ -675,9 +675,8 @@ namespace Galnoria
 
         protected IEnumerable<concept> Relations<concept>(string val) where concept : IConcept
         {
-            // Filters relations by string match and casts them; a relation that is not a concept
-            // throws when enumerated.
-            return this.ns.Where(rel => rel.Be(val)).Cast<concept>();
+            // Filters relations by string match and gives the concept each one relates to.
+            return this.ns.Where(rel => rel.Be(val)).OfType<IValue<concept>>().Select(rel => rel.Value);
         }
 
 
@@ -812,7 +811,7 @@ namespace Galnoria
 
         public void Add(_Element element)
         {
-            this.Element.Add(element);
+            base.Element.Add(element);
         }
         #endregion
 

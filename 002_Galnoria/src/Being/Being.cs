@@ -75,10 +75,10 @@ namespace Galnoria.Being
 		protected IEnumerable<Human> Descendant(int generation) { return null; }
 
 		/// <summary>
-		/// Each read builds a new Gender from Element.
+		/// Each read builds a new Gender from the last SEX line of Element.
 		/// </summary>
 		[Component]
-		public Gender Gender { get { return new Gender(Element); } }
+		public Gender Gender { get { return new Gedcom.Gender(Element.Elements("SEX").LastOrDefault()); } }
 
 		public String Full_Name { get { return new Full_Name(Name).Value; } }
 
@@ -167,9 +167,9 @@ namespace Galnoria.Being
 		/// </summary>
 		protected Boolean Be_Born(Date date) { return (Boolean)(!_Exist.Exist(this, Birth) || Birth.Be_Before(date)); }
 		/// <summary>
-		/// As with birth, a person with no recorded death makes this return true.
+		/// Unlike birth, a person with no recorded death is not dead.
 		/// </summary>
-		protected Boolean Be_Dead(Date date) { return (Boolean)(!_Exist.Exist(this, Death) || Death.Be_Before(date)); }
+		protected Boolean Be_Dead(Date date) { return (Boolean)(_Exist.Exist(this, Death) && Death.Be_Before(date)); }
 		/// <summary>
 		/// The year becomes a Year, then a Date, and is checked like any other date.
 		/// </summary>
@@ -185,11 +185,14 @@ namespace Galnoria.Being
 
 		public Boolean Be_Parent(Family family) { return family.Parents.Be(this); }
 
+		/// <summary>
+		/// The date of the last BIRT event, as the fuller Gedcom birth reads it.
+		/// </summary>
 		[Component]
-		public Date Birth { get { return Element.Get<Date>("Birth"); } }
+		public Date Birth { get { return new Gedcom.Birth(Element.Elements("BIRT").LastOrDefault()).Date; } }
 
 		[Component]
-		public Date Death { get { return Element.Get<Date>("Death"); } }
+		public Date Death { get { return new Gedcom.Death(Element.Elements("DEAT").LastOrDefault()).First; } }
 
 		public Life Life { get { return new Life(Birth, Death); } }
 
@@ -209,9 +212,9 @@ namespace Galnoria.Being
 
 		public IEnumerable<Person> Children { get { return Relations<Person>(relation.Child); } }
 
-		public IEnumerable<Man> Sons { get { return Children.Men(); } }
+		public IEnumerable<Person> Sons { get { return Children.Men(); } }
 
-		public IEnumerable<Woman> Daughters { get { return Children.Women(); } }
+		public IEnumerable<Person> Daughters { get { return Children.Women(); } }
 
 		public Person Father { get { return Parents.Father; } }
 
@@ -221,24 +224,27 @@ namespace Galnoria.Being
 
 		public IEnumerable<Person> Mothers_In_Law { get { return Parents.Mothers_In_Law; } }
 
-		public IEnumerable<Person> Siblings { get { return null; } }
+		public virtual IEnumerable<Person> Siblings { get { return null; } }
 
-		public IEnumerable<Person> Half_Siblings { get { return null; } }
+		public virtual IEnumerable<Person> Half_Siblings { get { return null; } }
 
-		public IEnumerable<Man> Brothers { get { return Siblings.Men(); } }
+		public IEnumerable<Person> Brothers { get { return Siblings.Men(); } }
 
-		public IEnumerable<Woman> Sisters { get { return Siblings.Women(); } }
+		public IEnumerable<Person> Sisters { get { return Siblings.Women(); } }
 
 		/// <summary>
 		/// The surname follows the father's line, so it needs a Father to be set.
 		/// </summary>
 		public virtual String Last_Name { get { return Father.Last_Name; } }
 
-		public IEnumerable<Family> Families { get { return null; } }
+		/// <summary>
+		/// The families the person was related to, kept as its parts.
+		/// </summary>
+		public IEnumerable<Family> Families { get { return Instances.OfType<Family>(); } }
 
-		public IEnumerable<Man> Husbands { get { return Partners.Men(); } }
+		public IEnumerable<Person> Husbands { get { return Partners.Men(); } }
 
-		public IEnumerable<Woman> Wives { get { return Partners.Women(); } }
+		public IEnumerable<Person> Wives { get { return Partners.Women(); } }
 
 		public Grand_Parents Grand_Parents { get { return new Grand_Parents(this); } }
 
@@ -251,9 +257,9 @@ namespace Galnoria.Being
 		/// </summary>
 		public IEnumerable<Person> Uncts { get { return Parents.Siblings; } }
 
-		public IEnumerable<Man> Uncles { get { return Parents.Brothers; } }
+		public IEnumerable<Person> Uncles { get { return Parents.Brothers; } }
 
-		public IEnumerable<Woman> Aunts { get { return Parents.Sisters; } }
+		public IEnumerable<Person> Aunts { get { return Parents.Sisters; } }
 
 		/// <summary>
 		/// Children of the parents' siblings: a father's brother with two children adds two
@@ -284,23 +290,19 @@ namespace Galnoria.Being
 		public static Func<Human, bool> Be_Female = human => human.Be_Female;
 
 		/// <summary>
-		/// Cast&lt;Man&gt; is lazy and throws InvalidCastException during enumeration if a male
-		/// entry is not a Man instance, such as a Person built with gender.Male.
+		/// The male persons, whatever their class.
 		/// </summary>
-		public static IEnumerable<Man> Men(this IEnumerable<Person> humans)
-		{ return humans.Where(Be_Male).Cast<Man>(); }
+		public static IEnumerable<Person> Men(this IEnumerable<Person> humans)
+		{ return humans.Where(human => Be_Male(human)); }
 
-		/// <summary>
-		/// Female entries must be Woman instances, or Cast&lt;Woman&gt; throws while enumerating.
-		/// </summary>
-		public static IEnumerable<Woman> Women(this IEnumerable<Person> humans)
-		{ return humans.Where(Be_Female).Cast<Woman>(); }
+		public static IEnumerable<Person> Women(this IEnumerable<Person> humans)
+		{ return humans.Where(human => Be_Female(human)); }
 	}
 	public class Life : Period
 	{
 		protected Boolean Be_Born(Date date) { return Birth.Be_Before(date); }
 
-		protected Boolean Be_Dead(Date date) { return Death.Be_Before(date); }
+		protected Boolean Be_Dead(Date date) { return (Boolean)(_Exist.Exist(this, Death) && Death.Be_Before(date)); }
 
 		public Boolean Be_Alive(Date date) { return Be_Born(date) && !Be_Dead(date); }
 		/// <summary>
@@ -368,7 +370,7 @@ namespace Galnoria.Being
 	{
 		Boolean Have_Marriage { get { return _Exist.Exist(this, Marriage); } }
 
-		public Boolean Have_Divorce { get { return Marriage.Be_Ended; } }
+		public Boolean Have_Divorce { get { return (Boolean)(Have_Marriage && Marriage.Be_Ended); } }
 
 		public override bool Be_Complete { get { return Couple.Be_Complete; } }
 
@@ -379,9 +381,9 @@ namespace Galnoria.Being
 		public override System.Boolean Be_Empty { get { return !Be_Complete; } }
 
 		/// <summary>
-		/// True when the target is either parent.
+		/// True when the target is either parent itself; a missing parent is none.
 		/// </summary>
-		public override bool Be(IConcept target) { return Father.Be(target) || Mother.Be(target); }
+		public override bool Be(IConcept target) { return Couple.Instances.Contains(target as Person); }
 
 		public Boolean Have(Person target) { return Contains(target); }
 
@@ -397,26 +399,29 @@ namespace Galnoria.Being
 		[Component]
 		public Marriage Marriage { get { return First_Part; } }
 
-		public Divorce Divorce { get { return Marriage.Divorce; } }
+		public Divorce Divorce { get { return Marriage?.Divorce; } }
 
 		public Human Other(Person target) { return Couple.Other(target); }
 
-		public Person Father { get { return Couple.First; } }
+		public Person Father { get { return Couple.Left; } }
 
-		public Person Mother { get { return Couple.Second; } }
+		public Person Mother { get { return Couple.Right; } }
 
 		/// <summary>
-		/// These are the mother's partners other than the father.
+		/// These are the mother's partners other than the father; none without a mother.
 		/// </summary>
-		public IEnumerable<Person> Fathers_In_Law { get { return Mother.Partners.Except(Father); } }
+		public IEnumerable<Person> Fathers_In_Law { get { return Mother?.Partners.Except(Father) ?? new Person[0]; } }
 
-		public IEnumerable<Person> Mothers_In_Law { get { return Father.Partners.Except(Mother); } }
+		public IEnumerable<Person> Mothers_In_Law { get { return Father?.Partners.Except(Mother) ?? new Person[0]; } }
 
 		public Last_Name Last_Name { get { return new Last_Name(Couple.String); } }
 
-		public IEnumerable<Man> Brothers { get { return Father.Brothers.Concat(Mother.Brothers); } }
+		/// <summary>
+		/// The brothers of the father, then of the mother; a missing parent has none.
+		/// </summary>
+		public IEnumerable<Person> Brothers { get { return Couple.Instances.Where(parent => parent != null).SelectMany(parent => parent.Brothers); } }
 
-		public IEnumerable<Woman> Sisters { get { return Father.Sisters.Concat(Mother.Sisters); } }
+		public IEnumerable<Person> Sisters { get { return Couple.Instances.Where(parent => parent != null).SelectMany(parent => parent.Sisters); } }
 
 		public IEnumerable<Person> Siblings { get { return Brothers.Cast<Person>().Concat(Sisters); } }
 
@@ -452,7 +457,8 @@ namespace Galnoria.Being
 		{
 			base.Relate();
 			// A married couple gets Marriage_Relation carrying the marriage's start and end.
-			// Without a marriage, an undated Couple_Relation is used.
+			// Without a marriage, an undated Couple_Relation is used; a lone parent gets none.
+			if (Father == null || Mother == null) return;
 			if (Have_Marriage) { Father.Relate(new Marriage_Relation(Mother, Marriage)); Mother.Relate(new Marriage_Relation(Father, Marriage)); }
 			else { Father.Relate(new Couple_Relation(Mother)); Mother.Relate(new Couple_Relation(Father)); }
 		}
@@ -582,8 +588,11 @@ namespace Galnoria.Being
 	}
 	public class Marriage : Contract
 	{
+		/// <summary>
+		/// The divorce set on the marriage, or one on the day the marriage ended.
+		/// </summary>
 		[Component]
-		public Divorce Divorce { get { return Be_Ended ? new Divorce(End) : null; } }
+		public Divorce Divorce { get { return Be_Ended ? Instances.OfType<Divorce>().LastOrDefault() ?? new Divorce(End) : null; } }
 
 		public Marriage(_Element element) : base(element) { }
 
@@ -592,7 +601,7 @@ namespace Galnoria.Being
 		/// <summary>
 		/// Ends the marriage's date interval at the divorce's date.
 		/// </summary>
-		public void Set(Divorce divorce) { ((Interval<Date>)Value).Terminate(((_Object<Date, IName, IRelation>)divorce).Value); }
+		public void Set(Divorce divorce) { ((Interval<Date>)Value).Terminate(((_Object<Date, IName, IRelation>)divorce).Value); Add(divorce); }
 
 		protected override void Relate() { base.Relate(); }
 	}
