@@ -14,7 +14,7 @@ namespace Galnoria.Family
 		{
 			get 
 			{
-				return !(Position==0);
+				return !(Parts.Manys.Position==0);
 			}
 		}
 		public Age_Group()
@@ -26,14 +26,23 @@ namespace Galnoria.Family
 		{}
 
 
+		/// <summary>
+		/// The slices, the unknown one at position 0.
+		/// </summary>
+		protected override void Default_Parts()
+		{
+			base.Default_Parts();
+			Add(new Slice[]{new Unknown(),new Child(),new Youth(),new Adult(),new Middle_Age(),new Senior()});
+		}
+
 		protected override void Prepare()
 		{
 			base.Prepare();
 
 			// Start at position 0 so an age that falls in no slice stays unknown.
-			Set(0);
+			Select(0);
 
-			if (Have_Value)
+			if (Value != null)
 			     Set(Value);
 		}
 
@@ -44,9 +53,9 @@ namespace Galnoria.Family
 		/// </summary>
 		private void Set(Integer age)
 		{
-			for(int c=1;c<Count;c++)
+			for(int c=1;c<Parts.Count;c++)
 				if(age.In(this.Instance(c).Start,this.Instance(c).End))
-					base.Set(c);
+					Select(c);
 		}
 
 

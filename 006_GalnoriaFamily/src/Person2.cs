@@ -90,17 +90,25 @@ namespace Galnoria.Family
 			return new Being.Parents(this,partner);
 		}
 		public IEnumerable<Person> _Parents
-			{get{return Relations<Person>(relation.Parent);}}
+			{get{return Relations<Person>(relation.Parent).Where(parent => parent != null);}}
 
 		/// <summary>
-		/// Children of both parents except this person. A child shared by both parents can appear
-		/// twice unless Static.Children removes duplicates.
+		/// Children of all the parents except this person, each once.
 		/// </summary>
 		public IEnumerable<Person> _Siblings
-			{get {return Static.Children(_Parents).Except(this).Cast<Person>();}}
+			{get {return Static.Children(_Parents).Where(child => _Parents.All(parent => parent.Children.Contains(child))).Except(this).Cast<Person>();}}
 
+		/// <summary>
+		/// Children of one parent only.
+		/// </summary>
 		public IEnumerable<Person> _Half_Siblings
-		{get {return Static.Children(new Person[]{Father,Mother}).Except(this).Cast<Person>();}}
+		{get {return Static.Children(_Parents).Except(this).Except(_Siblings).Cast<Person>();}}
+
+		public override IEnumerable<Person> Siblings
+		{get {return _Siblings;}}
+
+		public override IEnumerable<Person> Half_Siblings
+		{get {return _Half_Siblings;}}
 		//**********************************************************************
 
 		public Person2()

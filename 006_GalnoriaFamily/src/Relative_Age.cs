@@ -36,9 +36,9 @@ namespace Galnoria.Family
 		{
 			base.Prepare();
 
-			if (!Birth.Be_Unknown)
+			if (_Exist.Exist(this,Birth) && !Birth.Be_Unknown)
 			{
-				if (Death.Be_Unknown)
+				if (!_Exist.Exist(this,Death) || Death.Be_Unknown)
 				{
 					Set_Birth();
 					Set_Age(true);
@@ -70,15 +70,15 @@ namespace Galnoria.Family
 		/// </summary>
 		private void Set_Birth()
 		{
-			Insert(0,new Time.Date(Birth.Year));
+			Manys.Set(0,new Time.Date(Birth.Year));
 		}
 		/// <summary>
 		/// Position 0 holds birth and position 1 holds death.
 		/// </summary>
 		private void Set_Already_Dead()
 		{
-			Insert(0,Birth);
-			Insert(1,Death);
+			Manys.Set(0,Birth);
+			Manys.Set(1,Death);
 		}
 		private void Set_Birth_Death()
 		{

@@ -75,8 +75,8 @@ namespace Galnoria
       public bool In(Integer start,Integer end)
       {
          // start.Be_Inferior(Value) means Value < start, and end.Be_Superior(Value) means Value >
-         // end. With start 10, end 2 and Value 5, the result is true.
-         bool answer=start.Be_Inferior(Value) && end.Be_Superior(Value);
+         // end, so the value is in when neither holds, both bounds included.
+         bool answer=!start.Be_Inferior(Value) && !end.Be_Superior(Value);
          return answer;
       }
       

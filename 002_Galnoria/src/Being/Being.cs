@@ -202,9 +202,12 @@ namespace Galnoria.Being
 
 		public int Day { get { return Birthday.Day.Value; } }
 
-		public Integer Age(Date date) { return Life.Age(date); }
+		/// <summary>
+		/// None for a person with no recorded birth.
+		/// </summary>
+		public Integer Age(Date date) { return Have_Birth ? Life.Age(date) : null; }
 
-		public Integer Age() { return Life.Age(); }
+		public Integer Age() { return Have_Birth ? Life.Age() : null; }
 
 		public Parents Parents { get { return new Parents(Relations<Person>(relation.Parent)); } }
 
@@ -479,15 +482,15 @@ namespace Galnoria.Being
 		/// <summary>
 		/// The paternal grandfather comes first, then the maternal one.
 		/// </summary>
-		public IEnumerable<Person> Men { get { return new Person[] { First.Father, Second.Father }; } }
+		public IEnumerable<Person> Men { get { return new Person[] { First?.Father, Second?.Father }; } }
 
-		public IEnumerable<Person> Women { get { return new Person[] { First.Mother, Second.Mother }; } }
+		public IEnumerable<Person> Women { get { return new Person[] { First?.Mother, Second?.Mother }; } }
 
 		/// <summary>
-		/// The first pair is the father's parents and the second the mother's, so both Father and
-		/// Mother must be set.
+		/// The first pair is the father's parents and the second the mother's; a missing parent
+		/// leaves its pair and its grandparents as none.
 		/// </summary>
-		public Grand_Parents(Person target) : base(target.Father.Parents, target.Mother.Parents) { }
+		public Grand_Parents(Person target) : base(target.Father?.Parents, target.Mother?.Parents) { }
 	}
 
 	//RELATION
