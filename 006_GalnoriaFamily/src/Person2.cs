@@ -157,22 +157,32 @@ namespace Galnoria.Family
 		}
 //**********************************************************************
 
+		/// <summary>
+		/// A new last BIRT line takes the date, keeping the place.
+		/// </summary>
 		public void Born(Time.Date birth_Date)
 		{
-			Life.Start(birth_Date);
+			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
+			birth.SetElementValue("DATE", birth_Date.Value);
+			Add(birth);
 		}
 		public void Born(Space.Place place)
 		{
-			Live(Being.relation.Location,place);
+			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
+			birth.SetElementValue("PLAC", place.Name);
+			Add(birth);
 		}
 		public void Set(Photo photo)
 		{
 		 Relate(photo);
 
 		}
+		/// <summary>
+		/// A new last SEX line.
+		/// </summary>
 		public void Set(gender gender)
 		{
-			Gender.Set(gender);
+			Add(new _Element("SEX", gender == gender.Male ? "M" : "F"));
 
 		}
 		private void Relate(Photo photo)

@@ -92,9 +92,26 @@ namespace Galnoria.Being
 
 		public Human(Last_Name name, First_Name first) : base(new Name((string)first, (string)name)) { }
 
-		public Human(Name name, Date birth, gender gender) : base(new _Element(name, birth, new Gender(gender))) { }
+		public Human(Name name, Date birth, gender gender) : base(Record(name, birth, gender)) { }
 
 		public Human(_Element element) : base(element) { }
+
+		/// <summary>
+		/// A human made in code is held like an imported INDI record, named after its words: NAME
+		/// with the last of several words as surname, SEX, and BIRT with its DATE when given.
+		/// </summary>
+		protected static _Element Record(Name name, Date birth, gender gender)
+		{
+			_Element record = new _Element("INDI");
+			if (name != null)
+			{
+				record.Set(name);
+				record.Add(new _Element("NAME", name.Count > 1 ? string.Join(" ", name.Instances.Take(name.Count - 1)) + " /" + name.Last + "/" : name.String));
+			}
+			record.Add(new _Element("SEX", gender == gender.Male ? "M" : "F"));
+			if (birth != null) record.Add(new _Element("BIRT", new _Element("DATE", birth.Value)));
+			return record;
+		}
 	}
 	public class Full_Name : Name
 	{
@@ -122,15 +139,15 @@ namespace Galnoria.Being
 		/// The Male gender is placed in the element, so it is stored with the person rather than
 		/// held in a field.
 		/// </summary>
-		public Man() : this(new _Element(new Gender(gender.Male))) { }
-		public Man(Name name, Date birth) : this(new _Element(name, birth, new Gender(gender.Male))) { }
+		public Man() : base(gender.Male) { }
+		public Man(Name name, Date birth) : base(name, birth, gender.Male) { }
 		public Man(_Element element) : base(element) { }
 	}
 	public class Gender : Exhaustive<gender>
 	{
-		public Boolean Be_Male { get { return Be(gender.Male); } }
+		public Boolean Be_Male { get { return (Boolean)(Be_Selected && Current == gender.Male); } }
 
-		public Boolean Be_Female { get { return Be(gender.Female); } }
+		public Boolean Be_Female { get { return (Boolean)(Be_Selected && Current == gender.Female); } }
 
 		/// <summary>
 		/// There are exactly two gender values, matching the two added in Add.
@@ -272,7 +289,7 @@ namespace Galnoria.Being
 
 		public Person() { }
 
-		public Person(gender gender) : base(new _Element(new Gender(gender))) { }
+		public Person(gender gender) : base(null, null, gender) { }
 
 		public Person(_Element element) : base(element) { }
 
@@ -361,7 +378,10 @@ namespace Galnoria.Being
 
 		public Person Wife { get { return Parents.Mother; } }
 
-		public Family() { }
+		/// <summary>
+		/// A family made in code starts with no parents and no children.
+		/// </summary>
+		public Family() : base(new Parents()) { }
 
 		public Family(Parents parents) : base(parents) { }
 
@@ -436,7 +456,7 @@ namespace Galnoria.Being
 		/// </summary>
 		public IEnumerable<Partner> Partners { get { return Couple.Instances.Concat(Fathers_In_Law).Concat(Mothers_In_Law).Select(person => new Partner(person)); } }
 
-		public Parents() { }
+		public Parents() : this(new Person[0]) { }
 
 		public Parents(Couple<Father, Mother, Person> couple, Marriage marriage) : base(couple, marriage) { }
 
