@@ -24,7 +24,7 @@ namespace Galnoria.Example
             {
                 Galnoria.Being.Marriage marriage = family.Parents.Marriage;
                 Console.WriteLine("{0} {1} + {2}, married {3}{4}, children: {5}", family.Identifier, Pretty(family.Husband?.Name), Pretty(family.Wife?.Name),
-                    Event(marriage?.Start, marriage?.Instances.FirstOrDefault()?.ToString()),
+                    Event(marriage?.Start, marriage?.Instances.OfType<Galnoria.Space.Place>().FirstOrDefault()?.ToString()),
                     family.Parents.Have_Divorce ? ", divorced " + Event(family.Parents.Divorce.Value, family.Parents.Divorce.Instances.FirstOrDefault()?.ToString()) : "",
                     string.Join(", ", family.Children.Select(child => Pretty(child.Name))));
             }
