@@ -34,17 +34,16 @@ namespace Galnoria.Family
 			get {return _Exist.Exist(this,Story);}
 		}
 		public string Birth_Date_Place
-		{get {return Birth.ToString()+Statics.Space+Birth_Place;}}
+		{get {return Birth.Date?.ToString()+Statics.Space+Birth_Place;}}
 
 		/// <summary>
-		/// FirstOrDefault then ToString, so a person with no place relation fails here rather than
-		/// returning an empty place.
+		/// The PLAC of the birth, empty when none is recorded.
 		/// </summary>
 		public string Birth_Place
-		{get {return Relations<Gedcom.Place>(Being.relation.Location).FirstOrDefault().ToString();}}
+		{get {return Birth.Second?.Name ?? string.Empty;}}
 
 		public string Death_Place
-		{get {return Relations<Gedcom.Place>(Being.relation.Death_Place).FirstOrDefault().ToString();}}
+		{get {return Death.Second?.Name ?? string.Empty;}}
 		public Age_Group Age_Group
 		{
 			get
@@ -60,7 +59,7 @@ namespace Galnoria.Family
 			}
 		}
 		public IEnumerable<Photo> Photos
-		{get {return Parts.Instances.Cast<Photo>();}}
+		{get {return base.Photos;}}
 		/// <summary>
 		/// First throws when the person has no identity photo.
 		/// </summary>
@@ -91,17 +90,25 @@ namespace Galnoria.Family
 			return new Being.Parents(this,partner);
 		}
 		public IEnumerable<Person> _Parents
-			{get{return Relations<Person>(relation.Parent);}}
+			{get{return Relations<Person>(relation.Parent).Where(parent => parent != null);}}
 
 		/// <summary>
-		/// Children of both parents except this person. A child shared by both parents can appear
-		/// twice unless Static.Children removes duplicates.
+		/// Children of all the parents except this person, each once.
 		/// </summary>
 		public IEnumerable<Person> _Siblings
-			{get {return Static.Children(_Parents).Except(this).Cast<Person>();}}
+			{get {return Static.Children(_Parents).Where(child => _Parents.All(parent => parent.Children.Contains(child))).Except(this).Cast<Person>();}}
 
+		/// <summary>
+		/// Children of one parent only.
+		/// </summary>
 		public IEnumerable<Person> _Half_Siblings
-		{get {return Static.Children(new Person[]{Father,Mother}).Except(this).Cast<Person>();}}
+		{get {return Static.Children(_Parents).Except(this).Except(_Siblings).Cast<Person>();}}
+
+		public override IEnumerable<Person> Siblings
+		{get {return _Siblings;}}
+
+		public override IEnumerable<Person> Half_Siblings
+		{get {return _Half_Siblings;}}
 		//**********************************************************************
 
 		public Person2()
@@ -111,6 +118,10 @@ namespace Galnoria.Family
 		:base(person.Element)
 		{}
 
+		public Person2(_Element element)
+		:base(element)
+		{}
+
 		public Person2(string first,string last
 		, Time.Date birth,gender gender)
 		: this(new Person(new Name(first,last),birth,gender))
@@ -118,9 +129,13 @@ namespace Galnoria.Family
 
 //**********************************************************************
 
+		/// <summary>
+		/// The family relates the person to its members and becomes one of the person's families.
+		/// </summary>
 		public override void Relate(IConcept family)
 		{
 			((Family)family).Relate(this);
+			Add((IName)family);
 		}
 		public void Set_Spouse(Person spouse)
 		{
@@ -142,22 +157,32 @@ namespace Galnoria.Family
 		}
 //**********************************************************************
 
+		/// <summary>
+		/// A new last BIRT line takes the date, keeping the place.
+		/// </summary>
 		public void Born(Time.Date birth_Date)
 		{
-			Life.Start(birth_Date);
+			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
+			birth.SetElementValue("DATE", birth_Date.Value);
+			Add(birth);
 		}
 		public void Born(Space.Place place)
 		{
-			Live(Being.relation.Location,place);
+			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
+			birth.SetElementValue("PLAC", place.Name);
+			Add(birth);
 		}
 		public void Set(Photo photo)
 		{
 		 Relate(photo);
 
 		}
+		/// <summary>
+		/// A new last SEX line.
+		/// </summary>
 		public void Set(gender gender)
 		{
-			Gender.Set(gender);
+			Add(new _Element("SEX", gender == gender.Male ? "M" : "F"));
 
 		}
 		private void Relate(Photo photo)

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Galnoria.Ontology;
 using XAlias=System.Xml.Serialization.XmlRootAttribute;
 
@@ -37,7 +39,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Married_Name(Element);
+                return new Married_Name(Element.Local("_MARNM"));
             }
         }
 
@@ -45,7 +47,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Nick_Name(Element);
+                return new Nick_Name(Element.Local("NICK"));
             }
         }
 
@@ -53,7 +55,20 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Suffix(Element);
+                return new Suffix(Element.Local("NPFX"));
+            }
+        }
+
+        /// <summary>
+        /// The line the name was read from, with the lines under it.
+        /// </summary>
+        private _Element node;
+
+        public override _Element Element
+        {
+            get
+            {
+                return node ?? base.Element;
             }
         }
 
@@ -72,8 +87,20 @@ namespace Galnoria.Gedcom
         {
         }
 
-        public Name(_Element node) : base(node)
+        /// <summary>
+        /// The text of a name line: "John Paul /Smith/" gives the first name John, the middle name
+        /// Paul and the last name Smith; a text with no slash stays whole.
+        /// </summary>
+        public Name(_Element node) : base(node.AValue())
         {
+            this.node = node;
+            string[] parts = Split(Statics.Slash);
+            if (parts.Length < 2) return;
+            string[] given = parts[0].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            Re_Set();
+            Set(given.FirstOrDefault() ?? string.Empty);
+            Set(string.Join(" ", given.Skip(1)));
+            Set(parts[1].Trim());
         }
 
         /// <summary>
@@ -99,7 +126,8 @@ namespace Galnoria.Gedcom
         }
         
         /// <summary>
-        /// Splitting on the slash turns "John /Smith/" into its given and surname parts.
+        /// Splitting on the slash finds the given and surname parts of "John /Smith/"; the
+        /// constructor from a name line keeps them as the parts.
         /// </summary>
         protected override void Prepare()
         {
@@ -155,11 +183,60 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// The tag slot of the line: "@I1@" in "0 @I1@ INDI", "NAME" in "1 NAME John /Smith/"; read
+        /// once, like the match.
+        /// </summary>
+        private Tag tag;
+
         private Tag Tag
         {
             get 
             {
-                return new Tag(this);
+                return tag ?? (tag = new Tag(new Name(Match.Value("tag"))));
+            }
+        }
+
+        /// <summary>
+        /// The whole text matched against the Split pattern, dots included; read once, until the
+        /// text is reset.
+        /// </summary>
+        private _Match match;
+
+        private _Match Match
+        {
+            get
+            {
+                return match ?? (match = new _Match(new Split(this).Value.Match(ToString())));
+            }
+        }
+
+        /// <summary>
+        /// The level the line opens with: 2 for "2 DATE 1950".
+        /// </summary>
+        public Level Level
+        {
+            get
+            {
+                return new Level(Match);
+            }
+        }
+
+        /// <summary>
+        /// The line as an element named by its tag with its data as text; a pointer in the tag slot
+        /// becomes the identifier and the next word the tag, so "0 @I1@ INDI" gives INDI with
+        /// identifier I1.
+        /// </summary>
+        public override _Element Element
+        {
+            get
+            {
+                string slot = Match.Value("tag"), data = Match.Value("data");
+                if (!Be_Pointer) return new _Element(slot, data);
+                string[] words = data.Split(new char[] { ' ' }, 2);
+                _Element element = new _Element(words[0], words.Length > 1 ? words[1] : string.Empty);
+                element.Add(new Galnoria.Identifier(slot.Trim(Statics.Arobas[0])));
+                return element;
             }
         }
 
@@ -215,11 +292,11 @@ namespace Galnoria.Gedcom
         {
             try
             {
-                Re_Set();
-                // Cleaning and tag matching run only when the reset left no error.
+                // Cleaning and tag matching run only on a line with text, and cleaning only where
+                // line breaks remain.
                 if (!Be_Error)
                 {
-                    Clean();
+                    if (!Be_Clean) Clean();
                     // Only a tag starting with '@' is matched against the line pattern.
                     if (Be_Pointer) Reach();
                 }
@@ -243,14 +320,16 @@ namespace Galnoria.Gedcom
         private void Clean()
         {
             Name.Clean(new Clean());
-            Set((string)Cleaner);
-            Set((string)Splitter);
+            Set((object)Cleaner);
+            Set((object)Splitter);
         }
 
         public override void Re_Set()
         {
             base.Re_Set();
             Tag.Re_Set();
+            match = null;
+            tag = null;
         }
 
         private void Set(_Match match)

@@ -75,10 +75,10 @@ namespace Galnoria.Being
 		protected IEnumerable<Human> Descendant(int generation) { return null; }
 
 		/// <summary>
-		/// Each read builds a new Gender from Element.
+		/// Each read builds a new Gender from the last SEX line of Element.
 		/// </summary>
 		[Component]
-		public Gender Gender { get { return new Gender(Element); } }
+		public Gender Gender { get { return new Gedcom.Gender(Element.Elements("SEX").LastOrDefault()); } }
 
 		public String Full_Name { get { return new Full_Name(Name).Value; } }
 
@@ -92,9 +92,26 @@ namespace Galnoria.Being
 
 		public Human(Last_Name name, First_Name first) : base(new Name((string)first, (string)name)) { }
 
-		public Human(Name name, Date birth, gender gender) : base(new _Element(name, birth, new Gender(gender))) { }
+		public Human(Name name, Date birth, gender gender) : base(Record(name, birth, gender)) { }
 
 		public Human(_Element element) : base(element) { }
+
+		/// <summary>
+		/// A human made in code is held like an imported INDI record, named after its words: NAME
+		/// with the last of several words as surname, SEX, and BIRT with its DATE when given.
+		/// </summary>
+		protected static _Element Record(Name name, Date birth, gender gender)
+		{
+			_Element record = new _Element("INDI");
+			if (name != null)
+			{
+				record.Set(name);
+				record.Add(new _Element("NAME", name.Count > 1 ? string.Join(" ", name.Instances.Take(name.Count - 1)) + " /" + name.Last + "/" : name.String));
+			}
+			record.Add(new _Element("SEX", gender == gender.Male ? "M" : "F"));
+			if (birth != null) record.Add(new _Element("BIRT", new _Element("DATE", birth.Value)));
+			return record;
+		}
 	}
 	public class Full_Name : Name
 	{
@@ -122,15 +139,15 @@ namespace Galnoria.Being
 		/// The Male gender is placed in the element, so it is stored with the person rather than
 		/// held in a field.
 		/// </summary>
-		public Man() : this(new _Element(new Gender(gender.Male))) { }
-		public Man(Name name, Date birth) : this(new _Element(name, birth, new Gender(gender.Male))) { }
+		public Man() : base(gender.Male) { }
+		public Man(Name name, Date birth) : base(name, birth, gender.Male) { }
 		public Man(_Element element) : base(element) { }
 	}
 	public class Gender : Exhaustive<gender>
 	{
-		public Boolean Be_Male { get { return Be(gender.Male); } }
+		public Boolean Be_Male { get { return (Boolean)(Be_Selected && Current == gender.Male); } }
 
-		public Boolean Be_Female { get { return Be(gender.Female); } }
+		public Boolean Be_Female { get { return (Boolean)(Be_Selected && Current == gender.Female); } }
 
 		/// <summary>
 		/// There are exactly two gender values, matching the two added in Add.
@@ -167,9 +184,9 @@ namespace Galnoria.Being
 		/// </summary>
 		protected Boolean Be_Born(Date date) { return (Boolean)(!_Exist.Exist(this, Birth) || Birth.Be_Before(date)); }
 		/// <summary>
-		/// As with birth, a person with no recorded death makes this return true.
+		/// Unlike birth, a person with no recorded death is not dead.
 		/// </summary>
-		protected Boolean Be_Dead(Date date) { return (Boolean)(!_Exist.Exist(this, Death) || Death.Be_Before(date)); }
+		protected Boolean Be_Dead(Date date) { return (Boolean)(_Exist.Exist(this, Death) && Death.Be_Before(date)); }
 		/// <summary>
 		/// The year becomes a Year, then a Date, and is checked like any other date.
 		/// </summary>
@@ -185,11 +202,14 @@ namespace Galnoria.Being
 
 		public Boolean Be_Parent(Family family) { return family.Parents.Be(this); }
 
+		/// <summary>
+		/// The date of the last BIRT event, as the fuller Gedcom birth reads it.
+		/// </summary>
 		[Component]
-		public Date Birth { get { return Element.Get<Date>("Birth"); } }
+		public Date Birth { get { return new Gedcom.Birth(Element.Elements("BIRT").LastOrDefault()).Date; } }
 
 		[Component]
-		public Date Death { get { return Element.Get<Date>("Death"); } }
+		public Date Death { get { return new Gedcom.Death(Element.Elements("DEAT").LastOrDefault()).First; } }
 
 		public Life Life { get { return new Life(Birth, Death); } }
 
@@ -199,9 +219,12 @@ namespace Galnoria.Being
 
 		public int Day { get { return Birthday.Day.Value; } }
 
-		public Integer Age(Date date) { return Life.Age(date); }
+		/// <summary>
+		/// None for a person with no recorded birth.
+		/// </summary>
+		public Integer Age(Date date) { return Have_Birth ? Life.Age(date) : null; }
 
-		public Integer Age() { return Life.Age(); }
+		public Integer Age() { return Have_Birth ? Life.Age() : null; }
 
 		public Parents Parents { get { return new Parents(Relations<Person>(relation.Parent)); } }
 
@@ -209,9 +232,9 @@ namespace Galnoria.Being
 
 		public IEnumerable<Person> Children { get { return Relations<Person>(relation.Child); } }
 
-		public IEnumerable<Man> Sons { get { return Children.Men(); } }
+		public IEnumerable<Person> Sons { get { return Children.Men(); } }
 
-		public IEnumerable<Woman> Daughters { get { return Children.Women(); } }
+		public IEnumerable<Person> Daughters { get { return Children.Women(); } }
 
 		public Person Father { get { return Parents.Father; } }
 
@@ -221,24 +244,27 @@ namespace Galnoria.Being
 
 		public IEnumerable<Person> Mothers_In_Law { get { return Parents.Mothers_In_Law; } }
 
-		public IEnumerable<Person> Siblings { get { return null; } }
+		public virtual IEnumerable<Person> Siblings { get { return null; } }
 
-		public IEnumerable<Person> Half_Siblings { get { return null; } }
+		public virtual IEnumerable<Person> Half_Siblings { get { return null; } }
 
-		public IEnumerable<Man> Brothers { get { return Siblings.Men(); } }
+		public IEnumerable<Person> Brothers { get { return Siblings.Men(); } }
 
-		public IEnumerable<Woman> Sisters { get { return Siblings.Women(); } }
+		public IEnumerable<Person> Sisters { get { return Siblings.Women(); } }
 
 		/// <summary>
 		/// The surname follows the father's line, so it needs a Father to be set.
 		/// </summary>
 		public virtual String Last_Name { get { return Father.Last_Name; } }
 
-		public IEnumerable<Family> Families { get { return null; } }
+		/// <summary>
+		/// The families the person was related to, kept as its parts.
+		/// </summary>
+		public IEnumerable<Family> Families { get { return Instances.OfType<Family>(); } }
 
-		public IEnumerable<Man> Husbands { get { return Partners.Men(); } }
+		public IEnumerable<Person> Husbands { get { return Partners.Men(); } }
 
-		public IEnumerable<Woman> Wives { get { return Partners.Women(); } }
+		public IEnumerable<Person> Wives { get { return Partners.Women(); } }
 
 		public Grand_Parents Grand_Parents { get { return new Grand_Parents(this); } }
 
@@ -251,9 +277,9 @@ namespace Galnoria.Being
 		/// </summary>
 		public IEnumerable<Person> Uncts { get { return Parents.Siblings; } }
 
-		public IEnumerable<Man> Uncles { get { return Parents.Brothers; } }
+		public IEnumerable<Person> Uncles { get { return Parents.Brothers; } }
 
-		public IEnumerable<Woman> Aunts { get { return Parents.Sisters; } }
+		public IEnumerable<Person> Aunts { get { return Parents.Sisters; } }
 
 		/// <summary>
 		/// Children of the parents' siblings: a father's brother with two children adds two
@@ -263,7 +289,7 @@ namespace Galnoria.Being
 
 		public Person() { }
 
-		public Person(gender gender) : base(new _Element(new Gender(gender))) { }
+		public Person(gender gender) : base(null, null, gender) { }
 
 		public Person(_Element element) : base(element) { }
 
@@ -284,23 +310,19 @@ namespace Galnoria.Being
 		public static Func<Human, bool> Be_Female = human => human.Be_Female;
 
 		/// <summary>
-		/// Cast&lt;Man&gt; is lazy and throws InvalidCastException during enumeration if a male
-		/// entry is not a Man instance, such as a Person built with gender.Male.
+		/// The male persons, whatever their class.
 		/// </summary>
-		public static IEnumerable<Man> Men(this IEnumerable<Person> humans)
-		{ return humans.Where(Be_Male).Cast<Man>(); }
+		public static IEnumerable<Person> Men(this IEnumerable<Person> humans)
+		{ return humans.Where(human => Be_Male(human)); }
 
-		/// <summary>
-		/// Female entries must be Woman instances, or Cast&lt;Woman&gt; throws while enumerating.
-		/// </summary>
-		public static IEnumerable<Woman> Women(this IEnumerable<Person> humans)
-		{ return humans.Where(Be_Female).Cast<Woman>(); }
+		public static IEnumerable<Person> Women(this IEnumerable<Person> humans)
+		{ return humans.Where(human => Be_Female(human)); }
 	}
 	public class Life : Period
 	{
 		protected Boolean Be_Born(Date date) { return Birth.Be_Before(date); }
 
-		protected Boolean Be_Dead(Date date) { return Death.Be_Before(date); }
+		protected Boolean Be_Dead(Date date) { return (Boolean)(_Exist.Exist(this, Death) && Death.Be_Before(date)); }
 
 		public Boolean Be_Alive(Date date) { return Be_Born(date) && !Be_Dead(date); }
 		/// <summary>
@@ -356,7 +378,10 @@ namespace Galnoria.Being
 
 		public Person Wife { get { return Parents.Mother; } }
 
-		public Family() { }
+		/// <summary>
+		/// A family made in code starts with no parents and no children.
+		/// </summary>
+		public Family() : base(new Parents()) { }
 
 		public Family(Parents parents) : base(parents) { }
 
@@ -368,7 +393,7 @@ namespace Galnoria.Being
 	{
 		Boolean Have_Marriage { get { return _Exist.Exist(this, Marriage); } }
 
-		public Boolean Have_Divorce { get { return Marriage.Be_Ended; } }
+		public Boolean Have_Divorce { get { return (Boolean)(Have_Marriage && Marriage.Be_Ended); } }
 
 		public override bool Be_Complete { get { return Couple.Be_Complete; } }
 
@@ -379,9 +404,9 @@ namespace Galnoria.Being
 		public override System.Boolean Be_Empty { get { return !Be_Complete; } }
 
 		/// <summary>
-		/// True when the target is either parent.
+		/// True when the target is either parent itself; a missing parent is none.
 		/// </summary>
-		public override bool Be(IConcept target) { return Father.Be(target) || Mother.Be(target); }
+		public override bool Be(IConcept target) { return Couple.Instances.Contains(target as Person); }
 
 		public Boolean Have(Person target) { return Contains(target); }
 
@@ -397,26 +422,29 @@ namespace Galnoria.Being
 		[Component]
 		public Marriage Marriage { get { return First_Part; } }
 
-		public Divorce Divorce { get { return Marriage.Divorce; } }
+		public Divorce Divorce { get { return Marriage?.Divorce; } }
 
 		public Human Other(Person target) { return Couple.Other(target); }
 
-		public Person Father { get { return Couple.First; } }
+		public Person Father { get { return Couple.Left; } }
 
-		public Person Mother { get { return Couple.Second; } }
+		public Person Mother { get { return Couple.Right; } }
 
 		/// <summary>
-		/// These are the mother's partners other than the father.
+		/// These are the mother's partners other than the father; none without a mother.
 		/// </summary>
-		public IEnumerable<Person> Fathers_In_Law { get { return Mother.Partners.Except(Father); } }
+		public IEnumerable<Person> Fathers_In_Law { get { return Mother?.Partners.Except(Father) ?? new Person[0]; } }
 
-		public IEnumerable<Person> Mothers_In_Law { get { return Father.Partners.Except(Mother); } }
+		public IEnumerable<Person> Mothers_In_Law { get { return Father?.Partners.Except(Mother) ?? new Person[0]; } }
 
 		public Last_Name Last_Name { get { return new Last_Name(Couple.String); } }
 
-		public IEnumerable<Man> Brothers { get { return Father.Brothers.Concat(Mother.Brothers); } }
+		/// <summary>
+		/// The brothers of the father, then of the mother; a missing parent has none.
+		/// </summary>
+		public IEnumerable<Person> Brothers { get { return Couple.Instances.Where(parent => parent != null).SelectMany(parent => parent.Brothers); } }
 
-		public IEnumerable<Woman> Sisters { get { return Father.Sisters.Concat(Mother.Sisters); } }
+		public IEnumerable<Person> Sisters { get { return Couple.Instances.Where(parent => parent != null).SelectMany(parent => parent.Sisters); } }
 
 		public IEnumerable<Person> Siblings { get { return Brothers.Cast<Person>().Concat(Sisters); } }
 
@@ -428,7 +456,7 @@ namespace Galnoria.Being
 		/// </summary>
 		public IEnumerable<Partner> Partners { get { return Couple.Instances.Concat(Fathers_In_Law).Concat(Mothers_In_Law).Select(person => new Partner(person)); } }
 
-		public Parents() { }
+		public Parents() : this(new Person[0]) { }
 
 		public Parents(Couple<Father, Mother, Person> couple, Marriage marriage) : base(couple, marriage) { }
 
@@ -452,7 +480,8 @@ namespace Galnoria.Being
 		{
 			base.Relate();
 			// A married couple gets Marriage_Relation carrying the marriage's start and end.
-			// Without a marriage, an undated Couple_Relation is used.
+			// Without a marriage, an undated Couple_Relation is used; a lone parent gets none.
+			if (Father == null || Mother == null) return;
 			if (Have_Marriage) { Father.Relate(new Marriage_Relation(Mother, Marriage)); Mother.Relate(new Marriage_Relation(Father, Marriage)); }
 			else { Father.Relate(new Couple_Relation(Mother)); Mother.Relate(new Couple_Relation(Father)); }
 		}
@@ -473,15 +502,15 @@ namespace Galnoria.Being
 		/// <summary>
 		/// The paternal grandfather comes first, then the maternal one.
 		/// </summary>
-		public IEnumerable<Person> Men { get { return new Person[] { First.Father, Second.Father }; } }
+		public IEnumerable<Person> Men { get { return new Person[] { First?.Father, Second?.Father }; } }
 
-		public IEnumerable<Person> Women { get { return new Person[] { First.Mother, Second.Mother }; } }
+		public IEnumerable<Person> Women { get { return new Person[] { First?.Mother, Second?.Mother }; } }
 
 		/// <summary>
-		/// The first pair is the father's parents and the second the mother's, so both Father and
-		/// Mother must be set.
+		/// The first pair is the father's parents and the second the mother's; a missing parent
+		/// leaves its pair and its grandparents as none.
 		/// </summary>
-		public Grand_Parents(Person target) : base(target.Father.Parents, target.Mother.Parents) { }
+		public Grand_Parents(Person target) : base(target.Father?.Parents, target.Mother?.Parents) { }
 	}
 
 	//RELATION
@@ -582,8 +611,11 @@ namespace Galnoria.Being
 	}
 	public class Marriage : Contract
 	{
+		/// <summary>
+		/// The divorce set on the marriage, or one on the day the marriage ended.
+		/// </summary>
 		[Component]
-		public Divorce Divorce { get { return Be_Ended ? new Divorce(End) : null; } }
+		public Divorce Divorce { get { return Be_Ended ? Instances.OfType<Divorce>().LastOrDefault() ?? new Divorce(End) : null; } }
 
 		public Marriage(_Element element) : base(element) { }
 
@@ -592,7 +624,7 @@ namespace Galnoria.Being
 		/// <summary>
 		/// Ends the marriage's date interval at the divorce's date.
 		/// </summary>
-		public void Set(Divorce divorce) { ((Interval<Date>)Value).Terminate(((_Object<Date, IName, IRelation>)divorce).Value); }
+		public void Set(Divorce divorce) { ((Interval<Date>)Value).Terminate(((_Object<Date, IName, IRelation>)divorce).Value); Add(divorce); }
 
 		protected override void Relate() { base.Relate(); }
 	}
