@@ -14,6 +14,11 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// A GEDCOM tag also keeps the '@' that marks a pointer.
+        /// </summary>
+        protected override RegEx Cleaner { get { return new RegEx("[^\\w.@-]"); } }
+
         private _Match Match(Name name)
         {
             return new Split(name).Instances.Ruben();
