@@ -255,6 +255,54 @@ namespace Galnoria.Tests
             Assert.False(new Age_Group(new Integer(130)).Be_Known);
         }
 
+        // Each person and family of a file as text: identifiers, names, sexes, events with their places, members.
+        static string[] Summary(GedcomImport file)
+        {
+            return new Persons(file).Cast<Person2>().Select(person => string.Join("|", person.Identifier, person.Name.First_Name, person.Name.Middle_Name, person.Name.Last_Name,
+                    person.Be_Male, person.Be_Female, person.Birth.Date?.Value, person.Birth_Place, person.Death.First?.Value, person.Death_Place))
+                .Concat(new Families(file).Cast<Galnoria.Family.Family>().Select(family => string.Join("|", family.Identifier, family.Husband?.Identifier, family.Wife?.Identifier,
+                    family.Parents.Marriage?.Start?.Value, family.Parents.Marriage?.Instances.OfType<Galnoria.Space.Place>().FirstOrDefault()?.String, family.Parents.Divorce?.Value?.Value,
+                    family.Parents.Divorce?.Instances.OfType<Galnoria.Space.Place>().FirstOrDefault()?.String, string.Join(",", family.Children.Select(child => child.Identifier)))))
+                .ToArray();
+        }
+
+        [Fact]
+        public void Export_writes_records_that_import_to_the_same_persons_and_families()
+        {
+            string sample = null;
+            foreach (GedcomImport file in new[] { new GedcomImport(Write(Sample)), Family_File(), new GedcomImport(Write("0 @I1@ INDI\n1 NAME Kim\n0 @F1@ FAM\n1 HUSB @I9@\n1 CHIL @I1@\n")) })
+            {
+                string path = Write("text that the export replaces\n");
+                new Writer(path, new Persons(file).Concat<IName>(new Families(file))).Close();
+                Assert.Equal(Summary(file), Summary(new GedcomImport(path)));
+                sample = sample ?? path;
+            }
+            string[] lines = System.IO.File.ReadAllLines(sample);
+            Assert.Equal(new[] { "0 HEAD", "0 @I1@ INDI", "1 NAME John Paul /Smith/", "1 SEX M", "1 BIRT", "2 DATE 12 MAR 1950", "2 PLAC Lyon, France" }, lines.Take(7));
+            Assert.Equal(new[] { "0 @F1@ FAM", "1 HUSB @I1@", "1 WIFE @I2@", "1 MARR Y", "2 DATE 20 JUN 1975", "2 PLAC Lyon, France", "1 CHIL @I3@", "0 TRLR" }, lines.Skip(lines.Length - 8));
+        }
+
+        [Fact]
+        public void Records_made_in_code_take_an_identifier_of_the_template_once_and_are_pointed_at_by_it()
+        {
+            var john = new Person2("John", "Smith", new Date("12 MAR 1950"), gender.Male);
+            var mary = new Person2("Mary", "Jones", new Date("1952"), gender.Female);
+            var family = new Galnoria.Family.Family();
+            family.Parent(john);
+            family.Spouse(mary);
+            family.Start(new Date("20 JUN 1975"));
+            family.End(new Date("1 JAN 1990"));
+            string id = john.Identifier;
+            Assert.Matches("^I[0-9]+$", id);
+            Assert.Equal(id, (string)john.Identifier);
+
+            string path = Write("");
+            new Writer(path, new IName[] { family, john, mary }).Close();
+            var read = new Families(new GedcomImport(path)).Cast<Galnoria.Family.Family>().Single();
+            Assert.Equal(new[] { (string)family.Identifier, id, "Mary" }, new[] { (string)read.Identifier, (string)read.Husband.Identifier, read.Wife.Name.First_Name });
+            Assert.Equal(new DateTime(1990, 1, 1), read.Parents.Divorce.Value.Value);
+        }
+
         [Fact]
         public void A_missing_file_is_not_created()
         {

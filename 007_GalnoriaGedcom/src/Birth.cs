@@ -8,7 +8,7 @@ namespace Galnoria.Gedcom
     /// Birth event made of the date and place read from the DATE and PLAC lines of a BIRT line; a
     /// missing line gives none.
     /// </summary>
-    [XAlias("BIRT")]
+    [XAlias("BIRT"), Ontology.XLevel(1)]
     public class Birth : Galnoria.Object.Couple<Date, Place, IConcept>
     {
         public Date Date

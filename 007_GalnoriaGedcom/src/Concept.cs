@@ -13,7 +13,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Integer(level.ToString());
+                return new Integer(((XLevel)level).Value);
             }
         }
 

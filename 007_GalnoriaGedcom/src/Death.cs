@@ -8,7 +8,7 @@ namespace Galnoria.Gedcom
     /// Death event made of the date and place read from the DATE and PLAC lines of a DEAT line; a
     /// missing line gives none.
     /// </summary>
-    [XAlias("DEAT")]
+    [XAlias("DEAT"), Ontology.XLevel(1)]
     public class Death : Galnoria.Object.Couple<Date, Place, IConcept>
     {
         public bool Exists

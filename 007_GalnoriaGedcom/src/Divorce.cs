@@ -7,7 +7,7 @@ namespace Galnoria.Gedcom
     /// <summary>
     /// Level-1 DIV event; its name is "Y" at that level.
     /// </summary>
-    [Xml::Serialization.XmlRootAttribute("DIV"), XLevel(1)]
+    [XAlias("DIV"), XLevel(1)]
     public class Divorce : Galnoria.Being.Divorce
     {
         public override Galnoria.Name Name

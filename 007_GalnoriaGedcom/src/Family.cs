@@ -36,15 +36,41 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return Identifier.Header(Name);
+                return Identifier.Header(new Alias(GetType()));
             }
         }
 
+        /// <summary>
+        /// A family made in code takes the next identifier of the Id_Template the first time it is
+        /// asked.
+        /// </summary>
         public Identifier Identifier
         {
             get
             {
+                if (string.IsNullOrEmpty((string)Element.Identifier)) Set(new Galnoria.Identifier(new Id_Template().Next()));
                 return new Identifier(Element);
+            }
+        }
+
+        /// <summary>
+        /// The FAM record as lines: its header, HUSB and WIFE pointing at the parents' records,
+        /// MARR and DIV with their DATE and PLAC, and a CHIL per child.
+        /// </summary>
+        internal IEnumerable<Line> Record
+        {
+            get
+            {
+                yield return Header;
+                if (Husband != null) yield return new Line(typeof(Father), Husband.Pointer());
+                if (Wife != null) yield return new Line(typeof(Mother), Wife.Pointer());
+                Galnoria.Being.Marriage marriage = Parents.Marriage;
+                Galnoria.Being.Divorce divorce = Parents.Divorce;
+                if (marriage != null) foreach (Line line in Module.Event(typeof(Marriage), marriage.Name, marriage.Start, marriage.Instances.OfType<Space.Place>().FirstOrDefault()?.String))
+                    yield return line;
+                if (divorce != null) foreach (Line line in Module.Event(typeof(Divorce), divorce.Name, divorce.Value, divorce.Instances.OfType<Space.Place>().FirstOrDefault()?.String))
+                    yield return line;
+                foreach (Person child in Children) yield return new Line(typeof(Child), child.Pointer());
             }
         }
         

@@ -2,7 +2,7 @@ using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
 namespace Galnoria.Gedcom
 {
-    [XAlias("HUSB")]
+    [XAlias("HUSB"), Ontology.XLevel(1)]
     public class Father : Galnoria.Being.Father
     {
         public Father(_Element node) : base(node)

@@ -14,5 +14,12 @@ namespace Galnoria.Gedcom
         public Level(_Match match) : base(match.Value("level"))
         {
         }
+
+        /// <summary>
+        /// The level a class is marked with: 1 for [XLevel(1)].
+        /// </summary>
+        public Level(System.Type type) : base(((Ontology.XLevel)new _Type(type).Attribute<Ontology.XLevel>()).Value)
+        {
+        }
     }
 }

@@ -39,6 +39,27 @@ namespace Galnoria.Gedcom
         }
 
         /// <summary>
+        /// The pointer to a person's record, its identifier between '@': I3 gives "@I3@", which
+        /// Value reads back.
+        /// </summary>
+        internal static string Pointer(this Galnoria.Being.Person person)
+        {
+            return Statics.Arobas + ((person as Person2)?.Identifier ?? person.Identifier) + Statics.Arobas;
+        }
+
+        /// <summary>
+        /// The lines of an event: its own line, then its DATE as GEDCOM writes dates ("12 MAR
+        /// 1950") and its PLAC; none for an event with no value, date or place.
+        /// </summary>
+        internal static IEnumerable<Line> Event(System.Type type, string value, Galnoria.Time.Date date, string place)
+        {
+            if (value == null && date == null && place == null) yield break;
+            yield return new Line(type, value);
+            if (date != null) yield return new Line(typeof(Date), date.Value.ToString("d MMM yyyy", System.Globalization.CultureInfo.InvariantCulture).ToUpperInvariant());
+            if (place != null) yield return new Line(typeof(Place), place);
+        }
+
+        /// <summary>
         /// Process-wide counter shared by every Id_Template.
         /// </summary>
         internal static Integer Compteur = new Integer();

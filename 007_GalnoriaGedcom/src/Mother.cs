@@ -2,7 +2,7 @@ using XAlias = System.Xml.Serialization.XmlRootAttribute;
 
 namespace Galnoria.Gedcom
 {
-    [XAlias("WIFE")]
+    [XAlias("WIFE"), Ontology.XLevel(1)]
     public class Mother : Galnoria.Being.Mother
     {
         public Mother(_Element node) : base(node)

@@ -83,6 +83,18 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// The name as its NAME line writes it, through the Prettier: "John Paul /Smith/", "John
+        /// /Smith/" with no middle name; a name with no surname keeps its text.
+        /// </summary>
+        public string Pretty
+        {
+            get
+            {
+                return Last_Name == null ? ToString() : string.Format(Template.ToString(), First_Name, Middle_Name, Last_Name).Replace("  ", Statics.Space);
+            }
+        }
+
         public Name()
         {
         }
@@ -104,9 +116,9 @@ namespace Galnoria.Gedcom
         }
 
         /// <summary>
-        /// Only the level is passed on; the name argument is not used.
+        /// The level, then the name: "1 NAME John /Smith/".
         /// </summary>
-        public Name(Integer level, Galnoria.Name name) : base(level.ToString())
+        public Name(Integer level, Galnoria.Name name) : base(level + Statics.Space + name)
         {
         }
 
@@ -276,6 +288,14 @@ namespace Galnoria.Gedcom
         }
 
         public Line(Level level, string content) : base(level, content)
+        {
+        }
+
+        /// <summary>
+        /// The line of a class marked with XLevel and XAlias, its value after the tag: "1 SEX M",
+        /// or "0 HEAD" with none.
+        /// </summary>
+        public Line(System.Type type, string value) : this(new Level(type), new Alias(type) + (string.IsNullOrEmpty(value) ? string.Empty : Statics.Space + value))
         {
         }
 

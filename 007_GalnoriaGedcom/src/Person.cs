@@ -26,10 +26,15 @@ namespace Galnoria.Gedcom
             }
         }
 
+        /// <summary>
+        /// A person made in code takes the next identifier of the Id_Template the first time it is
+        /// asked.
+        /// </summary>
         public Galnoria.Identifier Identifier
         {
             get
             {
+                if (string.IsNullOrEmpty((string)Element.Identifier)) Set(new Galnoria.Identifier(new Id_Template().Next()));
                 return new Identifier(Element);
             }
         }
@@ -95,8 +100,24 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                // The header pairs the person's name with the identifier.
-                return ((Identifier)Identifier).Header(Name);
+                // The header pairs the record's tag with the identifier.
+                return ((Identifier)Identifier).Header(new Alias(GetType()));
+            }
+        }
+
+        /// <summary>
+        /// The INDI record as lines: its header, its NAME through the Prettier, its SEX, then BIRT
+        /// and DEAT with their DATE and PLAC.
+        /// </summary>
+        internal IEnumerable<Line> Record
+        {
+            get
+            {
+                yield return Header;
+                yield return new Line(typeof(Name), ((Name)Name).Pretty);
+                if (Be_Male || Be_Female) yield return new Line(typeof(Gender), Be_Female ? "F" : "M");
+                foreach (Line line in Module.Event(typeof(Birth), null, Birth.Date, Birth.Second?.String).Concat(Module.Event(typeof(Death), null, Death.First, Death.Second?.String)))
+                    yield return line;
             }
         }
 
@@ -150,7 +171,7 @@ namespace Galnoria.Gedcom
     /// <summary>
     /// A child record (CHIL), read like any individual.
     /// </summary>
-    [XAlias("CHIL")]
+    [XAlias("CHIL"), XLevel(1)]
     public class Child : Person2
     {
         public Child(_Element node) : base(node)

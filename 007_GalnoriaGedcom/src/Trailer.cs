@@ -9,7 +9,7 @@ namespace Galnoria.Gedcom
     [XAlias("TRLR"), XLevel(0)]
     public class Trailer : Line
     {
-        public Trailer()
+        public Trailer() : base(typeof(Trailer), null)
         {
         }
     }

@@ -192,9 +192,14 @@ namespace Galnoria
 
         private void Write(_Element element) { _Writer writer = new _Writer(Full_Name); writer.Write(element); writer.Close(); }
 
-        protected virtual void Write(Name line) { Accesser.Write(line); }
+        /// <summary>
+        /// The lines go through one writer, which the first line opens and Close closes.
+        /// </summary>
+        private StreamWriter lines;
 
-        protected void Close() { }
+        protected virtual void Write(Name line) { (lines ?? (lines = new StreamWriter(Full_Name))).WriteLine(line); }
+
+        protected void Close() { lines?.Close(); lines = null; }
 
         /// <summary>
         /// Bytes and strings are written only when the file does not exist; a Bitmap is saved on
