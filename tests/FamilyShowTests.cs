@@ -47,5 +47,27 @@ namespace Galnoria.Tests
             Assert.False(new Deep(sophie, "2").Matching);
         }
 
+        [Fact]
+        public void Settings_store_a_skin_name_that_other_settings_read_back()
+        {
+            var stored = Microsoft.FamilyShow.Properties.Settings.Default;
+            stored.Reset();
+            try
+            {
+                stored.DontShowOldVersionMessage = true;
+                var settings = new Settings();
+                var other = new Settings();
+                Assert.True(other.Show_Old);
+                Assert.False(other.Have_Skin);
+
+                settings.Save("Black");
+                Assert.True(other.Have_Skin);
+                Assert.Equal("Black", new Microsoft.FamilyShow.Properties.Settings().Skin);
+            }
+            finally
+            {
+                stored.Reset();
+            }
+        }
     }
 }
