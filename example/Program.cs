@@ -9,6 +9,7 @@ namespace Galnoria.Example
         static void Main(string[] args)
         {
             if (args.Length > 0) Gedcom(args[0]);
+            if (args.Length > 0) Gedcom(Export(args[0]));
             Sql();
         }
 
@@ -28,6 +29,16 @@ namespace Galnoria.Example
                     family.Parents.Have_Divorce ? ", divorced " + Event(family.Parents.Divorce.Value, family.Parents.Divorce.Instances.FirstOrDefault()?.ToString()) : "",
                     string.Join(", ", family.Children.Select(child => Pretty(child.Name))));
             }
+        }
+
+        // Writes the persons and families of a GEDCOM file back out to a new file, and gives its path.
+        static string Export(string path)
+        {
+            var file = new Galnoria.Gedcom.GedcomImport(path);
+            string copy = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "galnoria-example.ged");
+            new Galnoria.Gedcom.Writer(copy, new Galnoria.Family.Persons(file).Concat<IName>(new Galnoria.Family.Families(file))).Close();
+            Console.WriteLine("Written to " + copy + ", which reads back as:");
+            return copy;
         }
 
         // A name as GEDCOM writes it, "John Paul /Smith/"; "?" when there is none.
