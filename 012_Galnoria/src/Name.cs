@@ -560,11 +560,11 @@ namespace Galnoria
         }
 
         /// <summary>
-        /// Joins the words, leaving out the first ones and the last ones.
+        /// Joins the words, leaving out the first ones and the last ones, and the empty ones.
         /// </summary>
         string Concat(int first, int last, string sep)
         {
-            return string.Join(sep, Instances.Skip(first).Take(Count - first - last));
+            return string.Join(sep, Instances.Skip(first).Take(Count - first - last).Where(word => !string.IsNullOrEmpty(word)));
         }
 
         string Concat(int first, int last)

@@ -8,6 +8,6 @@ namespace Microsoft.FamilyShow {
 		/// Only the person's name is compared with the search term, which is found in it: "John" or
 		/// "Paul Smith" in "John Paul Smith", "Sophie Bernard" in a name with no middle name.
 		/// </summary>
-		public override bool Matching { get { return Value.Name.ToString ().Replace ("  ", " ").Contains (Name); }}
+		public override bool Matching { get { return Value.Name.ToString ().Contains (Name); }}
 	}
 }
