@@ -41,12 +41,10 @@ namespace Galnoria.Example
             return copy;
         }
 
-        // A name as GEDCOM writes it, "John Paul /Smith/"; "?" when there is none.
+        // A name as its NAME line writes it, "John Paul /Smith/"; "?" when there is none.
         static string Pretty(Galnoria.Name name)
         {
-            if (name == null) return "?";
-            string given = (name.First_Name + " " + name.Middle_Name).Trim();
-            return name.Last_Name == "" ? given : (given + " /" + name.Last_Name + "/").Trim();
+            return (name as Galnoria.Gedcom.Name)?.Pretty ?? "?";
         }
 
         // A date and place, "?" for what is not recorded.

@@ -13,14 +13,8 @@ namespace Galnoria.Tests
 {
     public class GedcomTests
     {
-        // The reading notes' sample, as example/sample.ged holds it.
-        const string Sample = "0 HEAD\n1 SOUR GALNORIA\n1 GEDC\n2 VERS 5.5\n2 FORM LINEAGE-LINKED\n1 CHAR ASCII\n"
-            + "0 @I1@ INDI\n1 NAME John Paul /Smith/\n2 NICK Johnny\n2 NPFX Dr\n1 SEX M\n1 BIRT\n2 DATE 12 MAR 1950\n2 PLAC Lyon, France\n"
-            + "1 OBJE\n2 FILE photos/john.jpg\n1 NOTE First line of a note\n2 CONT second line of the note\n2 CONC  continued on the same line\n1 FAMS @F1@\n"
-            + "0 @I2@ INDI\n1 NAME Mary /Jones/\n2 _MARNM Smith\n1 SEX F\n1 BIRT\n2 DATE 1952\n2 PLAC Paris, France\n"
-            + "1 DEAT\n2 DATE 3 JAN 2010\n2 PLAC Paris, France\n1 FAMS @F1@\n"
-            + "0 @I3@ INDI\n1 NAME Anne /Smith/\n1 SEX F\n1 BIRT\n2 DATE 5 JUN 1980\n1 FAMC @F1@\n"
-            + "0 @F1@ FAM\n1 HUSB @I1@\n1 WIFE @I2@\n1 MARR Y\n2 DATE 20 JUN 1975\n2 PLAC Lyon, France\n1 CHIL @I3@\n0 TRLR\n";
+        // The reading notes' sample, example/sample.ged.
+        static readonly string Sample = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "example", "sample.ged"));
 
         static string Write(string text)
         {

@@ -96,7 +96,7 @@ namespace Galnoria.Family
 		/// Children of all the parents except this person, each once.
 		/// </summary>
 		public IEnumerable<Person> _Siblings
-			{get {return Static.Children(_Parents).Where(child => _Parents.All(parent => parent.Children.Contains(child))).Except(this).Cast<Person>();}}
+			{get {var parents = _Parents.ToList(); return Static.Children(parents).Where(child => parents.All(parent => parent.Children.Contains(child))).Except(this).Cast<Person>();}}
 
 		/// <summary>
 		/// Children of one parent only.
@@ -162,14 +162,16 @@ namespace Galnoria.Family
 		/// </summary>
 		public void Born(Time.Date birth_Date)
 		{
-			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
-			birth.SetElementValue("DATE", birth_Date.Value);
-			Add(birth);
+			Born("DATE", birth_Date.Value);
 		}
 		public void Born(Space.Place place)
 		{
+			Born("PLAC", place.Name);
+		}
+		private void Born(string tag, object value)
+		{
 			_Element birth = Element.Elements("BIRT").LastOrDefault() ?? new _Element("BIRT");
-			birth.SetElementValue("PLAC", place.Name);
+			birth.SetElementValue(tag, value);
 			Add(birth);
 		}
 		public void Set(Photo photo)

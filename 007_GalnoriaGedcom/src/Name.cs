@@ -347,7 +347,7 @@ namespace Galnoria.Gedcom
         public override void Re_Set()
         {
             base.Re_Set();
-            Tag.Re_Set();
+            tag?.Re_Set();
             match = null;
             tag = null;
         }

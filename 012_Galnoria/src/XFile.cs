@@ -29,10 +29,11 @@ namespace Galnoria
         {
             Name name;
             Reader reader = new Reader(Full_Name);
-            // Writes line by line until Line returns a name that fails Be(), and closes the file
-            // after the loop.
+            // Writes line by line until Line returns a name that fails Be(), and closes the reader
+            // and the file after the loop.
             while ((name = reader.Line()).Be())
                 Write(name);
+            reader.Value.Close();
             Close();
         }
     }
