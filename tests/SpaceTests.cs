@@ -70,6 +70,7 @@ namespace Galnoria.Tests
             Assert.Equal(typeof(Galnoria.Contact.EMail), new Galnoria.Contact.EMail().Type);
             var site = new Site { Url = new Galnoria.Core.Url("http://example.org") };
             Assert.Equal("http://example.org", site.Url.ToString());
+            Assert.EndsWith(" http://", site.ToString());
         }
     }
 }

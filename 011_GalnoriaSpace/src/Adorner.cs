@@ -7,9 +7,10 @@ namespace Galnoria.Space
     public class Adorner : Concept<System.Windows.Documents.Adorner>
     {
         /// <summary>
-        /// Builds a new collection around the adorned element on every access.
+        /// The collection around the adorned element, built on the first access and kept.
         /// </summary>
-        private VisualCollection Collection { get { return new VisualCollection(Element); } }
+        private VisualCollection Collection { get { return collection ?? (collection = new VisualCollection(Element)); } }
+        private VisualCollection collection;
         protected Visual GetVisualChild(int index) { return Collection[index]; }
 
         private System.Windows.UIElement Element { get { return Value.AdornedElement; } }

@@ -34,9 +34,10 @@ namespace Galnoria.Space
     public class Transform3D : Concept<System.Windows.Media.Media3D.Transform3D, Point3D>
     {
         /// <summary>
-        /// Builds a new group around this transform on each read.
+        /// The group around this transform, built on the first read and kept.
         /// </summary>
-        private Transformation Transformation { get { return new Transformation(this); } }
+        private Transformation Transformation { get { return transformation ?? (transformation = new Transformation(this)); } }
+        private Transformation transformation;
 
         public Transform3D(Axis axis) : this(axis.Rotation) { }
 

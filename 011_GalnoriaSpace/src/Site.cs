@@ -28,7 +28,7 @@ namespace Galnoria.Space
             get
             {
                 // Builds a new Template on every read, so callers never share an instance.
-                return new Template(new Template("Fra"), new Template("http:\\"));
+                return new Template(new Template("Fra"), new Template("http://"));
             }
             
         }        
