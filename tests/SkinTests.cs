@@ -84,6 +84,8 @@ namespace Galnoria.Tests
                 return true;
             });
             Assert.Equal(new[] { "Add ...", "Remove ...", "-", "Select ...", "Reset", "-" }, menu);
+            // Reseter adds Add, Remove and Select as not active.
+            Assert.Equal(new[] { "Add ...", "Remove ...", "Select ..." }, Strip(main).ContextMenu.MenuItems.Cast<MenuItem>().Where(item => !item.Enabled).Select(item => item.Text));
             main.Value.Close();
         }
 
@@ -111,23 +113,27 @@ namespace Galnoria.Tests
             main.Value.Close();
         }
 
-        [Fact]
-        public void Load_opens_the_open_file_dialog()
+        [Theory]
+        [InlineData("Yes", true)]
+        [InlineData("No", false)]
+        [InlineData("Cancel", false)]
+        public void Load_opens_the_open_file_dialog(string answer, bool opens)
         {
             var main = Shown();
             bool opened = false;
-            Modal(main, () => File(main).DropDownItems[2].PerformClick(), () =>
+            // The wait after the click lets answer see that no dialog follows the question.
+            Modal(main, () => { File(main).DropDownItems[2].PerformClick(); System.Threading.Thread.Sleep(300); Application.DoEvents(); }, () =>
             {
-                // FDialog first asks its question in a message box, then shows the dialog.
+                // FDialog first asks its question in a message box, then shows the dialog on Yes.
                 var question = Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(form => form.Visible && form.Modal && form.Text != "Open");
-                if (question != null) { Press(question, "No"); return false; }
+                if (question != null) { Press(question, answer); return false; }
                 var dialog = Opened("Open");
-                if (dialog == null) return false;
+                if (dialog == null) return !opens;
                 opened = true;
                 Press(dialog, "Cancel");
                 return true;
             });
-            Assert.True(opened);
+            Assert.Equal(opens, opened);
             main.Value.Close();
         }
 
@@ -154,8 +160,8 @@ namespace Galnoria.Tests
             table.Rows.Add("Joe");
             var taber = new Taber();
             // Taber.Add is private: nothing in the program calls it yet.
-            typeof(Taber).GetMethod("Add", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IName), typeof(DataTable) }, null)
-                .Invoke(taber, new object[] { new Name("Sel"), table });
+            var add = typeof(Taber).GetMethod("Add", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IName), typeof(DataTable) }, null);
+            add.Invoke(taber, new object[] { new Name("Sel"), table });
             var host = new System.Windows.Forms.Form();
             host.Controls.Add(taber.Value);
             host.Show();
@@ -165,7 +171,23 @@ namespace Galnoria.Tests
             Assert.Equal("Sel (People)", page.Text);
             var grid = page.Controls.OfType<DataGridView>().Single();
             Assert.Equal(new[] { "Ann", "Joe" }, grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells[0].Value));
+
+            // A selection's pages go before its new one: here both pages whose text holds "Sel".
+            add.Invoke(taber, new object[] { new Name("Sel2"), table });
+            add.Invoke(taber, new object[] { new Name("Sel"), new DataTable("Empty") });
+            Assert.Empty(taber.Value.TabPages);
             host.Close();
+        }
+
+        [Fact]
+        public void Pull_reads_the_path_from_the_root_each_time()
+        {
+            var root = new TreeNode { Tag = new Name("root") };
+            var leaf = root.Nodes.Add("leaf");
+            leaf.Tag = new Name("leaf");
+            var pull = new _Pull(leaf);
+            Assert.Equal(new[] { "root", "leaf" }, pull.Instances.Select(name => name.String));
+            Assert.Equal(new[] { "root", "leaf" }, pull.Instances.Select(name => name.String));
         }
 
         [Fact]

@@ -36,9 +36,9 @@ namespace Galnoria.Skin
 		protected new void Add( Item item )
 		{
 			base.Add( item );
-			// The old ContextMenu shows MenuItems, so each part is copied in by its text; "-" is a
-			// separator there.
-			Value.MenuItems.Add( item.Value.Text );
+			// The old ContextMenu shows MenuItems, so each part is copied in by its text and whether
+			// it is enabled; "-" is a separator there.
+			Value.MenuItems.Add( item.Value.Text ).Enabled = item.Value.Enabled;
 		}
 	}
 }

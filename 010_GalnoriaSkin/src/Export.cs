@@ -8,6 +8,6 @@ namespace Galnoria.Skin
 	/// </summary>
 	public class Export : Item
 	{
-		public Export( string target, bool activated ) : base( target ) {}
+		public Export( string target, bool activated ) : base( target ) { First.Enabled = activated; }
 	}
 }

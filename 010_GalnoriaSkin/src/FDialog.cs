@@ -48,10 +48,11 @@ namespace Galnoria.Skin
 
 		public _Stream Execute()
 		{
-			var result = MessageBox.Show( "Le Fichier :\r\n" + (string) this.Name + " a été créé sur le disque.\r\nVoulez-vous l'ouvrir ?", (string) this.Name, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk );
+			var result = MessageBox.Show( "Le Fichier :\r\n" + (string) this.Name + "\r\nVoulez-vous l'ouvrir ?", (string) this.Name, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk );
 
-			// Returns null when the dialog is cancelled or closed without OK.
-			if( Be_Ok ) return Stream; else return null;
+			// Only Yes shows the dialog. Returns null on No or Cancel, or when the dialog is
+			// cancelled or closed without OK.
+			if( result == DialogResult.Yes && Be_Ok ) return Stream; else return null;
 		}
 
 	}

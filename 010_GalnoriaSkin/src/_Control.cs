@@ -221,7 +221,7 @@ namespace Galnoria.Skin
 		/// </summary>
 		protected void Remove( Name name )
 		{
-			foreach( Control d in Collection )
+			foreach( Control d in new System.Collections.ArrayList( Collection ) )
 				if( d.Text.Contains( name.ToString() ) ) Collection.Remove( d );
 		}
 		

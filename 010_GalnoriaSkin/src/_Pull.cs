@@ -19,11 +19,12 @@ namespace Galnoria.Skin
 
 			// Level is 0 at a root, so Level + 1 nodes are read. Inserting at 0 puts the root
 			// first: a node at level 2 yields root, parent, node.
-			for( int nr = Value.Level + 1; nr > 0; nr-- )
+			var at = Value;
+			for( int nr = at.Level + 1; nr > 0; nr-- )
 			{
-				node.Insert( 0, (IName) Value.Tag );
+				node.Insert( 0, (IName) at.Tag );
 
-				this.Set( Value.Parent );
+				at = at.Parent;
 			}
 
 			return node;
