@@ -69,7 +69,9 @@ namespace Galnoria.Tests
 
             var name = (Galnoria.Gedcom.Name)john.Name;
             Assert.Equal(new[] { "John", "Paul", "Smith" }, new[] { name.First_Name, name.Middle_Name, name.Last_Name });
-            Assert.Equal(new[] { "Johnny", "Dr", "Smith" }, new[] { name.Nick_Name.String, name.Suffix_Name.String, ((Galnoria.Gedcom.Name)mary.Name).Married_Name.String });
+            Assert.Equal(new[] { "Johnny", "Smith" }, new[] { name.Nick_Name.String, ((Galnoria.Gedcom.Name)mary.Name).Married_Name.String });
+            var suffixed = (Person2)new Persons(new GedcomImport(Write("0 @I1@ INDI\n1 NAME John /Smith/\n2 NPFX Dr\n2 NSFX Jr\n0 TRLR\n"))).Single();
+            Assert.Equal("Jr", ((Galnoria.Gedcom.Name)suffixed.Name).Suffix_Name.String);
             Assert.Equal("Smith", john.Last_Name);
             Assert.True(john.Be_Male && !john.Be_Female && mary.Be_Female);
             Assert.Equal(new DateTime(1950, 3, 12), john.Birth.Date.Value);
@@ -145,6 +147,9 @@ namespace Galnoria.Tests
             Assert.False((bool)pierre.Be_Alive(new Date("1 JAN 2000")));
             Assert.True((bool)pierre.Be_Alive(new Date("1 JAN 1950")));
             Assert.False((bool)paul.Be_Alive(new Date("1 JAN 1970")));
+            Assert.True((bool)louis.Be_Alive(new Date("1 JAN 2000")));
+            var families = new Families(Family_File()).Cast<Galnoria.Being.Family>();
+            Assert.Equal(new[] { "Pierre", "Jeanne", "Louis", "Sophie", "Louis", "Julie", "Claire" }, Names(families.Parents()));
             Assert.Equal(70, pierre.Age(new Date("1 JAN 2010")).Value);
             Assert.Equal(new DateTime(1948, 1, 1), louis.Relative_Age.Birth.Value);
             Assert.Equal(new DateTime(1990, 8, 15), pierre.Relative_Age.Death.Value);
@@ -196,6 +201,7 @@ namespace Galnoria.Tests
 
             var man = new Man(new Galnoria.Name("Adam", "Adams"), new Date("1 JAN 1899"));
             Assert.Equal("Adam Adams", (string)man.Name);
+            Assert.Equal("Adams", man.Last_Name);
             Assert.True(man.Be_Male);
             Assert.Equal(51, man.Age(new Date("1 JAN 1950")).Value);
             Assert.True(new Woman(new Galnoria.Name("Ada"), new Date("1901")).Be_Female);

@@ -55,7 +55,7 @@ namespace Galnoria.Gedcom
         {
             get
             {
-                return new Suffix(Element.Local("NPFX"));
+                return new Suffix(Element.Local("NSFX"));
             }
         }
 

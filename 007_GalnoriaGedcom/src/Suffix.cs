@@ -4,9 +4,9 @@ using XAlias = System.Xml.Serialization.XmlRootAttribute;
 namespace Galnoria.Gedcom
 {
     /// <summary>
-    /// Level-2 name part under NAME, with tag NPFX.
+    /// Level-2 name part under NAME, with tag NSFX.
     /// </summary>
-    [XAlias("NPFX"), XLevel(2)]
+    [XAlias("NSFX"), XLevel(2)]
     public class Suffix : Name
     {
         public Suffix(_Element node) : base(node)

@@ -253,9 +253,10 @@ namespace Galnoria.Being
 		public IEnumerable<Person> Sisters { get { return Siblings.Women(); } }
 
 		/// <summary>
-		/// The surname follows the father's line, so it needs a Father to be set.
+		/// The surname follows the father's line; without a father, it is the surname of the
+		/// person's own NAME line (none for a name of one word).
 		/// </summary>
-		public virtual String Last_Name { get { return Father.Last_Name; } }
+		public virtual String Last_Name { get { return Father?.Last_Name ?? new Gedcom.Name(Element.Elements("NAME").FirstOrDefault() ?? new _Element("NAME")).Last_Name; } }
 
 		/// <summary>
 		/// The families the person was related to, kept as its parts.
@@ -489,10 +490,10 @@ namespace Galnoria.Being
 	public static partial class Static
 	{
 		/// <summary>
-		/// Both parents of every family are flattened into one sequence.
+		/// Both parents of every family are flattened into one sequence; a missing parent is left out.
 		/// </summary>
 		public static IEnumerable<Person> Parents(this IEnumerable<Family> families)
-		{ return families.SelectMany(fam => fam.Parents.Instances).Cast<Person>(); }
+		{ return families.SelectMany(fam => fam.Parents.Couple.Instances).Where(parent => parent != null).Cast<Person>(); }
 
 		public static IEnumerable<Parents> Parents(this IEnumerable<Person> persons)
 		{ return persons.Select(person => person.Parents); }
