@@ -104,6 +104,8 @@ namespace Galnoria.Tests
             Assert.Equal("Paris", second.Parents.Divorce.Instances.Single().String);
             Assert.Equal(new[] { "Paul" }, Names(second.Children));
             Assert.False((bool)families["F3"].Parents.Have_Divorce);
+            Assert.False(families["F3"].Partners.First().Have_Divorce);
+            Assert.True((bool)second.Parents.Have(second.Wife));
             Assert.Same(second.Husband, families["F3"].Husband);
 
             var louis = Person(new Persons(file), "P3");

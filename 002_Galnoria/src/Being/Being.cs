@@ -409,7 +409,7 @@ namespace Galnoria.Being
 		/// </summary>
 		public override bool Be(IConcept target) { return Couple.Instances.Contains(target as Person); }
 
-		public Boolean Have(Person target) { return Contains(target); }
+		public Boolean Have(Person target) { return Couple.Instances.Contains(target); }
 
 		/// <summary>
 		/// Matching is father to father and mother to mother, so the same two people stored in
@@ -583,7 +583,7 @@ namespace Galnoria.Being
 
 		public bool Have_Marriage { get { return false; } }
 
-		public bool Have_Divorce { get { return Marriage.Be_Ended; } }
+		public bool Have_Divorce { get { return Have_Marriage && Marriage.Be_Ended; } }
 
 		public Marriage Marriage { get { return null; } }
 
