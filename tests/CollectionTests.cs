@@ -40,6 +40,36 @@ namespace Galnoria.Tests
             protected override IEnumerable<Gadget> Sources => new[] { new Gadget("drawn") };
         }
 
+        public class Pet : Gadget
+        {
+            public Gadget Owner { get; set; }
+            public Pet(string name, Gadget owner) : base(name) { Owner = owner; }
+        }
+
+        public class Pets : Object.Objects<Pet>
+        {
+            public Pets(params Pet[] pets) : base(pets) { }
+            public IEnumerable<Pet> Of(Gadget owner) => Where(owner, "Owner");
+        }
+
+        public class Core_Pets : Core.Objects<Pet>
+        {
+            public Core_Pets(params Pet[] pets) : base(pets) { }
+            public IEnumerable<Pet> Of(Gadget owner) => Where(owner, "Owner");
+        }
+
+        public class Bag : Object.Multiple<Gadget, List<Gadget>, Gadget>
+        {
+            public List<Gadget> List = new List<Gadget>();
+            protected override List<Gadget> Collection => List;
+        }
+
+        public class Eldest : Object._Father<Gadget>
+        {
+            public Eldest(Gadget father) : base(father) { }
+            public override IEnumerable<Gadget> Instances => new[] { new Gadget("eldest") };
+        }
+
         public class Record
         {
             [Tag(2, 5)] public string Code { get; set; }
@@ -74,6 +104,7 @@ namespace Galnoria.Tests
             Assert.Equal("b", drawer.Current.ToString());
             drawer.Pick(new Gadget("a"));
             Assert.Equal("a", drawer.Current.ToString());
+            Assert.Equal("b", drawer.Instance(new Name("b")).ToString());
 
             Assert.Equal(new[] { "Circle", "Square" }, new Core._Sons<Shape>().Instances.Select(son => son.GetType().Name));
             Assert.Equal(new[] { "Circle", "Square" }, new Object.Deriveds<Shape>(null).Instances.Select(son => son.GetType().Name));
@@ -81,8 +112,11 @@ namespace Galnoria.Tests
             Gadget father = new Gadget("father"), mother = new Gadget("mother");
             Assert.Same(mother, new Core.Couple<Gadget>(father, mother).Other(father));
             Assert.Same(father, new Object.Couple<Gadget>(father, mother).Other(mother));
+            Assert.Null(new Core.Couple<Gadget, Gadget, Gadget>(second: mother).Other(mother));
+            Assert.Null(((Object.ICouple<Gadget>)new Object.Couple<Gadget, Gadget, Gadget>(second: mother)).Other(mother));
             var family = new Object._Family<Gadget>(father, new[] { new Gadget("son") });
             Assert.Equal("father son", family.Father + " " + family.First_Born);
+            Assert.Equal("eldest", new Eldest(father).First_Born.ToString());
             Assert.Equal(new[] { "drawn" }, Texts(new Sourced(new Gadget("node")).Instances));
 
             string path = System.IO.Path.GetTempFileName();
@@ -123,8 +157,9 @@ namespace Galnoria.Tests
             var twin = new Object.Random(3);
             var draws = System.Linq.Enumerable.Range(0, 200).Select(i => core.Integer).Concat(System.Linq.Enumerable.Range(0, 200).Select(i => twin.Integer)).Distinct().OrderBy(i => i);
             Assert.Equal(new[] { 0, 1, 2 }, draws);
-            var bounded = new Core.Random(2, 5);
-            Assert.All(System.Linq.Enumerable.Range(0, 50).Select(i => bounded.Float), f => Assert.InRange(f, 2f, 5f));
+            Core.Random bounded = new Core.Random(2, 5);
+            Object.Random bounded_twin = new Object.Random(2, 5);
+            Assert.All(System.Linq.Enumerable.Range(0, 50).SelectMany(i => new[] { bounded.Float, bounded_twin.Float }), f => Assert.InRange(f, 2f, 5f));
             Assert.Contains(new Object.Systems<Name>(new[] { new Name("a"), new Name("b") }).Random.ToString(), new[] { "a", "b" });
         }
 
@@ -192,6 +227,33 @@ namespace Galnoria.Tests
             Assert.Equal("b", twin.Current.ToString());
             Assert.True(twin.Be_Present(twin.Instances.First()));
             Assert.False(twin.Be_Present(new Gadget("a")));
+
+            var bag = new Bag();
+            Assert.False(bag.Be_Selected);
+            bag.List.Add(new Gadget("a"));
+            Assert.True(bag.Be_Selected);
+        }
+
+        [Fact]
+        public void Collections_find_their_entities_by_the_value_of_a_property()
+        {
+            Gadget ann = new Gadget("ann"), bob = new Gadget("bob");
+            Pet rex = new Pet("rex", ann), tom = new Pet("tom", bob), kit = new Pet("kit", ann);
+            Assert.Equal(new[] { "rex", "kit" }, Texts(new Pets(rex, tom, kit).Of(ann)));
+            Assert.Equal(new[] { "tom" }, Texts(new Core_Pets(rex, tom, kit).Of(bob)));
+        }
+
+        [Fact]
+        public void Builders_put_their_name_once_before_what_is_added()
+        {
+            var builder = new Core.Builder(new Name("note"));
+            builder.Add("a", false);
+            builder.Add("b", true);
+            Assert.Equal("notea\rb", builder.Value.ToString());
+            var twin = new Object.Builder(new Name("note"));
+            twin.Add("a", true);
+            twin.Add("b", false);
+            Assert.Equal("note\rab", twin.Value.ToString());
         }
     }
 }

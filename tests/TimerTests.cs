@@ -50,6 +50,18 @@ namespace Galnoria.Tests
         }
 
         [Fact]
+        public void Timers_measure_their_whole_period_from_when_they_are_made()
+        {
+            Assert.Equal(new[] { 1250, 1250 }, new[] { new Core.MilliSeconds(TimeSpan.FromSeconds(1.25)).Value, new Object.MilliSeconds(TimeSpan.FromSeconds(1.25)).Value });
+            Assert.True(new Core.Ellapse(TimeSpan.FromSeconds(5)).Be_UpToDate && new Object.Ellapse(TimeSpan.FromSeconds(5)).Be_UpToDate);
+            Assert.True(new Core.Ellapse(false).Be_UpToDate && new Object.Ellapse(false).Be_UpToDate);
+            Core.Timer timer = new Core.Timer();
+            Object.Timer twin = new Object.Timer();
+            System.Threading.Thread.Sleep(20);
+            Assert.False(timer.Be_UpToDate || twin.Be_UpToDate);
+        }
+
+        [Fact]
         public void Hearts_beat_their_targets_and_dispatchers_tick_at_their_intervals()
         {
             var heart = new Core.Heart<Beat>();

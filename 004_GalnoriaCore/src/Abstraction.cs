@@ -19,8 +19,8 @@ namespace Galnoria.Core
     using Galnoria;
 
     /// <summary>
-    /// A StringBuilder that is rebuilt after each append, with the first name put in front of the
-    /// current text.
+    /// A StringBuilder that is rebuilt after each append; one made from a name begins with that
+    /// name.
     /// </summary>
     public class Builder : Concept<StringBuilder, IName>
     {
@@ -48,7 +48,7 @@ namespace Galnoria.Core
             Save();
         }
 
-        void Save() => Set(new StringBuilder(Name.First + Value.ToString()));
+        void Save() => Set(new StringBuilder(Value.ToString()));
     }
 
 }

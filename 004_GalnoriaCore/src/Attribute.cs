@@ -105,7 +105,7 @@ namespace Galnoria.Core
         /// If target is not the first member, the first member is returned, so a target that
         /// belongs to neither side yields First.
         /// </summary>
-        public entity Other(entity target) => Father.Be(target) ? Mother : Father;
+        public entity Other(entity target) => Father != null && Father.Be(target) ? Mother : Father;
 
         public Couple(entity first, entity second) : base(first, second)
         {
@@ -130,7 +130,7 @@ namespace Galnoria.Core
         /// <summary>
         /// Same rule as the base: a person matching neither side gets First back.
         /// </summary>
-        public root Other(root person) => First.Be(person) ? (root)Second : (root)First;
+        public root Other(root person) => First != null && First.Be(person) ? (root)Second : (root)First;
 
         /// <summary>
         /// The missing side is left as its default value, which is null for reference types.

@@ -20,10 +20,10 @@ namespace Galnoria.Core
         public virtual void Begin() => Doing.Begin();
         public virtual void Stop() => Doing.Stop();
         /// <summary>
-        /// Pause and Resume act on the Done story, not on Doing.
+        /// Pause and Resume act on the running Doing story.
         /// </summary>
-        public void Pause() => Done.Pause();
-        public void Resume() => Done.Resume();
+        public void Pause() => Doing.Pause();
+        public void Resume() => Doing.Resume();
         /// <summary>
         /// Complete starts the Done story.
         /// </summary>

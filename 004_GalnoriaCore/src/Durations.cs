@@ -11,9 +11,9 @@ namespace Galnoria.Core
         /// </summary>
         public MilliSeconds(int refresh) : base(0, refresh, 999) { }
         /// <summary>
-        /// Only the millisecond component is kept: a span of 1.25 seconds gives 250.
+        /// The whole span is kept: a span of 1.25 seconds gives 1250.
         /// </summary>
-        public MilliSeconds(TimeSpan span) : base(span.Milliseconds) { }
+        public MilliSeconds(TimeSpan span) : base((int)span.TotalMilliseconds) { }
     }
     public class Ellapse : Concept<DateTime, MilliSeconds>
     {
@@ -33,12 +33,12 @@ namespace Galnoria.Core
             }
         }
         public Ellapse() { }
-        public Ellapse(int refresh) : base(new MilliSeconds(refresh)) { }
+        public Ellapse(int refresh) : base(DateTime.Now, new MilliSeconds(refresh)) { }
         /// <summary>
         /// True starts at DateTime.MinValue, false at the present moment.
         /// </summary>
-        public Ellapse(bool min) : base(min ? DateTime.MinValue : DateTime.Now) { }
-        public Ellapse(TimeSpan span) : base(new MilliSeconds(span)) { }
+        public Ellapse(bool min) : base(min ? DateTime.MinValue : DateTime.Now, new MilliSeconds()) { }
+        public Ellapse(TimeSpan span) : base(DateTime.Now, new MilliSeconds(span)) { }
         /// <summary>
         /// With no refresh period the check always reports up to date.
         /// </summary>

@@ -11,7 +11,7 @@ namespace Galnoria.Core
     protected IEnumerable<Many> Sons => this.Instances;
 
 
-    public Many Instance(Name name) => Instance((Name)name.ToString());
+    public Many Instance(Name name) => base.Instance(name.ToString());
 
     protected Many First_Instance => this.Instances.Ruben();    
     protected Many Second_Instance => this.Instances.Simon();    

@@ -25,7 +25,7 @@ namespace Galnoria.Core
         protected IEnumerable<entity> Where(IConcept target, String prop)
         {
             // The match is by the named property's value being target, not by the entity itself.
-            return from ent in Instances where ((IConcept)ent.Property(prop)).Be(target) select ent;
+            return from ent in Instances where ((IConcept)ent.Property(prop).Get(ent)).Be(target) select ent;
         }
         public IEnumerable<entity> Instance(entity target)
         {

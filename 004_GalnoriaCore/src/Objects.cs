@@ -13,8 +13,8 @@ namespace Galnoria.Core
     public IEnumerable<Many> Nexts(IEnumerable<IConcept> firsts) => firsts.Select(obj => Activate.Activator<Many>(obj.ToString()));
 
     /// <summary>
-    /// Every read builds a new Objects&lt;Many&gt; over Instances, so Count, Current and Instance
-    /// each go through a fresh one.
+    /// Every read builds a new Objects&lt;Many&gt; over Instances, so Count and Instance each go
+    /// through a fresh one.
     /// </summary>
     public Objects<Many> _Objects => new Objects<Many>(this.Instances);
 

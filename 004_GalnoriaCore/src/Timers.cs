@@ -39,9 +39,9 @@ namespace Galnoria.Core
     {
         public bool Be_UpToDate { get { return Time.Be_UpToDate; } }
         /// <summary>
-        /// A fresh Ellapse is made on every read, so its start time is never kept between calls.
+        /// One Ellapse, started when the timer is made, is kept between calls.
         /// </summary>
-        Ellapse Time { get { return new Ellapse(new TimeSpan(0, 0, 0, 0, 1)); } }
+        Ellapse Time { get; } = new Ellapse(new TimeSpan(0, 0, 0, 0, 1));
         public Timer() { }
         public Timer(EventHandler handler) : base(handler) { }
         protected override void Prepare()

@@ -26,8 +26,8 @@ namespace Galnoria.Object
 		}
 
 		/// <summary>
-		/// Replaces the buffer with the name's first part prepended to the current text.
+		/// Replaces the buffer with a copy of the current text.
 		/// </summary>
-		private void Save() { Set(new StringBuilder(Name.First + Value.ToString())); }
+		private void Save() { Set(new StringBuilder(Value.ToString())); }
 	}
 }

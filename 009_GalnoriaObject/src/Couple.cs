@@ -14,7 +14,7 @@ namespace Galnoria.Object
 		/// <summary>
 		/// Anything that is not the first member yields the first member.
 		/// </summary>
-		public entity Other(entity target) { return Father.Be(target) ? Mother : Father; }
+		public entity Other(entity target) { return Father != null && Father.Be(target) ? Mother : Father; }
 
 		public Couple(entity first, entity second) : base(first, second) { }
 		public Couple(IEnumerable<entity> roots) : base(roots) { }
@@ -30,7 +30,7 @@ namespace Galnoria.Object
 		public entity1 First { get { return (entity1)base.First; } }
 		public entity2 Second { get { return (entity2)base.Second; } }
 
-		public root Other(root person) { return First.Be(person) ? (root)Second : (root)First; }
+		public root Other(root person) { return First != null && First.Be(person) ? (root)Second : (root)First; }
 
 		/// <summary>
 		/// The missing member is left as its default value.

@@ -17,12 +17,12 @@ namespace Galnoria.Object
 		public System.TimeSpan Interval{ get {
 			return  new System.TimeSpan( 0, 0, 0, 0, Refresh.Value ); } }
 		public Ellapse() { }
-		public Ellapse( int refresh ) : base( new MilliSeconds( refresh ) ) { }
+		public Ellapse( int refresh ) : base( System.DateTime.Now, new MilliSeconds( refresh ) ) { }
 		/// <summary>
 		/// MinValue puts the start at the earliest possible time; otherwise it starts now.
 		/// </summary>
-		public Ellapse( bool min ) : base( min ? System.DateTime.MinValue : System.DateTime.Now ) { }
-		public Ellapse( TimeSpan span ) : base( new MilliSeconds( span ) ) { }
+		public Ellapse( bool min ) : base( min ? System.DateTime.MinValue : System.DateTime.Now, new MilliSeconds() ) { }
+		public Ellapse( TimeSpan span ) : base( System.DateTime.Now, new MilliSeconds( span ) ) { }
 		/// <summary>
 		/// With no refresh period set, it always counts as up to date.
 		/// </summary>

@@ -11,8 +11,8 @@ namespace Galnoria.Object
 		public MilliSeconds() : base( 0, 0, 0 ) { }
 		public MilliSeconds( int refresh ) : base( 0, refresh, 999 ) { }
 		/// <summary>
-		/// Uses only the milliseconds component: a span of 1.25 seconds gives 250, not 1250.
+		/// Uses the whole span: a span of 1.25 seconds gives 1250.
 		/// </summary>
-		public MilliSeconds( TimeSpan span ) : base( span.Milliseconds ) { }
+		public MilliSeconds( TimeSpan span ) : base( (int)span.TotalMilliseconds ) { }
 	}
 }

@@ -19,7 +19,7 @@ namespace Galnoria.Object
 		/// Empty or missing instances count as an error.
 		/// </summary>
 		public override bool Be_Error { get { return !_Exist.Exist(this, Instances) || Count == 0; } }
-		public bool Be_Selected { get { return _Exist.Exist(this, Current); } }
+		public bool Be_Selected { get { return _Exist.Exist(this, Manys.ElementAtOrDefault(position)); } }
 		public bool Be_Unique { get { return Count == 1; } }
 		/// <summary>
 		/// True when i differs from the current position.

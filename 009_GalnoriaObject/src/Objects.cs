@@ -41,7 +41,7 @@ namespace Galnoria.Object
         /// </summary>
         protected IEnumerable<type> Enumeration<type>() { return Instances.Select(instance => (type)(object)instance); }
         
-        protected IEnumerable<entity> Where(IConcept target, string prop) { return Instances.Where(ent => Enumeration<IConcept>().Contains(target)); }
+        protected IEnumerable<entity> Where(IConcept target, string prop) { return Instances.Where(ent => ((IConcept)ent.Property(prop).Get(ent)).Be(target)); }
 
         /// <summary>
         /// Matches every element that contains target, so the result may hold zero, one or many.

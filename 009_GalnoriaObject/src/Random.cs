@@ -18,10 +18,10 @@ namespace Galnoria.Object
 		/// </summary>
 		public int Integer { get { return Value.Next(Min.Value, Max.Value); } }
 		/// <summary>
-		/// The random fraction is scaled by Max and then Min is subtracted, e.g. 0.5 with bounds 2
-		/// and 10 gives 3.
+		/// The random fraction is scaled to the span from Min to Max, e.g. 0.5 with bounds 2 and 10
+		/// gives 6.
 		/// </summary>
-		public float Float { get { return (float)Value.NextDouble() * Max.Value - Min.Value; } }
+		public float Float { get { return (float)Value.NextDouble() * (Max.Value - Min.Value) + Min.Value; } }
 
 		public Random() : base(new System.Random(), 0, 1) { }
 		public Random(int max) : base(new System.Random(), 0, max) { }

@@ -102,10 +102,10 @@ namespace Galnoria.Object
 		public virtual void Begin() { Doing.Begin(); }
 		public virtual void Stop() { Doing.Stop(); }
 		/// <summary>
-		/// Pause, resume and complete act on the completion story, not the running one.
+		/// Pause and resume act on the running story; complete starts the completion story.
 		/// </summary>
-		public void Pause() { Done.Pause(); }
-		public void Resume() { Done.Resume(); }
+		public void Pause() { Doing.Pause(); }
+		public void Resume() { Doing.Resume(); }
 		public void Complete() { Done.Begin(); }
 
 		public virtual void Completed() { Doing.Completed(); }

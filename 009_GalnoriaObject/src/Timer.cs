@@ -8,13 +8,13 @@ namespace Galnoria.Object
 	public class Timer : Dispatcher
 	{ // Determine whether the cycle length has been exceeded.
 		/// <summary>
-		/// Checked on a new Ellapse each read, so no state carries over between checks.
+		/// Checked on one Ellapse, started when the timer is made and kept between checks.
 		/// </summary>
 		public bool Be_UpToDate{ get { return Time.Be_UpToDate; } }
 		/// <summary>
 		/// Period of 1 ms.
 		/// </summary>
-		private Ellapse Time { get { return new Ellapse( new TimeSpan( 0, 0, 0, 0, 1 ) ); } }
+		private Ellapse Time { get; } = new Ellapse( new TimeSpan( 0, 0, 0, 0, 1 ) );
 
 		public Timer() : base() { }
 		public Timer(EventHandler handler) : base(handler) { }

@@ -16,8 +16,8 @@ namespace Galnoria.Object {
 	public abstract class _Father<entity> : _Family<entity> where entity : IConcept {
 		public _Father(entity source) : base(source) {}
 		/// <summary>
-		/// Subclasses must supply the instances, which hides the base member.
+		/// Subclasses must supply the instances, which the base members then read.
 		/// </summary>
-		public abstract IEnumerable<entity> Instances {get;}
+		public abstract override IEnumerable<entity> Instances {get;}
 	}
 }
