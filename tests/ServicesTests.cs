@@ -14,10 +14,20 @@ namespace Galnoria.Tests
     {
         public Crate(System.Text.StringBuilder value, Part first, Part second) : base(value, first, second) { }
         public Crate(Name name, Directory dir) : base(name, dir) { }
-        public int Updates;
+        public int Updates, Cleans;
         public string Label { get; set; }
         public bool Big { get { return true; } }
         public void Update() { Updates++; }
+        public override void Clean() { base.Clean(); Cleans++; }
+    }
+
+    public class Tie : Relation<Crate>
+    {
+        public Tie(string name) : base(name) { }
+        public override Boolean Be_Opposable => new Boolean();
+        public override Trilean Be_Reflexive => null;
+        public override Trilean Be_Symetric => null;
+        public override Trilean Be_Transitive => null;
     }
 
     public sealed class Preferences : System.Configuration.ApplicationSettingsBase
@@ -164,6 +174,71 @@ namespace Galnoria.Tests
             Assert.Equal(new byte[] { 9, 8 }, reader.Bytes(2));
             Assert.Equal(new[] { new byte[] { 7, 6 }, new byte[] { 5, 4 } }, reader.Segment(2, 2).ToArray());
             Assert.Equal(1024, reader.Size);
+        }
+
+        [Fact]
+        public void Concepts_are_cleaned_replaced_and_executed_as_asked()
+        {
+            var crate = new Crate(new System.Text.StringBuilder("Box"), new Part("a"), new Part("b"));
+            int cleans = crate.Cleans;
+            new Cleaner(false, crate);
+            Assert.Equal(cleans, crate.Cleans);
+            new Cleaner(true, crate);
+            Assert.Equal(cleans + 1, crate.Cleans);
+
+            var second = new Tie("owner");
+            crate.Replace(new Tie("owner"));
+            crate.Replace(second);
+            Assert.Same(second, crate.Relations().Single());
+
+            var output = new StringWriter();
+            var console = System.Console.Out;
+            System.Console.SetOut(output);
+            try { crate.Execute("Missing"); }
+            finally { System.Console.SetOut(console); }
+            Assert.NotEqual(string.Empty, output.ToString());
+        }
+
+        [Fact]
+        public void Files_save_under_a_new_name_and_folders_extend_names()
+        {
+            Directory folder = Folder();
+            System.IO.File.WriteAllText(folder.Concat("a.xml"), "<root><Item/><Item/></root>");
+            folder.File("a.xml").Save(folder.Concat("b.xml"));
+            Assert.Equal(2, new File(folder.Concat("b.xml")).Instances.Count());
+            Assert.EndsWith(Path.Combine(folder.String, "b.xml"), folder.Extend("b", extension.xml));
+        }
+
+        [Fact]
+        public void Words_are_pluralised_and_matches_removed()
+        {
+            Assert.Equal("yearlies", (string)new Name("yearly").Plural);
+            Assert.Equal("Class", (string)new Name("Class").Plural.Singular);
+            Assert.Equal("ab", new RegEx("[^a-z]").Execute("a-b"));
+        }
+
+        [Fact]
+        public void File_dialog_is_not_shown_when_its_question_is_answered_No()
+        {
+            var form = new System.Windows.Forms.Form();
+            form.Show();
+            bool shown = false;
+            System.Func<System.Windows.Forms.Form, string, System.Windows.Forms.Button> button = (open, text) =>
+                open.Controls.OfType<System.Windows.Forms.Button>().First(each => each.Text == text);
+            var timer = new System.Threading.Timer(state => form.BeginInvoke((System.Action)(() =>
+            {
+                foreach (var open in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(each => each.Visible && each.Modal).ToList())
+                    if (open.Text == "Open") { shown = true; open.Close(); } else button(open, "No").PerformClick();
+            })), null, 200, 200);
+            _Stream stream;
+            try { stream = new FDialog<System.Windows.Forms.OpenFileDialog>(new Name("a.xml")).Execute(); }
+            finally
+            {
+                using (var stopped = new System.Threading.ManualResetEvent(false)) { timer.Dispose(stopped); stopped.WaitOne(); }
+                form.Close();
+            }
+            Assert.Null(stream);
+            Assert.False(shown);
         }
     }
 }

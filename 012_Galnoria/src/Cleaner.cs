@@ -5,7 +5,7 @@ namespace Galnoria
    public class Cleaner:Skill<object,IConcept>
    {
       public Cleaner(bool clean,IConcept target)
-         :base(target)
+         :base(clean,target)
       {
 
       }
@@ -13,8 +13,9 @@ namespace Galnoria
       protected override void Prepare()
       {
          base.Prepare();
-         // After base preparation, runs method.Clean on First_Part.
-         First_Part.Execute(method.Clean);
+         // After base preparation, runs method.Clean on First_Part when the clean flag, kept as
+         // the value, is set.
+         if((bool)Target) First_Part.Execute(method.Clean);
       }
    }
 }

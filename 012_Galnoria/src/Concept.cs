@@ -943,7 +943,7 @@ namespace Galnoria
             
                 if (((IConcept)a).Be((IConcept)relation))
                 {
-                    this.Remove(relation);
+                    this.Remove(a);
 
                     break;
                 }

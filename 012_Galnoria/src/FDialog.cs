@@ -27,10 +27,10 @@ namespace Galnoria
         #region Constructor
         
         /// <summary>
-        /// The dialog is created by Activator from the dialog type and the name string.
+        /// The dialog is created by Activator from the dialog type, and the concept takes the name.
         /// </summary>
         public FDialog(Name name)
-            : base(Activate.Activator(typeof(dialog), name.String))
+            : base(name, (dialog)Activate.Activator(typeof(dialog)))
         { }
 
         public FDialog(Name name, Enumeration<Filter> filters)
@@ -64,8 +64,9 @@ namespace Galnoria
         public _Stream Execute()
         {
             DialogResult result = MessageBox.Show("Le Fichier :\r\n" + (string)Name + " a été créé sur le disque.\r\nVoulez-vous l'ouvrir ?", (string)Name, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-            // Returns null when the file dialog does not end with OK.
-            if (Be_Ok) return Stream;
+            // Returns null when the question is not answered Yes or the file dialog does not end
+            // with OK.
+            if (result == DialogResult.Yes && Be_Ok) return Stream;
             else return null;
         }
 

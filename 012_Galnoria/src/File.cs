@@ -175,7 +175,7 @@ namespace Galnoria
 
         public virtual void Save(string fullName)
         {
-            new File(fullName).Save(true);
+            new File(fullName).Save(Instances);
         }
 
         /// <summary>

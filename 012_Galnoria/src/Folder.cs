@@ -115,7 +115,7 @@ namespace Galnoria
 
         public string Extend(string name, extension ext)
         {
-            return Extend(Extend(name), new Extension(ext).String);
+            return Extend(name) + Statics.Dot + new Extension(ext).String;
         }
         public string Extend(string name, string ext)
         {
@@ -182,7 +182,6 @@ namespace Galnoria
         public Directory(Directory dir, bool to_create)
             : this(dir.Value)
         {
-            // Unlike the DirectoryInfo overloads, this one calls Create instead of Move_To.
             if (to_create) Create();
         }
         public Directory(Environment.SpecialFolder dir)

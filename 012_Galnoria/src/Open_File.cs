@@ -26,9 +26,9 @@ namespace Galnoria
         public override Type Type { get { return Element.Type; } }
 
         /// <summary>
-        /// The selection which is FILER FILE
+        /// The selection which is FILER FILE, without the null characters left in its buffer
         /// </summary>
-        public string Selection { get { return filer.file; } }
+        public string Selection { get { return filer.file.TrimEnd('\0'); } }
 		
 		public Open_File(_Element element) : base(element) { }
 

@@ -51,16 +51,16 @@ namespace Galnoria
         private string Regular_Plural => string.Format(Statics.Plural, Value);
 
         /// <summary>
-        /// Replace changes every "y", not only the last, so "yearly" becomes "iesearlies".
+        /// Only the final "y" changes, so "yearly" becomes "yearlies".
         /// </summary>
         private string Irregular_Plural => Value.ToString()
-            .Replace("y", irregular_Plural);
+            .Remove(Value.ToString().Length - irregular_Singular.Length) + irregular_Plural;
 
         /// <summary>
-        /// TrimEnd strips all trailing "s" characters, so "class" becomes "cla".
+        /// Only one final "s" is stripped, so "classs" becomes "class".
         /// </summary>
-        private string Regular_Singular => Value.ToString()
-            .TrimEnd(Statics.Plural_Mark.ToCharArray());
+        private string Regular_Singular => Value.Ends_With(Statics.Plural_Mark) ? Value.ToString()
+            .Remove(Value.ToString().Length - Statics.Plural_Mark.Length) : Value.ToString();
 
         private string Irregular_Singular => Value.ToString()
             .Replace(irregular_Plural, "y");

@@ -31,9 +31,12 @@ namespace Galnoria
                 Add(Value.Matches(Name.String).Cast<Match>().Select(match => new _Match(match)));
         }
 
-        public void Execute(string name)
+        /// <summary>
+        /// Gives name with every match removed.
+        /// </summary>
+        public string Execute(string name)
         {
-            name = Value.Replace(name, string.Empty);
+            return Value.Replace(name, string.Empty);
         }
     }
 }
