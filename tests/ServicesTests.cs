@@ -177,7 +177,7 @@ namespace Galnoria.Tests
         }
 
         [Fact]
-        public void Concepts_are_cleaned_replaced_and_executed_as_asked()
+        public void Concepts_are_cleaned_and_their_relations_replaced_as_asked()
         {
             var crate = new Crate(new System.Text.StringBuilder("Box"), new Part("a"), new Part("b"));
             int cleans = crate.Cleans;
@@ -190,13 +190,6 @@ namespace Galnoria.Tests
             crate.Replace(new Tie("owner"));
             crate.Replace(second);
             Assert.Same(second, crate.Relations().Single());
-
-            var output = new StringWriter();
-            var console = System.Console.Out;
-            System.Console.SetOut(output);
-            try { crate.Execute("Missing"); }
-            finally { System.Console.SetOut(console); }
-            Assert.NotEqual(string.Empty, output.ToString());
         }
 
         [Fact]

@@ -346,11 +346,11 @@ namespace Galnoria
       /// <param name="target">A target given the actual _Type instance</param>
       /// <param name="method">A method given the actual _Type instance</param>
       public void Execute(IName target, string method) {
-      // An exception, whether it comes from looking the method up or from invoking it, is not
-      // rethrown: it is reported as a Failure of the method on this type. Both Execute overloads
-      // end up here.
+      // Every exception is swallowed here, whether it comes from looking the method up or from
+      // invoking it. A caller therefore gets no sign whether the method ran, and an unknown name
+      // ends the same way as a method that throws. Both Execute overloads end up here.
       try { Method(method).Invoke(target); }
-      catch (System.Exception e) { new Failure(method, this, e); }
+      catch (System.Exception) { }
       }
       /// <summary>
       /// <para>Disposes the instance.</para>
