@@ -211,7 +211,7 @@ namespace Galnoria.Tests
         }
 
         [Fact]
-        public void File_dialog_is_not_shown_when_its_question_is_answered_No()
+        public void File_dialog_takes_its_filters_and_is_not_shown_when_its_question_is_answered_No()
         {
             var form = new System.Windows.Forms.Form();
             form.Show();
@@ -232,6 +232,8 @@ namespace Galnoria.Tests
             }
             Assert.Null(stream);
             Assert.False(shown);
+            var filters = new Enumeration<Filter>(new[] { new Filter("XML", "*.xml"), new Filter("All", "*.*") });
+            Assert.Equal("XML|*.xml|All|*.*", new FDialog<System.Windows.Forms.OpenFileDialog>(new Name("a.xml"), filters).Value.Filter);
         }
     }
 }

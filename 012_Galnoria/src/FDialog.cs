@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Galnoria
@@ -46,9 +47,9 @@ namespace Galnoria
         private void Set(Enumeration<Filter> filters)
         {
             dialog dialog = Value;
-            // FileDialog.Filter expects "label|pattern" pairs, as in "Text|*.txt". A malformed
-            // string throws ArgumentException.
-            dialog.Filter = (string)filters.Full_Name;
+            // FileDialog.Filter expects "label|pattern" pairs, as in "Text|*.txt", so each filter's
+            // name and pattern are joined by '|'. A malformed string throws ArgumentException.
+            dialog.Filter = string.Join("|", filters.Select(filter => string.Join<string>("|", filter)));
         }
 
         /// <summary>
