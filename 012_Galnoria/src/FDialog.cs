@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Galnoria
@@ -27,10 +28,10 @@ namespace Galnoria
         #region Constructor
         
         /// <summary>
-        /// The dialog is created by Activator from the dialog type and the name string.
+        /// The dialog is created by Activator from the dialog type, and the concept takes the name.
         /// </summary>
         public FDialog(Name name)
-            : base(Activate.Activator(typeof(dialog), name.String))
+            : base(name, (dialog)Activate.Activator(typeof(dialog)))
         { }
 
         public FDialog(Name name, Enumeration<Filter> filters)
@@ -46,9 +47,9 @@ namespace Galnoria
         private void Set(Enumeration<Filter> filters)
         {
             dialog dialog = Value;
-            // FileDialog.Filter expects "label|pattern" pairs, as in "Text|*.txt". A malformed
-            // string throws ArgumentException.
-            dialog.Filter = (string)filters.Full_Name;
+            // FileDialog.Filter expects "label|pattern" pairs, as in "Text|*.txt", so each filter's
+            // name and pattern are joined by '|'. A malformed string throws ArgumentException.
+            dialog.Filter = string.Join("|", filters.Select(filter => string.Join<string>("|", filter)));
         }
 
         /// <summary>
@@ -64,8 +65,9 @@ namespace Galnoria
         public _Stream Execute()
         {
             DialogResult result = MessageBox.Show("Le Fichier :\r\n" + (string)Name + " a été créé sur le disque.\r\nVoulez-vous l'ouvrir ?", (string)Name, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-            // Returns null when the file dialog does not end with OK.
-            if (Be_Ok) return Stream;
+            // Returns null when the question is not answered Yes or the file dialog does not end
+            // with OK.
+            if (result == DialogResult.Yes && Be_Ok) return Stream;
             else return null;
         }
 
