@@ -55,6 +55,18 @@ namespace Galnoria.Tests
             Assert.Equal("a+b", (string)replaced);
             replaced.Clean("+");
             Assert.Equal("ab", (string)replaced);
+            replaced.Clean(new[] { 'a' });
+            Assert.Equal("b", (string)replaced);
+            Assert.Equal("Concept Be_Selected cafe", (string)new Name("Concept`2", "Be_Selected", "caf&eacute;"));
+
+            var trimmed = new Name("John Smith");
+            trimmed.Trim();
+            Assert.Equal("John", (string)trimmed);
+            var other = new Name("Ann");
+            trimmed.Swap(other);
+            Assert.Equal(new[] { "Ann", "John" }, new[] { (string)trimmed, (string)other });
+            Assert.Equal(new[] { 200, 50 }, new Name(new string('a', 250)).Chunks.Select(chunk => chunk.Length));
+            Assert.False(new Tag(2, 5).Be_Alias);
 
             words.Set((object)"Ann");
             Assert.Equal("Ann", (string)words);
@@ -118,6 +130,8 @@ namespace Galnoria.Tests
             Assert.Equal("b", many.Get("b"));
             Assert.Equal("c", many.Instance("c"));
             Assert.Equal(1, events);
+            many.Un_Select();
+            Assert.False(many.Be_Selected);
 
             var parts = new Enumeration<Name>(new Name("alpha"), new Name("beta"));
             Assert.True(parts.Have(new Name("alpha")));
@@ -163,6 +177,43 @@ namespace Galnoria.Tests
             Assert.Empty(element.Candidates<Name>());
             Assert.NotNull(element.Local("missing"));
             Assert.Equal("a_x002B_", ((System.Xml.Linq.XElement)new _Element((object)"a+")).Name.LocalName);
+
+            var bare = new _Element("z");
+            Assert.False(bare.Have_Name);
+            bare.Add(new Name("urn:z"));
+            bare.Add(new Name("other"));
+            Assert.Equal("urn:z", (string)bare.Name);
+            ((System.Xml.Linq.XElement)bare).Add(new System.Xml.Linq.XElement(System.Xml.Linq.XNamespace.Get("urn:z") + "kid"));
+            Assert.True(bare.Exist("kid"));
+            Assert.False(bare.Exist("none"));
+            bare.Set(new Many<string>(new[] { "a b" }));
+            Assert.Single(bare.Elements("a b"));
+        }
+
+        class Ending : _Stream
+        {
+            public Ending(System.IO.Stream stream) : base(stream) { }
+            public bool End => At_End;
+        }
+
+        [Fact]
+        public void Streams_read_again_copy_and_find_their_end()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "<a><b/><c/></a>");
+            var accesser = new Accesser(path);
+            Assert.Equal("a", accesser.XDocument.Root.Name.LocalName);
+            Assert.Equal(2, accesser.Elements().Count());
+            System.IO.File.Delete(path);
+
+            var target = new System.IO.MemoryStream();
+            new _Stream(new System.IO.MemoryStream(new byte[] { 1, 2, 3 })).Copy(new _Stream(target));
+            Assert.Equal(new byte[] { 1, 2, 3 }, target.ToArray());
+
+            var ending = new Ending(new System.IO.MemoryStream(new byte[] { 1 }));
+            Assert.False(ending.End);
+            ending.Move(1);
+            Assert.True(ending.End);
         }
     }
 }

@@ -269,7 +269,7 @@ namespace Galnoria
         /// <summary>
         /// Resets the position selector
         /// </summary>
-        public virtual void Un_Select() { Set(-1); }
+        public virtual void Un_Select() { Position = Statics.Not_Found; }
 
         /// <summary>
         /// Returns the index of Current, or Statics.Not_Found when Current is not in the list.

@@ -484,10 +484,9 @@ namespace Galnoria
 
         IEnumerable<string> Parse()
         {
-            // Only whole blocks of Limit characters are yielded, because the count is Length /
-            // Limit with integer division. A 450-character name gives two chunks: 0–199 and
-            // 200–399.
-            for (int i = 0; i < Length / Limit; i++)
+            // Blocks of Limit characters, the last one shorter. A 450-character name gives three
+            // chunks: 0–199, 200–399 and 400–449.
+            for (int i = 0; i < (Length + Limit - 1) / Limit; i++)
                 yield return Extract(i * Limit, Limit);
         }
 
@@ -595,20 +594,21 @@ namespace Galnoria
         public void Trim()
         {
             if (Have_Space)
-                Set(First_Name.Substring(0, Space));
+                Set((object)String.Substring(0, Space));
         }
 
         public override void Clean()
         {
             base.Clean();
 
-            foreach (string instance in Instances)
-                instance?
+            // This runs on every name as it is built, so underscores stay (they belong to the type,
+            // method and property names that reflection looks up) and so do the spaces around a
+            // part (a separator is a name of one space).
+            for (int i = 0; i < Count; i++)
+                this[i] = this[i]?
                     .Replace(Statics.cAccent, Statics.cE)
                     .Replace(Statics.c1, Statics.Empty)
-                    .Replace(Statics.c2, Statics.Empty)
-                    .Replace(Statics.Underscore, Statics.Space)
-                    .Trim();
+                    .Replace(Statics.c2, Statics.Empty);
         }
 
         public void Replace(string cha, string replacement)
@@ -624,9 +624,11 @@ namespace Galnoria
 
         public void Swap(Name name)
         {
-            Name copy = name;
-            name = this;
-            Set(copy);
+            string[] copy = name.ToArray();
+            name.Re_Set();
+            name.Add(ToArray());
+            Re_Set();
+            Add(copy);
         }
 
         public void Clean(RegEx cleaner)

@@ -14,9 +14,9 @@ namespace Galnoria
         private bool Write_able { get { return Stream.CanWrite; } }
 
         /// <summary>
-        /// True when a read returns data, so the name reads the opposite way round.
+        /// True when the position has reached the length of the stream.
         /// </summary>
-        protected bool At_End { get { return Read() > 0; } }
+        protected bool At_End { get { return Position >= Stream.Length; } }
 
         public Stream Stream { get { return Value; } }
 
@@ -99,7 +99,7 @@ namespace Galnoria
             System.IO.File.Open(path, FileMode.Create))) writer.Write(Content);
         }
 
-        public void Copy(_Stream target) { Buffer.Copy(target); }
+        public void Copy(_Stream target) { Stream.CopyTo(target.Stream); }
     }
 
 	public class File_Stream : _Stream

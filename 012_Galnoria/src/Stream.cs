@@ -5,16 +5,17 @@ namespace Galnoria
 {
     public class Reader : Skill<StreamReader, File>
     {
+        private string content;
+
         /// <summary>
-        /// ReadToEnd consumes the reader, so a second read returns only what remains, normally an
-        /// empty string.
+        /// Read to the end once, then kept, so a second read gives the same text.
         /// </summary>
-        public string Content { get { return Value.ReadToEnd(); } }
+        public string Content { get { return content ?? (content = Value.ReadToEnd()); } }
 
         private string Liner { get { return Value.ReadLine(); } }
 
         /// <summary>
-        /// Built from Content, so only the first read gets the full text.
+        /// Parsed from Content on each read.
         /// </summary>
         public Document Document { get { return new Document(System.Xml.Linq.XDocument.Parse(Content)); } }
 

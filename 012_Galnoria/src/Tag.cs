@@ -22,7 +22,7 @@ namespace Galnoria
         /// <summary>
         /// <para>Define if a property has a name.</para>
         /// </summary>
-        public bool Be_Alias { get { return Name != string.Empty; } }
+        public bool Be_Alias { get { return !string.IsNullOrEmpty(Name); } }
         /// <summary>
         /// <para>Define a Tag, the name of a property.</para>
         /// </summary>

@@ -22,10 +22,10 @@ namespace Galnoria
         {
             // The parameter is resolved as a child name inside this element's namespace, which
             // comes from its Name attribute.
-            return this.Exist(Local(parameter));
+            return this.Exist(XElement(parameter));
         }
 
-        public bool Have_Name { get { return (string)Name == string.Empty; } }
+        public bool Have_Name { get { return (string)Name != string.Empty; } }
 
         public bool Have_Identifier { get { return !Identifier.Be_Error; } }
 
@@ -352,8 +352,7 @@ namespace Galnoria
         #region Method
 
         /// <summary>
-        /// element.Value is passed as the XName of the new element. Text that is not a valid XML
-        /// name throws XmlException.
+        /// A copy of the element, with its name, attributes and children.
         /// </summary>
         internal _Element(_Element element) : base(element)
         {}
@@ -398,7 +397,7 @@ namespace Galnoria
         public void Add(Name name)
         {
             if (!Have_Name)
-                Add(name.Element);
+                Set(name);
         }
 
         public void Add(Identifier id)
@@ -450,9 +449,9 @@ namespace Galnoria
 
         public void Set<type>(Many<type> manys)
         {
-            // The ToString text of each instance becomes the name of a new child element.
+            // The ToString text of each instance, encoded, becomes the name of a new child element.
             foreach (type instance in manys)
-                base.Add(new XElement(instance.ToString()));
+                base.Add(new XElement(Valid_Name(instance.ToString())));
         }
 
         public void Set<type>(IName concept)
