@@ -132,6 +132,9 @@ namespace Galnoria.Tests
             Assert.Equal(1, events);
             many.Un_Select();
             Assert.False(many.Be_Selected);
+            var people = new Many<Name>(new[] { new Name("John Smith"), new Name("Ann Lee") });
+            people.Execute("Trim");
+            Assert.Equal(new[] { "John", "Ann" }, people.Select(name => (string)name));
 
             var parts = new Enumeration<Name>(new Name("alpha"), new Name("beta"));
             Assert.True(parts.Have(new Name("alpha")));
@@ -186,6 +189,11 @@ namespace Galnoria.Tests
             ((System.Xml.Linq.XElement)bare).Add(new System.Xml.Linq.XElement(System.Xml.Linq.XNamespace.Get("urn:z") + "kid"));
             Assert.True(bare.Exist("kid"));
             Assert.False(bare.Exist("none"));
+            Assert.False(bare.Be("none", "x"));
+            Assert.Single(new _Element(new _Element("People"), new _Element("Person")).Locals("Persons"));
+            var title = new Name(string.Empty);
+            title.Set(element, "Title");
+            Assert.Equal("Joe", (string)title);
             bare.Set(new Many<string>(new[] { "a b" }));
             Assert.Single(bare.Elements("a b"));
         }

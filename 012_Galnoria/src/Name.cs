@@ -430,10 +430,10 @@ namespace Galnoria
             else
             {
                 XAttribute attribute = element.Attribute((Name)xmlName);
-                if (!this.Exist(attribute))
+                if (!this.Exist(attribute.Value))
                     attribute = element.Attribute(nature.Name);
 
-                if (this.Exist(attribute))
+                if (this.Exist(attribute.Value))
                     Set(attribute.Value);
             }
         }

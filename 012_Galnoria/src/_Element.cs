@@ -50,9 +50,8 @@ namespace Galnoria
         /// <returns>Retourne 'true' si l'élément est valorisé par la chaîne mesurée en paramètre.</returns>
         public bool Be(string name, string value)
         {
-            // When the named child is missing, Instance throws NullReferenceException instead of
-            // returning false.
-            return Instance(name).StartsWith(value);
+            // A missing child is false.
+            return this.Exist(XElement(name)) && Instance(name).StartsWith(value);
         }
 
         public bool Be(object target)
@@ -383,7 +382,7 @@ namespace Galnoria
         {
             IEnumerable<_Element> instances = Elements(name);
             // Falls back to the singular form only when the plural name matched nothing.
-            if (!this.Exist(instances) && name.Be_Plural)
+            if (!instances.Any() && name.Be_Plural)
                 instances = Elements(name.Singular);
             return instances;
         }
