@@ -57,6 +57,9 @@ namespace Galnoria.Tests
             Assert.Equal("ab", (string)replaced);
             replaced.Clean(new[] { 'a' });
             Assert.Equal("b", (string)replaced);
+            var numbered = new Name("b12");
+            numbered.Clean(new RegEx("[0-9]"));
+            Assert.Equal("b", (string)numbered);
             Assert.Equal("Concept Be_Selected cafe", (string)new Name("Concept`2", "Be_Selected", "caf&eacute;"));
 
             var trimmed = new Name("John Smith");

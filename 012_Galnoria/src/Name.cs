@@ -633,7 +633,7 @@ namespace Galnoria
 
         public void Clean(RegEx cleaner)
         {
-            cleaner.Execute(First_Name);
+            this[0] = cleaner.Execute(First_Name);
         }
 
         public void Clean(char[] chars)
