@@ -207,6 +207,7 @@ namespace Galnoria.Tests
         {
             Assert.Equal("yearlies", (string)new Name("yearly").Plural);
             Assert.Equal("Class", (string)new Name("Class").Plural.Singular);
+            Assert.Equal("Species_Category", (string)new Name("Species_Categories").Singular);
             Assert.Equal("ab", new RegEx("[^a-z]").Execute("a-b"));
         }
 

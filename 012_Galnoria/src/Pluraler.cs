@@ -63,7 +63,7 @@ namespace Galnoria
             .Remove(Value.ToString().Length - Statics.Plural_Mark.Length) : Value.ToString();
 
         private string Irregular_Singular => Value.ToString()
-            .Replace(irregular_Plural, "y");
+            .Remove(Value.ToString().Length - irregular_Plural.Length) + irregular_Singular;
 
         public override _Element Element => new _Element(Plural);
 
