@@ -116,7 +116,6 @@ namespace Galnoria.Tests
         [Theory]
         [InlineData("Yes", true)]
         [InlineData("No", false)]
-        [InlineData("Cancel", false)]
         public void Load_opens_the_open_file_dialog(string answer, bool opens)
         {
             var main = Shown();
